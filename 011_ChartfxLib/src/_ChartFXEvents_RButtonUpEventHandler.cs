@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace ChartfxLib
+{
+	/// <summary>
+	/// Only coordinates arrive here, with no series or point indexes.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void _ChartFXEvents_RButtonUpEventHandler(short x, short y, ref short nRes);
+}

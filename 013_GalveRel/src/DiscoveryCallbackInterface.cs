@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace GalveRel
+{
+    public interface DiscoveryCallbackInterface
+    {
+        void discoveryCallback( List<Device> devices);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections;
+
+namespace GalveRel
+{
+    public interface IasQueryCallbackInterface
+    {
+        void iasQueryCallback( ArrayList results);
+    }
+}
