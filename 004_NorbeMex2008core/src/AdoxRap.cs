@@ -15,7 +15,10 @@ namespace NorbeMex._2008.core
             // Microsoft ADOX 2.7 and later DLL/TLB 
             //    (MSADOX27.DLL, JET OLEDB 4.0의 퀵리 처리기)
             //================================================================================
-            Type type = Type.GetTypeFromProgID("ADOX.Catalog");
+            Type type;
+            try { type = Type.GetTypeFromProgID("ADOX.Catalog"); }
+            // Mono has no COM registry: the catalog class compiled into the program stands in.
+            catch (NotImplementedException) { type = Type.GetType("ADOX.Catalog"); }
             // A null type means the ADOX.Catalog COM class is not registered on this machine. That
             // is reported as false rather than thrown.
             if (type == null)

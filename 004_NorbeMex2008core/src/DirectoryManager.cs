@@ -36,8 +36,8 @@ namespace NorbeMex._2008.core
         {
             // The path is relative to the current working directory, not to the executable's
             // folder.
-            string _currentDirectoryPath = ".\\";
-            DirectoryInfo _subDirectory = new DirectoryInfo(_currentDirectoryPath + subDirectoryName);
+            string _currentDirectoryPath = ".";
+            DirectoryInfo _subDirectory = new DirectoryInfo(Path.Combine(_currentDirectoryPath, subDirectoryName));
             if (_subDirectory.Exists == false)
             {
                 // 이미 삭제된 상태
@@ -69,7 +69,7 @@ namespace NorbeMex._2008.core
                 resultFileName = String.Format("{0}{1:D3}.{2}", fileName, count++, ext);
                 // The probe path is relative to the current working directory, like
                 // createSubDirectory.
-                resultFullPath = String.Format("{0}\\{1}", subDirectoryName, resultFileName);
+                resultFullPath = Path.Combine(subDirectoryName, resultFileName);
             } while (System.IO.File.Exists(resultFullPath));
         }
 

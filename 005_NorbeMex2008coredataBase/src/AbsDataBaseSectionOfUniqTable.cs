@@ -80,15 +80,15 @@ namespace NorbeMex._2008.core.dataBase {
             // Only BROKEN and MEASURED are mapped; every other node state counts as an empty bank.
             constants.NodeState bankState = IMDBManager.getBankState(bank.SiteID, bank.BankID);
 
-            if(bankState == constants.NodeState.BROKEN) {
-                return constants.DataStateType.BANK_IS_BROKEN;
+            if(bankState == constants.NodeState.FAIL) {
+                return constants.DataStateType.BANK_BAD;
             }
 
-            if(bankState == constants.NodeState.MEASURED) {
-                return constants.DataStateType.BANK_IS_MEASURED;
+            if(bankState == constants.NodeState.NOMARL) {
+                return constants.DataStateType.BANK;
             }
 
-            return constants.DataStateType.BANK_IS_EMPTY;
+            return constants.DataStateType.BANK;
         }
 
         /// <summary>
@@ -96,20 +96,20 @@ namespace NorbeMex._2008.core.dataBase {
         /// broken only wins when no bank is measured. No banks gives SITE_IS_EMPTY.
         /// </summary>
         protected constants.DataStateType getDataStateTypeOfSite(RepositoryDataSet.SitesRow site) {
-            constants.DataStateType stateType = constants.DataStateType.SITE_IS_EMPTY;
+            constants.DataStateType stateType = constants.DataStateType.SITE;
             constants.DataStateType curBankStateType;
             foreach(RepositoryDataSet.BanksRow banksRow in site.GetBanksRows()) {
                 curBankStateType = getDataStateTypeOfBank(banksRow);
                 switch(curBankStateType) {
-                    case constants.DataStateType.BANK_IS_BROKEN:
+                    case constants.DataStateType.BANK_BAD:
                         // The integer guard relies on the order of the enum values and never
                         // lowers a state already reached.
-                        if(( int ) stateType < ( int ) constants.DataStateType.SITE_HAVE_BROKEN_BANK) {
-                            stateType = constants.DataStateType.SITE_HAVE_BROKEN_BANK;
+                        if(( int ) stateType < ( int ) constants.DataStateType.SITE_BAD) {
+                            stateType = constants.DataStateType.SITE_BAD;
                         }
                         break;
-                    case constants.DataStateType.BANK_IS_MEASURED:
-                        return constants.DataStateType.SITE_IS_UNION_MEASURED;
+                    case constants.DataStateType.BANK:
+                        return constants.DataStateType.SITE;
                 }
             }
             return stateType;
@@ -120,18 +120,18 @@ namespace NorbeMex._2008.core.dataBase {
         /// result from either loop returns immediately.
         /// </summary>
         protected constants.DataStateType getDataStateTypeOfProject(RepositoryDataSet.ProjectsRow project) {
-            constants.DataStateType stateType = constants.DataStateType.PROJECT_IS_EMPTY;
+            constants.DataStateType stateType = constants.DataStateType.PROJECT;
             constants.DataStateType curStateType;
             foreach(RepositoryDataSet.SitesRow siteRow in project.GetSitesRows()) {
                 curStateType = getDataStateTypeOfSite(siteRow);
                 switch(curStateType) {
-                    case constants.DataStateType.SITE_HAVE_BROKEN_BANK:
-                        if(( int ) stateType < ( int ) constants.DataStateType.PROJECT_HAVE_BROKEN_SITE) {
-                            stateType = constants.DataStateType.PROJECT_HAVE_BROKEN_SITE;
+                    case constants.DataStateType.SITE_BAD:
+                        if(( int ) stateType < ( int ) constants.DataStateType.PROJECT_BAD) {
+                            stateType = constants.DataStateType.PROJECT_BAD;
                         }
                         break;
-                    case constants.DataStateType.SITE_IS_UNION_MEASURED:
-                        return constants.DataStateType.PROJECT_IS_UNION_MEASURED;
+                    case constants.DataStateType.SITE:
+                        return constants.DataStateType.PROJECT;
                 }
             }
 
@@ -142,13 +142,13 @@ namespace NorbeMex._2008.core.dataBase {
                 switch(curStateType) {
                     // A broken child project raises this project to PROJECT_HAVE_BROKEN_SITE under
                     // the same enum-order rule as the site loop.
-                    case constants.DataStateType.PROJECT_HAVE_BROKEN_SITE:
-                        if(( int ) stateType < ( int ) constants.DataStateType.PROJECT_HAVE_BROKEN_SITE) {
-                            stateType = constants.DataStateType.PROJECT_HAVE_BROKEN_SITE;
+                    case constants.DataStateType.PROJECT_BAD:
+                        if(( int ) stateType < ( int ) constants.DataStateType.PROJECT_BAD) {
+                            stateType = constants.DataStateType.PROJECT_BAD;
                         }
                         break;
-                    case constants.DataStateType.PROJECT_IS_UNION_MEASURED:
-                        return constants.DataStateType.PROJECT_IS_UNION_MEASURED;
+                    case constants.DataStateType.PROJECT:
+                        return constants.DataStateType.PROJECT;
                 }
             }
             return stateType;

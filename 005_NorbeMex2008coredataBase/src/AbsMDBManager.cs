@@ -139,10 +139,8 @@ namespace NorbeMex._2008.core.dataBase
             set
             {
                 this._filePath = value;
-                // LastIndexOf returns -1 when there is no backslash, so idx + 1 is 0 and the whole
-                // path becomes the file name. A null value throws here.
-                int idx = this._filePath.LastIndexOf("\\");
-                this._fileName = this._filePath.Substring(idx + 1);
+                // A null value throws here.
+                this._fileName = System.IO.Path.GetFileName(this._filePath);
             }
         }
 

@@ -86,14 +86,14 @@ namespace NorbeMex._2008.core.dataBase
                 copyColume(find_row, dataRow, "SgtUnit");
             }
             DataInfo dataInfo = new DataInfo();
-            dataInfo.DataCategory = NorbeMex._2008.core.constants.DataCategory.MEASUREMENT;
+            dataInfo.DataCategory = NorbeMex._2008.core.constants.DataCategory.RESISTANCE;
             dataInfo.DataType = DataType.CELL;
             dataInfo.IMdbManager = this.IMDBManager;
             // -1 means no key. The row has not been saved yet, and a merged row's ID is not looked
             // up.
             dataInfo.KeyID = -1;
             dataInfo.ParentKeyID = (int)dataRow["DateID"];
-            dataInfo.State = NorbeMex._2008.core.constants.NodeState.UNDEFINED;
+            dataInfo.State = NorbeMex._2008.core.constants.NodeState.UNKNOWN;
             return dataInfo;
         }
 
@@ -140,7 +140,7 @@ namespace NorbeMex._2008.core.dataBase
         {
             MDBManager mdb = IMDBManager as MDBManager;
             return mdb.getCellTable(
-                NorbeMex._2008.core.constants.DataCategory.MEASUREMENT,
+                NorbeMex._2008.core.constants.DataCategory.RESISTANCE,
                 tableIndex);
         }
         private CellDataAdapter getCellAdapter(int tableIndex)

@@ -78,7 +78,7 @@ namespace NorbeMex._2008.core.dataBase {
             foreach(RepositoryDataSet.ConDatesRow conDatesRow in conDatesRows) {
                 curDataInfo = new DataInfo();
                 curDataInfo.IMdbManager = IMDBManager;
-                curDataInfo.DataCategory = constants.DataCategory.CONSTRUCT;
+                curDataInfo.DataCategory = constants.DataCategory.CONNECTION;
                 curDataInfo.DataType = DataType.DATE;
                 curDataInfo.KeyID = conDatesRow.DateID;
                 curDataInfo.ParentKeyID = conDatesRow.BankID;
@@ -160,7 +160,7 @@ namespace NorbeMex._2008.core.dataBase {
             RepositoryDataSet.ConBanksRow usedConBanksRow = addedConbankRows[0] as RepositoryDataSet.ConBanksRow;
 
             DataInfo retDataInfo = new DataInfo();
-            retDataInfo.DataCategory = constants.DataCategory.CONSTRUCT;
+            retDataInfo.DataCategory = constants.DataCategory.CONNECTION;
             retDataInfo.DataType = DataType.BANK;
             retDataInfo.IMdbManager = IMDBManager;
             retDataInfo.KeyID = usedConBanksRow.BankID;

@@ -14,7 +14,7 @@ namespace NorbeMex._2008.core.dataBase
         private static TraceHelper trace = new TraceHelper("DataBaseSectionOfConCell");
 
 
-        private DataCategory _dataCategory = DataCategory.CONTINUOUS;
+        private DataCategory _dataCategory = DataCategory.CONNECTION;
 
         public DataBaseSectionOfConCell()
             : base()
@@ -76,7 +76,7 @@ namespace NorbeMex._2008.core.dataBase
             }
 
             DataInfo newInfo = new DataInfo();
-            newInfo.DataCategory = DataCategory.CONTINUOUS;
+            newInfo.DataCategory = DataCategory.CONNECTION;
             newInfo.DataType = DataType.CELL;
             newInfo.IMdbManager = IMDBManager;
             // Nothing is written to the database here; update must be called to save the added

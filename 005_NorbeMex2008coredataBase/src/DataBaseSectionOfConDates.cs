@@ -71,10 +71,10 @@ namespace NorbeMex._2008.core.dataBase {
             MDBManager mdbManager = IMDBManager as MDBManager;
             // Loads the site's construction cells on demand so the Select below has rows to
             // search.
-            if(!mdbManager.checkCells(constants.DataCategory.CONSTRUCT, siteID)) {
-                mdbManager.fillCells(constants.DataCategory.CONSTRUCT, siteID);
+            if(!mdbManager.checkCells(constants.DataCategory.CONNECTION, siteID)) {
+                mdbManager.fillCells(constants.DataCategory.CONNECTION, siteID);
             }
-            DataTable cellTable = mdbManager.getCellTable(constants.DataCategory.CONSTRUCT, siteID);
+            DataTable cellTable = mdbManager.getCellTable(constants.DataCategory.CONNECTION, siteID);
             // A missing or empty cell table yields an empty list rather than an error.
             if(cellTable == null || cellTable.Rows.Count == 0) {
                 return childDataInfos;
@@ -86,7 +86,7 @@ namespace NorbeMex._2008.core.dataBase {
                 //DateID,CellID,X,start,end,Umax,Umin,isBreak,bkstart,bkend,Uo,test,memo
                 curDataInfo = new DataInfo();
                 curDataInfo.IMdbManager = IMDBManager;
-                curDataInfo.DataCategory = constants.DataCategory.CONSTRUCT;
+                curDataInfo.DataCategory = constants.DataCategory.CONNECTION;
                 curDataInfo.DataType = DataType.CELL;
                 curDataInfo.KeyID = ( int ) curRow["CellID"];
                 curDataInfo.ParentKeyID = key;
@@ -173,7 +173,7 @@ namespace NorbeMex._2008.core.dataBase {
             }
 
             DataInfo retDataInfo = new DataInfo();
-            retDataInfo.DataCategory = constants.DataCategory.CONSTRUCT;
+            retDataInfo.DataCategory = constants.DataCategory.CONNECTION;
             retDataInfo.DataType = DataType.DATE;
             retDataInfo.IMdbManager = IMDBManager;
             retDataInfo.KeyID = usedConDateRow.DateID;
@@ -251,7 +251,7 @@ namespace NorbeMex._2008.core.dataBase {
         /// </summary>
         private int getSiteID(int dateKey) {
             DataRow dataRow = getDataRow(dateKey);
-            IDataBaseSection iDataBaseSection = IMDBManager.getDataBsaseSectioin(constants.DataCategory.CONSTRUCT, DataType.BANK);
+            IDataBaseSection iDataBaseSection = IMDBManager.getDataBsaseSectioin(constants.DataCategory.CONNECTION, DataType.BANK);
             DataRow dateRow = iDataBaseSection.getDataRow(( int ) dataRow[2]);
             return ( int ) dateRow[15];
         }

@@ -31,7 +31,7 @@ namespace NorbeMex._2008.core.dataBase
             {
                 DataInfo info = new DataInfo();
                 info.IMdbManager = IMDBManager;
-                info.DataCategory = DataCategory.CONCEPTUAL;
+                info.DataCategory = DataCategory.CONNECTION;
                 info.DataType = DataType.PROJECT;
                 info.KeyID = row.ProjectID;
                 info.ParentKeyID = row.ParentID;
@@ -41,7 +41,7 @@ namespace NorbeMex._2008.core.dataBase
             {
                 DataInfo info = new DataInfo();
                 info.IMdbManager = IMDBManager;
-                info.DataCategory = DataCategory.CONCEPTUAL;
+                info.DataCategory = DataCategory.CONNECTION;
                 info.DataType = DataType.SITE;
                 info.KeyID = row.SiteID;
                 info.ParentKeyID = row.ProjectID;
@@ -53,6 +53,14 @@ namespace NorbeMex._2008.core.dataBase
         {
             RepositoryDataSet.ConProjectsRow dataRow = getDataRow(key) as RepositoryDataSet.ConProjectsRow;
             return dataRow.Name;
+        }
+
+        /// <summary>
+        /// Connection groups keep no state: the plain group icon.
+        /// </summary>
+        public override DataStateType getDataStateType(int key)
+        {
+            return DataStateType.PROJECT;
         }
 
         public override DataRow newDataRow()
@@ -98,7 +106,7 @@ namespace NorbeMex._2008.core.dataBase
             DataRow[] rows = manager.RepositoryDataSet.ConProjects.Select("ProjectID = Max(ProjectID)");
             RepositoryDataSet.ConProjectsRow newRow = rows[0] as RepositoryDataSet.ConProjectsRow;
             DataInfo info = new DataInfo();
-            info.DataCategory = DataCategory.CONCEPTUAL;
+            info.DataCategory = DataCategory.CONNECTION;
             info.DataType = DataType.PROJECT;
             info.IMdbManager = IMDBManager;
             info.KeyID = newRow.ProjectID;

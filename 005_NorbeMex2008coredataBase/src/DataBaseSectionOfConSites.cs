@@ -37,7 +37,7 @@ namespace NorbeMex._2008.core.dataBase
             {
                 DataInfo newInfo = new DataInfo();
                 newInfo.IMdbManager = IMDBManager;
-                newInfo.DataCategory = DataCategory.CONTINUOUS;
+                newInfo.DataCategory = DataCategory.CONNECTION;
                 newInfo.DataType = DataType.BANK;
                 newInfo.KeyID = r.BankID;
                 newInfo.ParentKeyID = r.SiteID;
@@ -114,7 +114,7 @@ namespace NorbeMex._2008.core.dataBase
             manager.fillConCells(newRow.SiteID);
 
             DataInfo newInfo = new DataInfo();
-            newInfo.DataCategory = DataCategory.CONTINUOUS;
+            newInfo.DataCategory = DataCategory.CONNECTION;
             newInfo.DataType = DataType.SITE;
             newInfo.IMdbManager = IMDBManager;
             newInfo.KeyID = newRow.SiteID;

@@ -71,10 +71,10 @@ namespace NorbeMex._2008.core.dataBase {
             int siteID = getSiteID(key);
             MDBManager mdbManager = IMDBManager as MDBManager;
             // Loads the site's measured cells on demand so the Select below has rows to search.
-            if(!mdbManager.checkCells(constants.DataCategory.MEASURE, siteID)) {
-                mdbManager.fillCells(constants.DataCategory.MEASURE, siteID);
+            if(!mdbManager.checkCells(constants.DataCategory.RESISTANCE, siteID)) {
+                mdbManager.fillCells(constants.DataCategory.RESISTANCE, siteID);
             }
-            DataTable cellTable = mdbManager.getCellTable(constants.DataCategory.MEASURE, siteID);
+            DataTable cellTable = mdbManager.getCellTable(constants.DataCategory.RESISTANCE, siteID);
             if(cellTable == null || cellTable.Rows.Count == 0) {
                 return childDataInfos;
             }
@@ -85,13 +85,13 @@ namespace NorbeMex._2008.core.dataBase {
                 //DateID,CellID,X,start,end,unit,inOrNot,[close],wire,memo
                 curDataInfo = new DataInfo();
                 curDataInfo.IMdbManager = IMDBManager;
-                curDataInfo.DataCategory = constants.DataCategory.MEASURE;
+                curDataInfo.DataCategory = constants.DataCategory.RESISTANCE;
                 curDataInfo.DataType = DataType.CELL;
                 curDataInfo.KeyID = ( int ) curRow["CellID"];
                 curDataInfo.ParentKeyID = key;
                 // Each cell starts UNKNOW so its state is worked out again after the cells are
                 // filled.
-                curDataInfo.State = constants.NodeState.UNKNOW; //singel cellof parentYear is filled that reset the state
+                curDataInfo.State = constants.NodeState.UNKNOWN; //singel cellof parentYear is filled that reset the state
                 childDataInfos.Add(curDataInfo);
             }
             return childDataInfos;
@@ -109,7 +109,7 @@ namespace NorbeMex._2008.core.dataBase {
             // Always returns DATE_IS_EMPTY; the row lookup does not affect the result.
             MDBManager mdbManager = IMDBManager as MDBManager;
             DataRow thisRow = getDataRow(key) as RepositoryDataSet.DatesRow;
-            return constants.DataStateType.DATE_IS_EMPTY;
+            return constants.DataStateType.DATE;
         }
 
         #region About DataRow
@@ -172,13 +172,13 @@ namespace NorbeMex._2008.core.dataBase {
             }
 
             DataInfo retDataInfo = new DataInfo();
-            retDataInfo.DataCategory = constants.DataCategory.MEASURE;
+            retDataInfo.DataCategory = constants.DataCategory.RESISTANCE;
             retDataInfo.DataType = DataType.DATE;
             retDataInfo.IMdbManager = IMDBManager;
             retDataInfo.KeyID = usedDateRow.DateID;
             retDataInfo.ParentKeyID = usedDateRow.BankID;
             // The returned node starts UNKNOW so the union state is worked out again after an add.
-            retDataInfo.State = constants.NodeState.UNKNOW; //when add item ,reset unionState
+            retDataInfo.State = constants.NodeState.UNKNOWN; //when add item ,reset unionState
             return retDataInfo;
         }
         #endregion
@@ -246,7 +246,7 @@ namespace NorbeMex._2008.core.dataBase {
         /// </summary>
         private int getSiteID(int dateKey) {
             DataRow dataRow = getDataRow(dateKey);
-            IDataBaseSection iDataBaseSection = IMDBManager.getDataBsaseSectioin(constants.DataCategory.MEASURE, DataType.BANK);
+            IDataBaseSection iDataBaseSection = IMDBManager.getDataBsaseSectioin(constants.DataCategory.RESISTANCE, DataType.BANK);
             DataRow dateRow = iDataBaseSection.getDataRow(( int ) dataRow[2]);
             return ( int ) dateRow[15];
         }

@@ -37,7 +37,7 @@ namespace NorbeMex._2008.core.dataBase
             {
                 DataInfo newInfo = new DataInfo();
                 newInfo.IMdbManager = IMDBManager;
-                newInfo.DataCategory = DataCategory.SUMMARY;
+                newInfo.DataCategory = DataCategory.RESISTANCE;
                 newInfo.DataType = DataType.PROJECT;
                 newInfo.KeyID = r.ProjectID;
                 newInfo.ParentKeyID = r.ParentID;
@@ -49,7 +49,7 @@ namespace NorbeMex._2008.core.dataBase
             {
                 DataInfo newInfo = new DataInfo();
                 newInfo.IMdbManager = IMDBManager;
-                newInfo.DataCategory = DataCategory.SUMMARY;
+                newInfo.DataCategory = DataCategory.RESISTANCE;
                 newInfo.DataType = DataType.SITE;
                 newInfo.KeyID = r.SiteID;
                 newInfo.ParentKeyID = r.ProjectID;
@@ -120,7 +120,7 @@ namespace NorbeMex._2008.core.dataBase
             RepositoryDataSet.ProjectsRow newRow = newRows[0] as RepositoryDataSet.ProjectsRow;
 
             DataInfo newInfo = new DataInfo();
-            newInfo.DataCategory = DataCategory.SUMMARY;
+            newInfo.DataCategory = DataCategory.RESISTANCE;
             newInfo.DataType = DataType.PROJECT;
             newInfo.IMdbManager = IMDBManager;
             newInfo.KeyID = newRow.ProjectID;

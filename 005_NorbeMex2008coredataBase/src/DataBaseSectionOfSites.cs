@@ -30,7 +30,7 @@ namespace NorbeMex._2008.core.dataBase
             foreach(RepositoryDataSet.BanksRow bankRow in siteRow.GetBanksRows()){
                 DataInfo info = new DataInfo();
                 info.IMdbManager = this.IMDBManager;
-                info.DataCategory = DataCategory.SINGLE_OBJ;
+                info.DataCategory = DataCategory.RESISTANCE;
                 info.DataType = DataType.BANK;
                 info.KeyID = bankRow.BankID;
                 info.ParentKeyID = bankRow.SiteID;
@@ -112,10 +112,10 @@ namespace NorbeMex._2008.core.dataBase
             //add cell table
             dbManager.createCellTable(newSiteRow.SiteID);
 
-            dbManager.fillCells(DataCategory.SINGLE_OBJ, newSiteRow.SiteID);
+            dbManager.fillCells(DataCategory.RESISTANCE, newSiteRow.SiteID);
 
             DataInfo info = new DataInfo();
-            info.DataCategory = DataCategory.SINGLE_OBJ; ;
+            info.DataCategory = DataCategory.RESISTANCE; ;
             info.DataType = DataType.SITE;
             info.IMdbManager = this.IMDBManager;
             info.KeyID = newSiteRow.SiteID;
@@ -381,12 +381,12 @@ namespace NorbeMex._2008.core.dataBase
             // measurement dates.
             if (banksRows == null || banksRows.Length == 0)
             {
-                return NodeState.DB_ERR;
+                return NodeState.UNKNOWN;
             }
             RepositoryDataSet.BanksRow banksRow = banksRows[0];
             if (banksRow.GetDatesRows().Length == 0)
             {
-                return NodeState.DB_ERR;
+                return NodeState.UNKNOWN;
             }
             // Sorting by MeasureDate DESC makes datesRows[0] the newest measurement of the bank.
             // Only that DateID is checked.
@@ -394,7 +394,7 @@ namespace NorbeMex._2008.core.dataBase
                 this._repositoryDataSet.Dates.Select("bankID = " + bankID, "MeasureDate DESC") as RepositoryDataSet.DatesRow[];
             if (datesRows == null || datesRows.Length == 0)
             {
-                return NodeState.DB_ERR;
+                return NodeState.UNKNOWN;
             }
             double top = banksRow.Istop_volt_alarmNull() ? 0 : banksRow.top_volt_alarm;
             double bottom = banksRow.Isbottom_volt_alarmNull() ? 0 : banksRow.bottom_volt_alarm;
@@ -420,7 +420,7 @@ namespace NorbeMex._2008.core.dataBase
             Object obj = runScalarQuery(query, top, bottom, abnormal, temp, attention, datesRows[0].DateID);
             if (obj == null || obj.GetType() == typeof(System.DBNull))
             {
-                return NodeState.DB_ERR;
+                return NodeState.UNKNOWN;
             }
             return (NodeState)Convert.ToInt32(obj);
         }

@@ -445,7 +445,7 @@ namespace NorbeMex._2008.core.dataBase
             int revi=1;
             string newFileName;
             do {
-                newFileName = string.Format(@".\temp\{0}{1:D3}.mdb", filestem, revi++);
+                newFileName = System.IO.Path.Combine(".", "temp", string.Format("{0}{1:D3}.mdb", filestem, revi++));
             } while (System.IO.File.Exists(newFileName));
 
             // The new file is created without a Cells_S1 table. Cell tables are expected to be
@@ -906,10 +906,10 @@ namespace NorbeMex._2008.core.dataBase
         public override NorbeMex._2008.core.constants.NodeState getBankState(int siteID, int bankID)
         {
             CellDataAdapter cda = this.getCellAdapter(siteID);
-            var result = NodeState.Unknown;
+            var result = NodeState.UNKNOWN;
             result = cda.GetCellState(bankID);
 
-            if (result == NodeState.Unknown) {
+            if (result == NodeState.UNKNOWN) {
                 result = NodeState.HasNotChild;
             }
 
@@ -931,11 +931,11 @@ namespace NorbeMex._2008.core.dataBase
         }
 
         /// <summary>
-        /// Always resolves through the resistance team, whatever the category of the info.
+        /// Resolves through the team of the info's category.
         /// </summary>
         public override DataStateType getDataStateType(DataInfo dataInfo)
         {
-            DataBaseTeam team = this.MeasuredDataClinic.requestTeam(DataCategory.RESISTANCE);
+            DataBaseTeam team = this.MeasuredDataClinic.requestTeam(dataInfo.DataCategory);
             IDataBaseSection section = team.requestSection(dataInfo.DataType);
 
             return section.getDataStateType(dataInfo.KeyID);
@@ -1440,6 +1440,7 @@ namespace NorbeMex._2008.core.dataBase
                 // Every site owns a table named Cells_S plus its SiteID. That table is dropped
                 // here so it does not outlive its site row.
                 foreach (var siteId in removeSiteId) {
+                    if (!this.existTable("Cells_S" + siteId)) continue;
                     var query = "DROP TABLE Cells_S" + siteId;
                     using (var cmd = new OleDbCommand(query, this._dbConnection)) {
                         cmd.ExecuteNonQuery();

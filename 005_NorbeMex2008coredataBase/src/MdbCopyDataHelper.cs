@@ -5,7 +5,6 @@ using System.Text;
 using System.ComponentModel;
 
 using NorbeMex._2008.core.constants;
-using Exmonspro._2008.core.helpers;
 
 namespace NorbeMex._2008.core.dataBase
 {

@@ -154,8 +154,9 @@ namespace VelvoLix
             Rectangle rectangle = ClientRectangle;
             Graphics graphics = e.Graphics;
 
-            // borda
-            ProgressBarRenderer.DrawHorizontalBar(graphics, rectangle);
+            // borda (ProgressBarRenderer is unsupported on Mono: a plain frame and fill instead)
+            if (ProgressBarRenderer.IsSupported) ProgressBarRenderer.DrawHorizontalBar(graphics, rectangle);
+            else ControlPaint.DrawBorder3D(graphics, rectangle, Border3DStyle.SunkenOuter);
 
             // The 3-pixel inset keeps the chunks inside the border drawn above.
             rectangle.Inflate(-3, -3);
@@ -164,7 +165,8 @@ namespace VelvoLix
             {
                 // progresso
                 Rectangle clip = new Rectangle(rectangle.X, rectangle.Y, (int)Math.Round(((float)Value / Maximum) * rectangle.Width), rectangle.Height);
-                ProgressBarRenderer.DrawHorizontalChunks(graphics, clip);
+                if (ProgressBarRenderer.IsSupported) ProgressBarRenderer.DrawHorizontalChunks(graphics, clip);
+                else graphics.FillRectangle(SystemBrushes.Highlight, clip);
             }
 
             // texto

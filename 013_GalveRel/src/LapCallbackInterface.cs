@@ -7,7 +7,7 @@ namespace GalveRel
     /// <summary>
     /// Callback dari LAP ke layer atasnya (LMP).
     /// </summary>
-    internal interface LapCallbackInterface
+    public interface LapCallbackInterface
     {
 	
 	    /// <summary>

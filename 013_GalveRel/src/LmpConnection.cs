@@ -77,7 +77,7 @@ namespace GalveRel
 		//m Event handling
 		private void readyData(LmpFrame frame)
 		{
-			if(frame.isControl() && frame.getOpcode() == LmpFrame.CONNECT_CALL) {
+			if(frame.isControl() && frame.getOpcode() == LmpFrame.LMPCONNECT) {
 				if(frame.isABit()) {
 					station.disconnectRequest();
 					client.connectionCallbackDisconnect();
@@ -95,12 +95,12 @@ namespace GalveRel
 		}
 		private void csetupData(LmpFrame frame)
 		{
-			if(frame.isControl() && frame.isABit() && frame.getOpcode() == LmpFrame.CONNECT_CALL) {
+			if(frame.isControl() && frame.isABit() && frame.getOpcode() == LmpFrame.LMPCONNECT) {
 				remoteLsap = frame.getSlsap();
 				state = ACTIVE;
 				client.connectionCallbackConfirm(frame.getControlData());
 			} else if(frame.isControl()){
-			   if(frame.getOpcode() == LmpFrame.DISCONNECT || frame.getOpcode() == LmpFrame.CONNECT_CALL) {
+			   if(frame.getOpcode() == LmpFrame.LMPDISCONNECT || frame.getOpcode() == LmpFrame.LMPCONNECT) {
 					client.connectionCallbackDisconnect();
 					state = READY;
 				}
@@ -118,12 +118,12 @@ namespace GalveRel
 				byte[] odata = new byte[ndata.Length-4];
 				Array.Copy(ndata, 4, odata, 0, ndata.Length-4);
 				client.connectionCallbackData(odata);
-			} else if(frame.isControl() && !frame.isABit() && frame.getOpcode() == LmpFrame.CONNECT_CALL) {
+			} else if(frame.isControl() && !frame.isABit() && frame.getOpcode() == LmpFrame.LMPCONNECT) {
 				_log.log("activeData 2");
 				station.disconnectRequest();
 				client.connectionCallbackDisconnect();
 				state = NOT_READY;
-			} else if(frame.isControl() && frame.getOpcode() == LmpFrame.DISCONNECT) {
+			} else if(frame.isControl() && frame.getOpcode() == LmpFrame.LMPDISCONNECT) {
 				_log.log("activeData 3");
 				client.connectionCallbackDisconnect();
 				state = READY;
@@ -150,7 +150,7 @@ namespace GalveRel
 			}
 			// Default no response data
 			cdata[0]	= 0x0;
-			LmpControlFrame frame = new LmpControlFrame(remoteLsap, localLsap, LmpFrame.CONNECT_CALL, true, cdata);
+			LmpControlFrame frame = new LmpControlFrame(remoteLsap, localLsap, LmpFrame.LMPCONNECT, true, cdata);
 			_log.log("data request: connectConfirm");
 			station.dataRequest(frame);
 			state = ACTIVE;
@@ -184,7 +184,7 @@ namespace GalveRel
 			if(data != null) {
 				Array.Copy(data, 0, cdata, 1, data.Length);
 			}
-			LmpControlFrame frame = new LmpControlFrame(rLsap, localLsap, LmpFrame.CONNECT_CALL, false, cdata);
+			LmpControlFrame frame = new LmpControlFrame(rLsap, localLsap, LmpFrame.LMPCONNECT, false, cdata);
 			_log.log("data request: connectionRequest");
 			station.dataRequest(frame);
 			state = CSETUP;

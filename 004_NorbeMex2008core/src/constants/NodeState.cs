@@ -15,6 +15,9 @@ namespace NorbeMex._2008.core.constants
         WARNING,
 
         /// <summary> 불량 상태 단위계 : 적색 </summary>
-        FAIL
+        FAIL,
+
+        /// <summary> The bank has no measured data; below every other state, so it never wins a roll-up. </summary>
+        HasNotChild = -2,
     }
 }
