@@ -97,7 +97,7 @@ namespace NorbeMex._2008.core
             }
             // Only the joined path is returned. The folder is created, or found, under the
             // documents folder.
-            return mydocumentPath + "\\" + subDirectoryName;
+            return Path.Combine(mydocumentPath, subDirectoryName);
         }
     }
 }

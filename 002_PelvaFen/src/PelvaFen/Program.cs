@@ -30,7 +30,7 @@ namespace PelvaFen
                 // Options must be set before MainForm is constructed, which may read them. Only
                 // this site profile is applied at startup; the other Build methods are not called
                 // here.
-                BuildMIVETO(versionPlus, CommonOption.TEMPTYPE.MiddleTemp);
+                BuildMIVETO(versionPlus, CommonOption.TEMPTYPE.CELSIUS);
  
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
@@ -53,8 +53,8 @@ namespace PelvaFen
         private static void BuildKorea(bool versionPlus)
         {
             CommonOption co = CommonOption.Instance;
-            co.CultureType = CommonOption.CULTURETYPE.KoreaAnsys;
-            co.TempType = CommonOption.TEMPTYPE.HighTemp;
+            co.CultureType = CommonOption.CULTURETYPE.KOREAN;
+            co.TempType = CommonOption.TEMPTYPE.CELSIUS;
 
             co.ReportType = CommonOption.REPORT_TYPE.ANSYSReport;
             co.isExmonsProPlus = versionPlus;
@@ -63,8 +63,8 @@ namespace PelvaFen
         private static void BuildEnglish(bool versionPlus)
         {
             CommonOption co = CommonOption.Instance;
-            co.CultureType = CommonOption.CULTURETYPE.English;
-            co.TempType = CommonOption.TEMPTYPE.HighTemp;
+            co.CultureType = CommonOption.CULTURETYPE.ENGLISH;
+            co.TempType = CommonOption.TEMPTYPE.CELSIUS;
 
             co.ReportType = CommonOption.REPORT_TYPE.CrystalReport;
             co.isExmonsProPlus = versionPlus;
@@ -73,7 +73,7 @@ namespace PelvaFen
         private static void BuildMIVETO(bool versionPlus, CommonOption.TEMPTYPE tempType)
         {
             CommonOption co = CommonOption.Instance;
-            co.CultureType = CommonOption.CULTURETYPE.Korea;
+            co.CultureType = CommonOption.CULTURETYPE.KOREAN;
             co.TempType = tempType;
 
             co.ReportType = CommonOption.REPORT_TYPE.MIVETO;
@@ -90,8 +90,8 @@ namespace PelvaFen
         private static void BuildDALTETEC(bool versionPlus)
         {
             CommonOption co = CommonOption.Instance;
-            co.CultureType = CommonOption.CULTURETYPE.Korea;
-            co.TempType = CommonOption.TEMPTYPE.MiddleTemp;
+            co.CultureType = CommonOption.CULTURETYPE.KOREAN;
+            co.TempType = CommonOption.TEMPTYPE.CELSIUS;
 
             co.ReportType = CommonOption.REPORT_TYPE.DALTETEC;
 

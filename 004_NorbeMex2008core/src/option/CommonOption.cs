@@ -34,7 +34,11 @@ namespace NorbeMex._2008.core.option
             ELDELIO_ENG,
             ELDELIO_KOR,
             MIVETO,
-            DALTETEC
+            DALTETEC,
+            ANSYSReport,
+            CrystalReport,
+            NOT_USE_REPORT,
+            USE_REPORT_SET_C
         };
 
         /// <summary>
