@@ -252,7 +252,7 @@ namespace NorbeMex._2008.core.Excel
                 if (_workbook != null)
                 {
                     _workbook.Close(false, _workbook.FullName, null);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbook);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbook);
                     // Cleared so Dispose does not close the same workbook a second time.
                     _workbook = null;
                 }
@@ -589,11 +589,11 @@ namespace NorbeMex._2008.core.Excel
             // Any accepted suffix other than the Fahrenheit sign is the Celsius sign.
             if (aftStr.Equals(Resources.StringSignTempF))
             {
-                this.TempType = CommonOption.TEMPTYPE.FARENHAIT;
+                this.TempType = CommonOption.TEMPTYPE.FAHRENHEIT;
             }
             else
             {
-                this.TempType = CommonOption.TEMPTYPE.CERSIUS;
+                this.TempType = CommonOption.TEMPTYPE.CELSIUS;
             }
         }
 
@@ -619,14 +619,14 @@ namespace NorbeMex._2008.core.Excel
                 if (_workbook != null)
                 {
                     _workbook.Close(false, _workbook.FullName, null);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbook);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_workbook);
                     _workbook = null;
                 }
 
                 // Releases this wrapper's reference to the Excel application.
                 if (_excelApp != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_excelApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_excelApp);
                     _excelApp = null;
                 }
             }

@@ -44,6 +44,15 @@ namespace NorbeMex._2008.User
 
         #endregion
 
+        private static UserManager _current;
+        /// <summary>
+        /// The manager whose LoadDatabase ran last; UserSettingForm edits and saves its data set.
+        /// </summary>
+        public static UserManager Current
+        {
+            get { return _current; }
+        }
+
         private data.UserDataSetTableAdapters.TableAdapterManager _adapters;
         private OleDbConnection _connection;
         private bool _dbDisposed;
@@ -143,6 +152,17 @@ namespace NorbeMex._2008.User
             _adapters.tblAuthorityTableAdapter.Fill(CashUserDataSet.tblAuthority);
             _adapters.tblUserGroupTableAdapter.Fill(CashUserDataSet.tblUserGroup);
             _adapters.tblGroupAuthRelationTableAdapter.Fill(CashUserDataSet.tblGroupAuthRelation);
+            _adapters.tblUserTableAdapter.Fill(CashUserDataSet.tblUser);
+            _current = this;
+        }
+
+        /// <summary>
+        /// Writes the added, changed and deleted rows of tblUser to the database, then reads the
+        /// table again so that new rows get the IDs the database gave them.
+        /// </summary>
+        public void SaveUsers()
+        {
+            _adapters.tblUserTableAdapter.Update(CashUserDataSet.tblUser);
             _adapters.tblUserTableAdapter.Fill(CashUserDataSet.tblUser);
         }
 

@@ -157,11 +157,9 @@ namespace System.Data.OleDb
             switch (SelectBackend(keys))
             {
                 case Backend.ExcelWorkbook:
-                    // A workbook reader plugs in here: it should load each sheet into a table of an
-                    // in-memory SQLite database (named as Jet names sheets, e.g. "Sheet1$") and
-                    // return that connection; schema queries, commands and adapters then work
-                    // unchanged.
-                    throw new OleDbException("Cannot open Excel workbook '" + path + "': no Excel reader is available in this stand-in.");
+                    // Each sheet becomes a table of an in-memory SQLite database (ExcelWorkbookSource);
+                    // schema queries, commands and adapters then work unchanged.
+                    return ExcelWorkbookSource.Open(path, keys["extended properties"]);
                 default:
                     return OpenDatabaseFile(path);
             }
