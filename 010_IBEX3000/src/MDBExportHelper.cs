@@ -205,7 +205,7 @@ namespace IBEX3000
         /// </summary>
         private int saveDatabaseOFResistance(int totalCount, int step, MDBManager mdbManager,  RepositoryDataSet dbDataSet,DateTime measurdDate)
         {
-            IDataBaseSection projects = _mdbManager.getDataBsaseSectioin(DataCategory.Measure, DataType.Project);
+            IDataBaseSection projects = _mdbManager.getDataBsaseSectioin(DataCategory.RESISTANCE, DataType.PROJECT);
             var proRow = dbDataSet.Projects.NewProjectsRow();
             proRow.Name = "Measurement";
             proRow.ParentID = 0;
@@ -213,16 +213,16 @@ namespace IBEX3000
 
             _exportDbWorker.ReportProgress(getPrograssPercent(step++, totalCount));
             
-            IDataBaseSection sites = _mdbManager.getDataBsaseSectioin(DataCategory.Measure, DataType.Site);
+            IDataBaseSection sites = _mdbManager.getDataBsaseSectioin(DataCategory.RESISTANCE, DataType.SITE);
             RepositoryDataSet.SitesRow siteRow = dbDataSet.Sites.NewSitesRow();
             siteRow.Name = "NewSite";
             siteRow.ProjectID = proInfo.KeyID;
             DataInfo siteInfo = sites.AddDataRow(siteRow);
             _exportDbWorker.ReportProgress(getPrograssPercent(step++, totalCount));
 
-            IDataBaseSection banks = _mdbManager.getDataBsaseSectioin(DataCategory.Measure, DataType.Bank);
-            IDataBaseSection datas = _mdbManager.getDataBsaseSectioin(DataCategory.Measure, DataType.Data);
-            IDataBaseSection results = _mdbManager.getDataBsaseSectioin(DataCategory.Measure, DataType.Result);
+            IDataBaseSection banks = _mdbManager.getDataBsaseSectioin(DataCategory.RESISTANCE, DataType.BANK);
+            IDataBaseSection datas = _mdbManager.getDataBsaseSectioin(DataCategory.RESISTANCE, DataType.DATE);
+            IDataBaseSection results = _mdbManager.getDataBsaseSectioin(DataCategory.RESISTANCE, DataType.CELL);
             foreach (BankData bankData in Ibex.IbexData.BankDatas)
             {
                 if (bankData.hasDatas())
@@ -313,29 +313,29 @@ namespace IBEX3000
                 return step;
             }
 
-            IDataBaseSection conProjects = _mdbManager.getDataBsaseSectioin(DataCategory.Connection,
-                                                                            DataType.Project);
+            IDataBaseSection conProjects = _mdbManager.getDataBsaseSectioin(DataCategory.CONNECTION,
+                                                                            DataType.PROJECT);
             var conProRow = dbDataSet.ConProjects.NewConProjectsRow();
             conProRow.Name = "Connection";
             conProRow.ParentID = 0;
             DataInfo conProInfo = conProjects.AddDataRow(conProRow);
             _exportDbWorker.ReportProgress(getPrograssPercent(step++, totalCount));
 
-            IDataBaseSection conSites = _mdbManager.getDataBsaseSectioin(DataCategory.Connection,
-                                                                            DataType.Site);
+            IDataBaseSection conSites = _mdbManager.getDataBsaseSectioin(DataCategory.CONNECTION,
+                                                                            DataType.SITE);
             RepositoryDataSet.ConSitesRow conSiteRow = dbDataSet.ConSites.NewConSitesRow();
             conSiteRow.Name = "NewSite";
             conSiteRow.ProjectID = conProInfo.KeyID;
             DataInfo conSiteInfo = conSites.AddDataRow(conSiteRow);
 
-            IDataBaseSection conBanks = _mdbManager.getDataBsaseSectioin(DataCategory.Connection,
-                                                                 DataType.Bank);
+            IDataBaseSection conBanks = _mdbManager.getDataBsaseSectioin(DataCategory.CONNECTION,
+                                                                 DataType.BANK);
 
-            IDataBaseSection conDatas = _mdbManager.getDataBsaseSectioin(DataCategory.Connection,
-                                                                 DataType.Data);
+            IDataBaseSection conDatas = _mdbManager.getDataBsaseSectioin(DataCategory.CONNECTION,
+                                                                 DataType.DATE);
 
-            IDataBaseSection conResults = _mdbManager.getDataBsaseSectioin(DataCategory.Connection,
-                                                                 DataType.Result);
+            IDataBaseSection conResults = _mdbManager.getDataBsaseSectioin(DataCategory.CONNECTION,
+                                                                 DataType.CELL);
 
             foreach (BankData bankData in Ibex.ConnectionBankDataList)
             {

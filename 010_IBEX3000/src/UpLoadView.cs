@@ -11,6 +11,7 @@ namespace IBEX3000
     public partial class UpLoadView : Form
     {
         private IbexCommnuicator _ibexCommunicator = new IbexCommnuicator();
+        private bool _shown;
 
         public UpLoadView()
         {
@@ -61,6 +62,9 @@ namespace IBEX3000
 
         private void UpLoadView_Shown(object sender, EventArgs e)
         {
+            // Mono raises Shown again each time Visible turns true below: run once.
+            if (_shown) return;
+            _shown = true;
             try
             {
                 // The form is hidden while the information dialog is open. It is shown again
@@ -113,13 +117,13 @@ namespace IBEX3000
                 }
                 // NG_NOT_FOUND and NG_NOT_SUPPORT get their own messages. Any other non-OK result
                 // ends the window as a silent cancel.
-                if (_ibexCommunicator.RecvResult != RECV_RESULT.OK)
+                if (_ibexCommunicator.RecvResult != RECV_RESULT.SUCCESS)
                 {
-                    if (_ibexCommunicator.RecvResult == RECV_RESULT.NG_NOT_FOUND)
+                    if (_ibexCommunicator.RecvResult == RECV_RESULT.INVAILD_HEADER)
                     {
                         throw new InvalidHeaderException(IBEX3000.Properties.Resources.exceptionStringInvaildHeader);
                     }
-                    else if (_ibexCommunicator.RecvResult == RECV_RESULT.NG_NOT_SUPPORT)
+                    else if (_ibexCommunicator.RecvResult == RECV_RESULT.CANNOT_SUPPORT_DEVICE)
                     {
                         throw new CannotSupportDeviceException(IBEX3000.Properties.Resources.exceptionStringCannotSupportDevice);
                     }
@@ -194,11 +198,11 @@ namespace IBEX3000
         {
             if (key.Equals(Ibex3000.KEY))
             {
-                return new IBEX3000.data.Ibex3000();
+                return new Ibex3000();
             }
             else if (key.Equals(Ibex2000.KEY))
             {
-                return new IBEX3000.data.Ibex2000();
+                return new Ibex2000();
             }
             else
             {
@@ -219,7 +223,7 @@ namespace IBEX3000
         private void ReceiveBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             StatusLabel.Text = IBEX3000.Properties.Resources.StringDownloading;
-            StatusProgressBar.Value = e.ProgressPercentage;
+            StatusProgressBar.Value = Math.Min(e.ProgressPercentage, StatusProgressBar.Maximum);
         }
 
         private void ReceiveBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

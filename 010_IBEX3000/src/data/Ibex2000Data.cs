@@ -36,7 +36,7 @@ namespace IBEX3000.data
             // A _countInfo of 65 selects the first entry and 79 the last. Any other value falls
             // outside both tables and the lookup throws, because values below 65 wrap round as
             // uint.
-            uint tIndex = (commonData._countInfo - 65);
+            uint tIndex = (uint)(commonData._countInfo - 65);
             uint bankCount = BankInfo[tIndex];
             uint cellCount = CellInfo[tIndex];
             // Every record is read from the one shared ByteArray in turn: common data, then all
