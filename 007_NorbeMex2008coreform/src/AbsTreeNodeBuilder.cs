@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using NorbeMex._2008.core.constants;
 using NorbeMex._2008.core.dataBase;
-using NorbeMex._2008.core.util;
 
 namespace NorbeMex._2008.core.form
 {
@@ -104,11 +103,11 @@ namespace NorbeMex._2008.core.form
             // Assumes every node's Tag is a DataInfo; a node with another or no Tag fails on the
             // DataType check.
             DataInfo info = node.Tag as DataInfo;
-            if (DataType.ReferenceData == info.DataType)
+            if (DataType.DATE == info.DataType)
             {
                 return;
             }
-            if (DataType.TempData == info.DataType)
+            if (DataType.CELL == info.DataType)
             {
                 //不操作临时数据
                 return;
@@ -117,7 +116,7 @@ namespace NorbeMex._2008.core.form
             // Counts child records straight from the dataset; it stays 0 when the manager is not
             // an MDBManager, which then forces a child refresh for any node that has children.
             int repositoryCount = 0;
-            if (info.DataType == DataType.rootProjectData)
+            if (info.DataType == DataType.PROJECT)
             {
                 MDBManager mdbManager = iMdbManager as MDBManager;
                 if (mdbManager != null)
@@ -129,7 +128,7 @@ namespace NorbeMex._2008.core.form
                     repositoryCount += rows2.Length;
                 }
             }
-            else if (DataType.site == info.DataType)
+            else if (DataType.SITE == info.DataType)
             {
                 // Site text is "Name(count)", e.g. a site with 3 banks reads "Site A(3)"; without
                 // an MDBManager it becomes "Site A()".
@@ -139,7 +138,9 @@ namespace NorbeMex._2008.core.form
                 MDBManager mdbManager = iMdbManager as MDBManager;
                 if (mdbManager != null)
                 {
-                    DataRow[] rows = mdbManager.RepositoryDataSet.Banks.Select(string.Format("SiteID = {0}", info.KeyID));
+                    // a connection site counts its connection banks
+                    DataTable banks = (info.DataCategory == DataCategory.CONNECTION) ? (DataTable)mdbManager.RepositoryDataSet.ConBanks : mdbManager.RepositoryDataSet.Banks;
+                    DataRow[] rows = banks.Select(string.Format("SiteID = {0}", info.KeyID));
                     repositoryCount = rows.Length;
                     sb.Append(rows.Length);
                 }
@@ -153,13 +154,13 @@ namespace NorbeMex._2008.core.form
             }
             // Reference nodes are leaves: their text is updated but children are never built or
             // refreshed.
-            if (DataType.reference == info.DataType)
+            if (DataType.BANK == info.DataType)
             {
                 return;
             }
             // Root project nodes always refresh their children, because their count mixes child
             // projects and sites and is not a reliable change signal.
-            if (info.DataType == DataType.rootProjectData)
+            if (info.DataType == DataType.PROJECT)
             {
                 List<DataInfo> infos = info.getChildDataInfos();
                 if (infos.Count == 0)
@@ -262,11 +263,11 @@ namespace NorbeMex._2008.core.form
         public void AddTreeNode(TreeNodeCollection nodes, DataInfo info)
         {
             // ReferenceData and TempData entries never get a node, so refreshes skip them too.
-            if (DataType.ReferenceData == info.DataType)
+            if (DataType.DATE == info.DataType)
             {
                 return;
             }
-            if (DataType.TempData == info.DataType)
+            if (DataType.CELL == info.DataType)
             {
                 //不操作临时数据
                 return;
@@ -275,7 +276,7 @@ namespace NorbeMex._2008.core.form
             nodes.Add(newConstructionTimesNode);
 
             // Reference entries get a node but no children, matching refreshNode.
-            if (DataType.reference == info.DataType)
+            if (DataType.BANK == info.DataType)
             {
                 return;
             }
@@ -293,7 +294,7 @@ namespace NorbeMex._2008.core.form
             int imageIndex = GetIconIndex(dataInfo);
             newConstructionTimesNode.ImageIndex = imageIndex;
             newConstructionTimesNode.SelectedImageIndex = imageIndex;
-            if( DataType.site == dataInfo.DataType){
+            if( DataType.SITE == dataInfo.DataType){
                 StringBuilder sb = new StringBuilder();
                 sb.Append(dataInfo.Name);
                 sb.Append("(");
@@ -315,37 +316,37 @@ namespace NorbeMex._2008.core.form
         /// </summary>
         private int GetIconIndex(DataInfo dataInfo)
         {
-            if (dataInfo.DataType == DataType.reference)
+            if (dataInfo.DataType == DataType.BANK)
             {
                 switch (dataInfo.State)
                 {
-                    case NodeState.noDelete:
+                    case NodeState.FAIL:
                         return 9;
-                    case NodeState.noModify:
+                    case NodeState.WARNING:
                         return 8;
                     default:
                         return 2;
                 }
             }
-            else if (dataInfo.DataType == DataType.site)
+            else if (dataInfo.DataType == DataType.SITE)
             {
                 switch (dataInfo.State)
                 {
-                    case NodeState.noDelete:
+                    case NodeState.FAIL:
                         return 7;
-                    case NodeState.noModify:
+                    case NodeState.WARNING:
                         return 6;
                     default:
                         return 1;
                 }
             }
-            else if (dataInfo.DataType == DataType.rootProjectData)
+            else if (dataInfo.DataType == DataType.PROJECT)
             {
                 switch (dataInfo.State)
                 {
-                    case NodeState.noDelete:
+                    case NodeState.FAIL:
                         return 5;
-                    case NodeState.noModify:
+                    case NodeState.WARNING:
                         return 4;
                     default:
                         return 0;

@@ -117,13 +117,13 @@ namespace NorbeMex._2008.core.form
             }
             if ((int)parentDataType + 1 != (int)DataType)
             {
-                if (DataType != DataType.Discipline || parentDataType != DataType)
+                if (DataType != DataType.PROJECT || parentDataType != DataType)
                 {
 					//(原节点)的父节点类型与(当前拖拽节点)的类型不一致    
 					return false;
                 }
             }
-            if (CopyState.Cut == Command && selfMdbPath == MdbPath)
+            if (CopyState.MOVE == Command && selfMdbPath == MdbPath)
             {
 				//粘贴失败,原因:不允许粘贴到自己身上
 				return false;

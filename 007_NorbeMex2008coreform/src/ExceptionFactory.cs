@@ -20,7 +20,7 @@ namespace NorbeMex._2008.core.form
 
 			switch(dataType)
 			{
-				case DataType.Group:
+				case DataType.PROJECT:
 					sb.Append(Properties.Resources.CannotCreateGroupString);
 					// Two line breaks leave one blank line between the action message and the
 					// reason message.
@@ -28,13 +28,13 @@ namespace NorbeMex._2008.core.form
 					sb.AppendLine();
 					sb.Append(Properties.Resources.SameGroupExceptionString);
 					break;
-				case DataType.Site:
+				case DataType.SITE:
 					sb.Append(Properties.Resources.CannotCreateSiteString);
 					sb.AppendLine();
 					sb.AppendLine();
 					sb.Append(Properties.Resources.SameSiteExceptionString);
 					break;
-				case DataType.Bank:
+				case DataType.BANK:
 					sb.Append(Properties.Resources.CannotCreateBankString);
 					sb.AppendLine();
 					sb.AppendLine();
@@ -57,25 +57,25 @@ namespace NorbeMex._2008.core.form
 
 			switch (dataType)
 			{
-				case DataType.Group:
+				case DataType.PROJECT:
 					sb.Append(Properties.Resources.CannotChangeGroupString);
 					sb.AppendLine();
 					sb.AppendLine();
 					sb.Append(Properties.Resources.SameGroupExceptionString);
 					break;
-				case DataType.Site:
+				case DataType.SITE:
 					sb.Append(Properties.Resources.CannotChangeSiteString);
 					sb.AppendLine();
 					sb.AppendLine();
 					sb.Append(Properties.Resources.SameSiteExceptionString);
 					break;
-				case DataType.Bank:
+				case DataType.BANK:
 					sb.Append(Properties.Resources.CannotChangeBankString);
 					sb.AppendLine();
 					sb.AppendLine();
 					sb.Append(Properties.Resources.SameBankExceptionString);
 					break;
-                case DataType.AlarmDate:
+                case DataType.DATE:
                     sb.Append(Properties.Resources.CannotChangeDateString);
                     sb.AppendLine();
                     sb.AppendLine();
@@ -98,25 +98,25 @@ namespace NorbeMex._2008.core.form
 
 			switch (dataType)
 			{
-				case DataType.Group:
+				case DataType.PROJECT:
 					sb.Append(Properties.Resources.CannotAddGroupString);
 					sb.AppendLine();
 					sb.AppendLine();
 					sb.Append(Properties.Resources.SameGroupExceptionString);
 					break;
-				case DataType.Site:
+				case DataType.SITE:
 					sb.Append(Properties.Resources.CannotAddSiteString);
 					sb.AppendLine();
 					sb.AppendLine();
 					sb.Append(Properties.Resources.SameSiteExceptionString);
 					break;
-				case DataType.Bank:
+				case DataType.BANK:
 					sb.Append(Properties.Resources.CannotAddBankString);
 					sb.AppendLine();
 					sb.AppendLine();
 					sb.Append(Properties.Resources.SameBankExceptionString);
 					break;
-                case DataType.AlarmDate:
+                case DataType.DATE:
                     sb.Append(Properties.Resources.CannotAddDateString);
                     sb.AppendLine();
                     sb.AppendLine();

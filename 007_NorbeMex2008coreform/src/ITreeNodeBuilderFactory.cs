@@ -25,7 +25,7 @@ namespace NorbeMex._2008.core.form
 
             // Only Connection gets its own builder; every other category, including ones added
             // later, falls through to the resistance builder.
-            if (DataCategory.Connection == dataCategory)
+            if (DataCategory.CONNECTION == dataCategory)
             { 
                 builder = new TreeNodeBuilderForConnection();
             }

@@ -28,7 +28,9 @@ namespace NorbeMex._2008.core.form
             // 
             // defaultImageList
             // 
-            this.defaultImageList.ImageStream = ((ImageListStreamer)(resources.GetObject("defaultImageList.ImageStream")));
+            this.defaultImageList.ColorDepth = ColorDepth.Depth32Bit;
+            this.defaultImageList.ImageSize = new Size(16, 16);
+            for (int i = 0; i < 6; i++) this.defaultImageList.Images.Add((Image)resources.GetObject("defaultImageList.Image" + i));
             this.defaultImageList.TransparentColor = Color.Transparent;
             this.defaultImageList.Images.SetKeyName(0, "24-tab.png");
             this.defaultImageList.Images.SetKeyName(1, "24-tab-add.png");
@@ -92,7 +94,7 @@ namespace NorbeMex._2008.core.form
         }
 
         /// <summary>
-        /// The check is case-sensitive: a name ending in ".MDB" counts as not selected.
+        /// The extension is matched in any case: "X.MDB" counts as selected.
         /// </summary>
         public bool isMdbSelected
         { 
@@ -101,7 +103,7 @@ namespace NorbeMex._2008.core.form
                 if (FileName == null)
                 { return false; }
                 else
-                { return FileName.EndsWith(".mdb"); }
+                { return FileName.EndsWith(".mdb", StringComparison.OrdinalIgnoreCase); }
             }
         }
 

@@ -128,7 +128,9 @@ namespace NorbeMex._2008.core.form
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
+            for (int i = 0; i < 15; i++) this.imageList1.Images.Add((System.Drawing.Image)resources.GetObject("imageList1.Image" + i));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "24-tab.png");
             this.imageList1.Images.SetKeyName(1, "24-tab-add.png");

@@ -15,6 +15,8 @@ namespace NorbeMex._2008.core.form
             // Add drives to tree
             foreach (DriveInfo dInfo in dInfos)
             {
+                // Only mount points that are real directories the user can list (not /proc, /sys...).
+                if (!IsBrowsableDrive(dInfo)) continue;
                 // Root nodes hold the drive name, whose trailing backslash MakeDirName relies on
                 // when building paths.
                 tnode = MdbExploler.Nodes.Add(dInfo.Name);
@@ -46,8 +48,8 @@ namespace NorbeMex._2008.core.form
 
         /// <summary>
         /// Walks up to the root, prefixing each parent's text; for "docs" under "data" under "C:\"
-        /// it yields "C:\data\docs". A separator is added only when the parent text lacks a
-        /// trailing backslash, which avoids a doubled one after a drive root.
+        /// it yields "C:\data\docs" ("/home/docs" under "/" on Linux). Path.Combine adds the
+        /// platform's separator only where the parent text lacks one, as after a drive root.
         /// </summary>
         public void MakeDirName(TreeNode node, ref string str)
         {
@@ -57,10 +59,7 @@ namespace NorbeMex._2008.core.form
                     return;
             }
 
-            if(node.Parent.Text[node.Parent.Text.Length - 1] != '\\')
-                str = '\\' + str;
-
-            str = node.Parent.Text + str;
+            str = Path.Combine(node.Parent.Text, str);
             MakeDirName(node.Parent, ref str);
         }
 
@@ -76,7 +75,9 @@ namespace NorbeMex._2008.core.form
             // Get dir tree without regard to error
             subDirInfo.Refresh();
             TreeNode curNode;
-            foreach (DirectoryInfo dInfo in subDirInfo.GetDirectories())
+            DirectoryInfo[] dirInfos = subDirInfo.GetDirectories();
+            Array.Sort(dirInfos, (a, b) => string.Compare(a.Name, b.Name, StringComparison.OrdinalIgnoreCase));
+            foreach (DirectoryInfo dInfo in dirInfos)
             {
                 // System directories are skipped so they never appear in the tree.
                 if ((dInfo.Attributes & FileAttributes.System) == 0)
@@ -88,7 +89,7 @@ namespace NorbeMex._2008.core.form
                     try
                     {
                         DirectoryInfo[] iInfos = dInfo.GetDirectories();
-                        FileInfo[] fInfos = dInfo.GetFiles("*.mdb");
+                        FileInfo[] fInfos = GetMdbFiles(dInfo);
 
                         // A placeholder is added only when the folder holds subfolders or .mdb
                         // files, so empty folders show no expand button.
@@ -104,12 +105,45 @@ namespace NorbeMex._2008.core.form
 
             TreeNode fileNode;
             // Files come after all folders, so folders are listed first.
-            foreach (FileInfo fInfo in subDirInfo.GetFiles("*.mdb"))
+            foreach (FileInfo fInfo in GetMdbFiles(subDirInfo))
             {
                 fileNode = new TreeNode(fInfo.Name);
                 fileNode.ImageIndex = 3;
                 fileNode.SelectedImageIndex = 3;
                 Node.Nodes.Add(fileNode);
+            }
+        }
+
+        /// <summary>
+        /// The .mdb files of a folder in name order; the extension is matched in any case
+        /// (Linux file names are case-sensitive, "*.mdb" would miss X.MDB).
+        /// </summary>
+        private static FileInfo[] GetMdbFiles(DirectoryInfo dirInfo)
+        {
+            FileInfo[] files = Array.FindAll(dirInfo.GetFiles(),
+                f => f.Name.EndsWith(".mdb", StringComparison.OrdinalIgnoreCase));
+            Array.Sort(files, (a, b) => string.Compare(a.Name, b.Name, StringComparison.OrdinalIgnoreCase));
+            return files;
+        }
+
+        /// <summary>
+        /// A drive is listed when it is a directory that can be read; pseudo file systems and
+        /// mount points the user cannot open are left out.
+        /// </summary>
+        private static bool IsBrowsableDrive(DriveInfo dInfo)
+        {
+            try
+            {
+                if (dInfo.DriveType == DriveType.Ram || dInfo.DriveType == DriveType.Unknown
+                    || dInfo.DriveType == DriveType.NoRootDirectory)
+                    return false;
+                if (!Directory.Exists(dInfo.Name)) return false;
+                Directory.GetDirectories(dInfo.Name);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
     }

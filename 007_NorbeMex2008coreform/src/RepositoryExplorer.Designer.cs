@@ -45,7 +45,7 @@ namespace NorbeMex._2008.core.form
             // repositoryListForm
             // 
             this.repositoryListForm.CreateButtonsVisible = false;
-            this.repositoryListForm.DisplayItemType = NorbeMex._2008.core.dataBase.DataType.Normal;
+            this.repositoryListForm.DisplayItemType = NorbeMex._2008.core.dataBase.DataType.DATE;
             resources.ApplyResources(this.repositoryListForm, "repositoryListForm");
             this.repositoryListForm.Name = "repositoryListForm";
             this.repositoryListForm.ReadOnly = false;

@@ -1,5 +1,3 @@
-using NorbeMex._2008.Repository.Tree;
-
 using System.Windows.Forms;
 
 namespace NorbeMex._2008.core.form

@@ -110,7 +110,7 @@ namespace NorbeMex._2008.core.form
                         break;
                     }
                     // A result of Disable leaves the bank row, its node and its parents untouched.
-                    NodeState state = NodeState.Disable;
+                    NodeState state = NodeState.HasNotChild;
                     state = mdbManager.getBankState(br.SiteID, br.BankID);
                     if (worker.CancellationPending)
                     {
@@ -120,7 +120,7 @@ namespace NorbeMex._2008.core.form
                     sw.Stop();
                     Console.WriteLine("checkAllStateBackGroundWorker_DoWork - {0} - {1} - {2:##,0} ms", state, br.Name, sw.ElapsedMilliseconds);
 
-                    if (state != NodeState.Disable)
+                    if (state != NodeState.HasNotChild)
                     {
                         if (worker.CancellationPending)
                         {
@@ -153,10 +153,12 @@ namespace NorbeMex._2008.core.form
         /// </summary>
         public void ChangeStateByBankDataInfo(DataInfo dataInfo)
         {
-            if (dataInfo.DataType != DataType.Bank) return;
+            if (dataInfo.DataType != DataType.BANK) return;
 
             MDBManager mdbManager = dataInfo.IMdbManager as MDBManager;
             if (mdbManager == null) return;
+            // A bank of another file (a temporary tab) has no row of its own in this tree's file.
+            if (mdbManager != IMdbManager) return;
             RepositoryDataSet.BanksRow brow = mdbManager.RepositoryDataSet.Banks.FindByBankID(dataInfo.KeyID);
 
             ChangeStateByBankrow(brow, dataInfo.State);
@@ -175,7 +177,7 @@ namespace NorbeMex._2008.core.form
             var iState = (int)state;
             mdbManager.UpdateBankState(br.BankID, iState);
             DataStateType bankDataState = GetBankDataState(state);
-            string bankKeyName = DataInfo.GetKeyName(DataType.Bank, br.BankID);
+            string bankKeyName = DataInfo.GetKeyName(DataType.BANK, br.BankID);
             UpdateNodeImageIndex2(bankKeyName, state, bankDataState, dataInfo);
             br.State = iState;
 
@@ -189,7 +191,7 @@ namespace NorbeMex._2008.core.form
                 var mdbManagerX = dataInfo.IMdbManager as MDBManager;
                 DataRow[] siteRows = mdbManagerX.RepositoryDataSet.Sites.Select(string.Format("SiteID={0}", siteRow.SiteID));
                 siteRows[0]["State"] = iState;
-                dataInfo.IMdbManager.update(dataInfo.DataCategory, DataType.Site, siteRow.SiteID);
+                dataInfo.IMdbManager.update(dataInfo.DataCategory, DataType.SITE, siteRow.SiteID);
             }
             if (!siteIsChanged)
             {
@@ -214,7 +216,7 @@ namespace NorbeMex._2008.core.form
             {
                 mdbManager.UpdateSiteState(siteRow.SiteID, iState);
                 DataStateType siteDataState = GetSiteDataState(state);
-                string siteKeyName = DataInfo.GetKeyName(DataType.Site, siteRow.SiteID);
+                string siteKeyName = DataInfo.GetKeyName(DataType.SITE, siteRow.SiteID);
                 UpdateNodeImageIndex(siteKeyName, state, siteDataState);
                 siteRow.State = iState;
 
@@ -229,7 +231,7 @@ namespace NorbeMex._2008.core.form
                     var mdbManagerX = dataInfo.IMdbManager as MDBManager;
                     DataRow[] prRows = mdbManagerX.RepositoryDataSet.Projects.Select(string.Format("ProjectID={0}", prRow.ProjectID));
                     prRows[0]["State"] = iState;
-                    dataInfo.IMdbManager.update(dataInfo.DataCategory, DataType.Project, prRow.ProjectID);
+                    dataInfo.IMdbManager.update(dataInfo.DataCategory, DataType.PROJECT, prRow.ProjectID);
                 }
                 if (!isChanged)
                 {
@@ -254,7 +256,7 @@ namespace NorbeMex._2008.core.form
                 while (isChanged)
                 {
                     mdbManager.UpdateProjectState(prRow.ProjectID, iState);
-                    string prKeyName = DataInfo.GetKeyName(DataType.Project, prRow.ProjectID);
+                    string prKeyName = DataInfo.GetKeyName(DataType.PROJECT, prRow.ProjectID);
                     UpdateNodeImageIndex(prKeyName, state, prDataState);
                     prRow.State = iState;
                     if (!prRow.IsParentIDNull() && prRow.ParentID > 0)
@@ -267,7 +269,7 @@ namespace NorbeMex._2008.core.form
                             var mdbManagerX = dataInfo.IMdbManager as MDBManager;
                             DataRow[] prRows = mdbManagerX.RepositoryDataSet.Projects.Select(string.Format("ProjectID={0}", prRow.ProjectID));
                             prRows[0]["State"] = iState;
-                            dataInfo.IMdbManager.update(dataInfo.DataCategory, DataType.Project, prRow.ProjectID);
+                            dataInfo.IMdbManager.update(dataInfo.DataCategory, DataType.PROJECT, prRow.ProjectID);
                         }
                         if (!isChanged)
                         {
@@ -345,7 +347,7 @@ namespace NorbeMex._2008.core.form
                 // The database, the tree icon and the in-memory row are kept in step. br.State is
                 // set last.
                 mdbManager.UpdateBankState(br.BankID, (int)nodeState);
-                string bankKeyName = DataInfo.GetKeyName(DataType.Bank, br.BankID);
+                string bankKeyName = DataInfo.GetKeyName(DataType.BANK, br.BankID);
                 UpdateNodeImageIndex(bankKeyName, nodeState, GetBankDataState(nodeState));
                 br.State = (Int32)nodeState;
 
@@ -410,7 +412,7 @@ namespace NorbeMex._2008.core.form
                 }
             }
             mdbManager.UpdateProjectState(id, val);
-            string keyName = DataInfo.GetKeyName(DataType.Project, id);
+            string keyName = DataInfo.GetKeyName(DataType.PROJECT, id);
             UpdateNodeImageIndex(keyName, (NodeState)val, GetProjectDataState((NodeState)val));
 
             RepositoryDataSet.ProjectsRow prow = mdbManager.RepositoryDataSet.Projects.FindByProjectID(id);
@@ -441,7 +443,7 @@ namespace NorbeMex._2008.core.form
                             select bank["State"]).Max();
 
             mdbManager.UpdateSiteState(id, max);
-            string keyName2 = DataInfo.GetKeyName(DataType.Site, id);
+            string keyName2 = DataInfo.GetKeyName(DataType.SITE, id);
             UpdateNodeImageIndex(keyName2, (NodeState)max, GetSiteDataState((NodeState)max));
 
             RepositoryDataSet.SitesRow srow = mdbManager.RepositoryDataSet.Sites.FindBySiteID(id);
@@ -460,33 +462,33 @@ namespace NorbeMex._2008.core.form
         private static DataStateType GetProjectDataState(NodeState state)
         {
             DataStateType dstat = (
-                                      state == NodeState.Alarm
-                                      ? DataStateType.ProjectAlarm
-                                      : state == NodeState.Caution
-                                      ? DataStateType.ProjectCaution
-                                      : DataStateType.ProjectNormal);
+                                      state == NodeState.FAIL
+                                      ? DataStateType.PROJECT_BAD
+                                      : state == NodeState.WARNING
+                                      ? DataStateType.PROJECT_WARN
+                                      : DataStateType.PROJECT);
             return dstat;
         }
 
         private static DataStateType GetSiteDataState(NodeState state)
         {
             DataStateType dstat = (
-                                      state == NodeState.Alarm
-                                      ? DataStateType.SiteAlarm
-                                      : state == NodeState.Caution
-                                      ? DataStateType.SiteCaution
-                                      : DataStateType.SiteNormal);
+                                      state == NodeState.FAIL
+                                      ? DataStateType.SITE_BAD
+                                      : state == NodeState.WARNING
+                                      ? DataStateType.SITE_WARN
+                                      : DataStateType.SITE);
             return dstat;
         }
 
         private static DataStateType GetBankDataState(NodeState state)
         {
             DataStateType dstat = (
-                                      state == NodeState.Alarm
-                                      ? DataStateType.BankAlarm
-                                      : state == NodeState.Caution
-                                      ? DataStateType.BankCaution
-                                      : DataStateType.BankNormal);
+                                      state == NodeState.FAIL
+                                      ? DataStateType.BANK_BAD
+                                      : state == NodeState.WARNING
+                                      ? DataStateType.BANK_WARN
+                                      : DataStateType.BANK);
             return dstat;
         }
 
@@ -548,6 +550,8 @@ namespace NorbeMex._2008.core.form
             DataInfo dataInfo = db.AddDataRow(dataRow);
             TreeNode node = ITreeNodeBuilder.createTreeNode(dataInfo);
             nodes.Add(node);
+            // a site shows its bank count: "Site(2)"
+            if (node.Parent != null) ITreeNodeBuilder.refreshNode(node.Parent);
 
             resort();
         }
@@ -577,7 +581,7 @@ namespace NorbeMex._2008.core.form
 
             // Only Real banks have their state re-evaluated after an edit, and propagation runs
             // only when the state actually changed.
-            if (dataInfo.DataCategory == DataCategory.Real && dataInfo.DataType == DataType.Bank)
+            if (dataInfo.DataCategory == DataCategory.RESISTANCE && dataInfo.DataType == DataType.BANK)
             {
                 var newState = IMdbManager.getBankState(dataInfo.ParentKeyID, dataInfo.KeyID);
                 if (newState != dataInfo.State)

@@ -151,7 +151,9 @@ namespace NorbeMex._2008.core.form
             // 
             // defaultImageList
             // 
-            this.defaultImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("defaultImageList.ImageStream")));
+            this.defaultImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.defaultImageList.ImageSize = new System.Drawing.Size(24, 24);
+            for (int i = 0; i < 12; i++) this.defaultImageList.Images.Add((System.Drawing.Image)resources.GetObject("defaultImageList.Image" + i));
             this.defaultImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.defaultImageList.Images.SetKeyName(0, "project_24.png");
             this.defaultImageList.Images.SetKeyName(1, "site_24.png");
@@ -188,7 +190,9 @@ namespace NorbeMex._2008.core.form
             // 
             // TabImageList
             // 
-            this.TabImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("TabImageList.ImageStream")));
+            this.TabImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.TabImageList.ImageSize = new System.Drawing.Size(20, 20);
+            for (int i = 0; i < 2; i++) this.TabImageList.Images.Add((System.Drawing.Image)resources.GetObject("TabImageList.Image" + i));
             this.TabImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.TabImageList.Images.SetKeyName(0, "cell01_20.png");
             this.TabImageList.Images.SetKeyName(1, "connect01_20.png");

@@ -11,7 +11,7 @@ using NorbeMex._2008.core.dataBase;
 using NorbeMex._2008.core.option;
 using NorbeMex._2008.User;
 
-using TraceHelper = ExmonsProPlus._2008.Alarm.AlarmLog.TraceHelper; 
+using TraceHelper = NorbeMex._2008.core.TraceHelper; 
 #endregion
 
 namespace NorbeMex._2008.core.form
@@ -256,6 +256,8 @@ namespace NorbeMex._2008.core.form
 
             // The toolbar is docked to the left with its grip hidden.
             RootMenuToolStrip.Dock = DockStyle.Left;
+            // Inside its ToolStripPanel the strip stays horizontal on Windows; Mono turns it vertical.
+            RootMenuToolStrip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
             RootMenuToolStrip.GripStyle = ToolStripGripStyle.Hidden;
         }
 
@@ -291,7 +293,7 @@ namespace NorbeMex._2008.core.form
 
             switch (dataInfo.DataType)
             {
-                case DataType.GROUP:
+                case DataType.PROJECT:
                     createChildProjectButton.Visible = this.CreateButtonsVisible;
                     modifyProjectButton.Visible = true;
                     toolStripSeparator2.Visible = this.CreateButtonsVisible;
@@ -329,7 +331,7 @@ namespace NorbeMex._2008.core.form
                         UserSession us = UserSessionContainer.Instance.LocalUserSession;
 
                         //경보권한이없으면 경보메뉴를 표시하지 않는다
-                        if (us.HaveAuth(UserAuth.ALARM) == false)
+                        if (us.HaveAuth(UserAuth.DeviceAlarm) == false)
                             break;
                     }
 
@@ -402,13 +404,13 @@ namespace NorbeMex._2008.core.form
 
             // One new row is made before the loop and reused across retries, so a rejected name
             // stays in it until the next attempt.
-            DataRow dataRow = selectedTree.IMdbManager.newDataRow(selectedTree.DataCategory, DataType.GROUP);
+            DataRow dataRow = selectedTree.IMdbManager.newDataRow(selectedTree.DataCategory, DataType.PROJECT);
 
             CommonOption com = CommonOption.Instance;
 
             // Only under the Jp culture type is the dialog title replaced. Other cultures keep the
             // designer text.
-            if (com.CultureType == CommonOption.CULTURETYPE.Jp)
+            if (com.CultureType == CommonOption.CULTURETYPE.KOREAN)
             {
                 formProuct.Text = "최상위 그룹 만들기";
             }
@@ -427,7 +429,7 @@ namespace NorbeMex._2008.core.form
 
                         selectedTree.addNewTreeNode(dataRow,
                           (int)dataRow["ProjectID"],
-                          DataType.GROUP,
+                          DataType.PROJECT,
                           (string)dataRow["Name"],
                           ((TreeView)selectedTree).Nodes);
 
@@ -473,13 +475,13 @@ namespace NorbeMex._2008.core.form
 
             IRepositoryTree selectedTree = (IRepositoryTree)this.SelectedTreeView;
 
-            DataRow dataRow = selectedTree.IMdbManager.newDataRow(selectedTree.DataCategory, DataType.GROUP);
+            DataRow dataRow = selectedTree.IMdbManager.newDataRow(selectedTree.DataCategory, DataType.PROJECT);
 
             TreeNode selectedNode = ((TreeView)selectedTree).SelectedNode;
 
             CommonOption com = CommonOption.Instance;
 
-            if (com.CultureType == CommonOption.CULTURETYPE.Jp)
+            if (com.CultureType == CommonOption.CULTURETYPE.KOREAN)
             {
                 formProuct.Text = "그룹 추가";
             }
@@ -502,7 +504,7 @@ namespace NorbeMex._2008.core.form
 
                         selectedTree.addNewTreeNode(dataRow,
                         (int)dataRow["ProjectID"],
-                        DataType.GROUP,
+                        DataType.PROJECT,
                         (string)dataRow["Name"],
                         selectedNode.Nodes);
 
@@ -585,7 +587,7 @@ namespace NorbeMex._2008.core.form
 
             CommonOption com = CommonOption.Instance;
 
-            if (com.CultureType == CommonOption.CULTURETYPE.Jp)
+            if (com.CultureType == CommonOption.CULTURETYPE.KOREAN)
             {
                 frmSite.Text = "사이트 추가";
             }
@@ -670,7 +672,7 @@ namespace NorbeMex._2008.core.form
                 {
                     CommonOption com = CommonOption.Instance;
 
-                    if (com.CultureType == CommonOption.CULTURETYPE.Jp)
+                    if (com.CultureType == CommonOption.CULTURETYPE.KOREAN)
                     {
                         frmBank.Text = "뱅크 추가";
                     }
@@ -810,7 +812,7 @@ namespace NorbeMex._2008.core.form
 
             CommonOption com = CommonOption.Instance;
 
-            if (com.CultureType == CommonOption.CULTURETYPE.Jp)
+            if (com.CultureType == CommonOption.CULTURETYPE.KOREAN)
             {
                 frmConnectionAlarm.Text = "경보 설정 정보";
             }
@@ -839,7 +841,7 @@ namespace NorbeMex._2008.core.form
 
                 CommonOption com = CommonOption.Instance;
 
-                if (com.CultureType == CommonOption.CULTURETYPE.Jp)
+                if (com.CultureType == CommonOption.CULTURETYPE.KOREAN)
                 {
                     frmAlarm.Text = "경보 설정 정보";
                 }
@@ -1160,7 +1162,7 @@ namespace NorbeMex._2008.core.form
 
             switch (dataType)
             {
-                case DataType.GROUP:
+                case DataType.PROJECT:
                     return this.groupContextMenuStrip;
 
                 case DataType.SITE:

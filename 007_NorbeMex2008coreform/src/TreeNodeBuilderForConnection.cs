@@ -19,10 +19,10 @@ namespace NorbeMex._2008.core.form
             {
                 DataInfo di = new DataInfo();
                 di.IMdbManager = iMdbManager;
-                di.DataCategory = DataCategory.conConnection;
-                di.DataType = NorbeMex._2008.core.dataBase.DataType.conRootNode;
+                di.DataCategory = DataCategory.CONNECTION;
+                di.DataType = NorbeMex._2008.core.dataBase.DataType.PROJECT;
                 di.KeyID = row.ProjectID;
-                di.ParentKeyID = row.ParentID;
+                di.ParentKeyID = (row.IsParentIDNull()) ? 0 : row.ParentID;
                 list.Add(di);
             }
             return list;

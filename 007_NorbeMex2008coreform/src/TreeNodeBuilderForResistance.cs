@@ -24,8 +24,8 @@ namespace NorbeMex._2008.core.form
                 info = new DataInfo();
 
                 info.IMdbManager = this.iMdbManager;
-                info.DataCategory = DataCategory.Resistance;
-                info.DataType = DataType.Project;
+                info.DataCategory = DataCategory.RESISTANCE;
+                info.DataType = DataType.PROJECT;
                 info.KeyID = row.ProjectID;
                 // A missing parent is stored as 0, the same value the root filter treats as no
                 // parent.
@@ -56,7 +56,7 @@ namespace NorbeMex._2008.core.form
             // mapped value of its banks, and a project takes the highest value of its sites.
             switch (tag.DataType)
             {
-                case DataType.Bank:
+                case DataType.BANK:
 
                     // The row is read by category, type and key taken from the node's tag, so
                     // every node reaching here must carry a DataInfo tag.
@@ -72,17 +72,17 @@ namespace NorbeMex._2008.core.form
                     // 儲存區，傳回HasTest，還是Waiting，還是啥的
                     switch (bankIconIndex)
                     {
-                        case DataStateType.State0405:
-                            return DataStateType.State0302;
-                        case DataStateType.State0506:
-                            return DataStateType.State0201;
+                        case DataStateType.BANK_WARN:
+                            return DataStateType.SITE_WARN;
+                        case DataStateType.BANK_BAD:
+                            return DataStateType.SITE_BAD;
                         default:
-                            return DataStateType.State0001;
+                            return DataStateType.SITE;
                     }
 
-                case DataType.Site:
+                case DataType.SITE:
 
-                    NorbeMex._2008.core.constants.DataStateType siteIconIndex = DataStateType.State0001;
+                    NorbeMex._2008.core.constants.DataStateType siteIconIndex = DataStateType.SITE;
 
                     Console.WriteLine("getIconTypeByNode - Site {0} start", ((DataInfo)node.Tag).Name);
 
@@ -107,19 +107,19 @@ namespace NorbeMex._2008.core.form
                     // same way banks map before reaching sites.
                     switch (siteIconIndex)
                     {
-                        case DataStateType.State0302:
-                            return DataStateType.State0303;
-                        case DataStateType.State0201:
-                            return DataStateType.State0100;
+                        case DataStateType.SITE_WARN:
+                            return DataStateType.PROJECT_WARN;
+                        case DataStateType.SITE_BAD:
+                            return DataStateType.PROJECT_BAD;
                         default:
-                            return DataStateType.State0000;
+                            return DataStateType.PROJECT;
                     }
 
-                case DataType.Project:
+                case DataType.PROJECT:
 
                     Console.WriteLine("getIconTypeByNode - Project {0} start", ((DataInfo)node.Tag).Name);
                     // A project with no children keeps State0000 and gets that icon.
-                    NorbeMex._2008.core.constants.DataStateType prjIconIndex = DataStateType.State0000;
+                    NorbeMex._2008.core.constants.DataStateType prjIconIndex = DataStateType.PROJECT;
                     // 先取得此 node 底下 child nodes 的 icon index
                     foreach (TreeNode child in node.Nodes)
                     {
@@ -140,7 +140,7 @@ namespace NorbeMex._2008.core.form
 
                 default:
 
-                    return DataStateType.State0000;
+                    return DataStateType.PROJECT;
             }
         }
 
@@ -163,12 +163,12 @@ namespace NorbeMex._2008.core.form
             Console.WriteLine("getBankIconIndex - {0} - {1:##,0} ms", state, sw.ElapsedMilliseconds);
 
             // Any state other than HasTest or Waiting gets State0102.
-            if (state == NodeState.HasTest)
-            { return DataStateType.State0506; }
-            else if (state == NodeState.Waiting)
-            { return DataStateType.State0405; }
+            if (state == NodeState.FAIL)
+            { return DataStateType.BANK_BAD; }
+            else if (state == NodeState.WARNING)
+            { return DataStateType.BANK_WARN; }
 
-            return DataStateType.State0102;
+            return DataStateType.BANK;
         }
     }
 }

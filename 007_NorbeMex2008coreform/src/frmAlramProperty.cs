@@ -51,6 +51,7 @@ namespace NorbeMex._2008.core.form
 
         public frmAlramProperty()
         {
+            BankRowBinding.Register();
             InitializeComponent();
         }
 
@@ -401,7 +402,7 @@ namespace NorbeMex._2008.core.form
 
         public AlarmLogData MakeAlarmLogData(DataRow bankRow)
         {
-            AlarmLogType type = bankRow is RepositoryDataSet.BanksRow ? AlarmLogType.Repository : AlarmLogType.Operate;
+            AlarmLogType type = bankRow is RepositoryDataSet.BanksRow ? AlarmLogType.Bank : AlarmLogType.ConBank;
 
             // Columns are read by position: 0 and 1 for identity, 8 to 13 for the six limits.
             // Reordering the bank table's columns changes what is logged.
@@ -563,7 +564,7 @@ namespace NorbeMex._2008.core.form
             // Non-temperature limits are capped at 99.99, the temperature limit at 99.9.
             if (!textBox.Equals(TempOverTextBox) && preOver > 99.99)
             {
-                if ( option.CultureType == CommonOption.CULTURETYPE.KOREA)
+                if ( option.CultureType == CommonOption.CULTURETYPE.KOREAN)
                     MessageBox.Show("99.99 이상입력 하실 수 없습니다");
                 else
                     MessageBox.Show("you cannot input number greater then 99.99");
@@ -572,7 +573,7 @@ namespace NorbeMex._2008.core.form
 
             if (textBox.Equals(TempOverTextBox) && preOver> 99.9)
             {
-                if (option.CultureType == CommonOption.CULTURETYPE.KOREA)
+                if (option.CultureType == CommonOption.CULTURETYPE.KOREAN)
                    MessageBox.Show("99.9 이상입력 하실 수 없습니다");
                 else
                     MessageBox.Show("you cannot input number greater then 99.9");
@@ -622,7 +623,7 @@ namespace NorbeMex._2008.core.form
                 if (preDouble > 999)
                 {
                    
-                    if(option.CultureType == CommonOption.CULTURETYPE.KOREA)
+                    if(option.CultureType == CommonOption.CULTURETYPE.KOREAN)
                       MessageBox.Show("999 이상입력 하실 수 없습니다");
                     else
                         MessageBox.Show("you cannot input number Greater then 999");

@@ -23,7 +23,9 @@ namespace NorbeMex._2008.core.form
             // 
             // copyImageList
             // 
-            this.copyImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("copyImageList.ImageStream")));
+            this.copyImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.copyImageList.ImageSize = new System.Drawing.Size(48, 48);
+            for (int i = 0; i < 22; i++) this.copyImageList.Images.Add((System.Drawing.Image)resources.GetObject("copyImageList.Image" + i));
             this.copyImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.copyImageList.Images.SetKeyName(0, "step001.png");
             this.copyImageList.Images.SetKeyName(1, "step002.png");
