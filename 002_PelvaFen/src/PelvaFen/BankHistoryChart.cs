@@ -2,12 +2,10 @@ using System;
 using System.IO;
 using System.Drawing;
 using System.Collections.Generic;
-using Sgultra;
 using System.Windows.Forms;
 using NorbeMex._2008.core;
 using System.Windows.Forms.DataVisualization.Charting;
 using PelvaFen.Properties;
-using PelvaFen.tool;
 using PelvaFen.view;
 
 namespace PelvaFen {

@@ -523,7 +523,7 @@ namespace PelvaFen
 			// 
 			// imageList1
 			// 
-			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			for (int i = 0; i < 9; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16)); // placeholders: no ImageStream on Mono
 			this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList1.Images.SetKeyName(0, "24-tab.png");
 			this.imageList1.Images.SetKeyName(1, "24-tab-add.png");

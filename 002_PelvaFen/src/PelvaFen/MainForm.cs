@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using NorbeMex._2008.core;
 using NorbeMex._2008.core.constants;
-using NorbeMex._2008.core.DataAnalyze;
 using NorbeMex._2008.core.data;
 using NorbeMex._2008.core.dataBase;
 using NorbeMex._2008.core.Excel;
@@ -102,8 +101,8 @@ namespace PelvaFen
 				}
 			}
 
-			this.BankViewHelper.resistView(DataCategory.Resistance, this.resistanceView1);
-			this.BankViewHelper.resistView(DataCategory.Connection, this.connectionView1);
+			this.BankViewHelper.resistView(DataCategory.RESISTANCE, this.resistanceView1);
+			this.BankViewHelper.resistView(DataCategory.CONNECTION, this.connectionView1);
 			this.BankViewHelper.ChangedView += new ViewStateHandler(BankViewHelper_ChangedView);
 			this.printDocument1.DefaultPageSettings.Margins.Left = 50;
 			this.printDocument1.DefaultPageSettings.Margins.Right = 50;
@@ -248,7 +247,7 @@ namespace PelvaFen
 			if (CommonOption.Instance.IsSupportUserAuth)
 			{
 				this.userToolStripMenuItem.Visible = true;
-				this.UserManager.LoadDatabase(Path.Combine(System.Windows.Forms.Application.StartupPath, "data\\User.mdb"));
+				this.UserManager.LoadDatabase(Path.Combine(System.Windows.Forms.Application.StartupPath, Path.Combine("data", "User.mdb")));
 
 				// A cancelled or failed logon disposes the main form instead of continuing.
 				if (!this.LogOn())
@@ -260,6 +259,10 @@ namespace PelvaFen
 			// State checking starts last, after the repository tree is initialised and logon has
 			// passed.
 			RuntimeContext.Default.StartCheckAllState();
+
+			// Mono sizes the top tool strip panel to its tallest strip, not to its two rows.
+			this.toolStripContainer1.TopToolStripPanel.AutoSize = false;
+			this.toolStripContainer1.TopToolStripPanel.Height = this.menuStrip.Height + this.toolStrip.Height;
 		}
 
 		private bool LogOn()
@@ -270,9 +273,9 @@ namespace PelvaFen
 				if (logOnForm.ShowDialog(this) == DialogResult.OK)
 				{
 					var session = UserSessionContainer.Instance.LocalUserSession;
-					// The user settings menu shows only for users holding UserAuth.SETTING, and
+					// The user settings menu shows only for users holding UserAuth.UserManager, and
 					// this is decided again on every logon.
-					if (session.HaveAuth(UserAuth.SETTING))
+					if (session.HaveAuth(UserAuth.UserManager))
 					{
 						this.settingUserToolStripMenuItem.Visible = true;
 					}
@@ -491,7 +494,7 @@ namespace PelvaFen
                     // which loads the repository again in the new format.
                     if (mdb2005.FileName == MainForm.REPOSITORY_FILENAME)
                     {
-                        this.chageRepositoryFile(".\\temp\\" + mdb2008.FileName);
+                        this.chageRepositoryFile(Path.Combine("temp", mdb2008.FileName));
                     }
                 }
                 catch (CannotOpenDBException ex)
@@ -619,9 +622,9 @@ namespace PelvaFen
         private void createTreeTabPage(MDBManager mdbManager, string tabName, int tabIndex)
         {
             RepositoryDataSet.BanksDataTable banks = mdbManager.RepositoryDataSet.Banks;
-            DataRow[] TreeState_Normal = banks.Select(String.Concat("State =", (int)REPOSITORY_STATE.NORMAL));
-            DataRow[] TreeState_Warning = banks.Select(String.Concat("State =", (int)REPOSITORY_STATE.WARNING));
-            DataRow[] TreeState_Failed = banks.Select(String.Concat("State =", (int)REPOSITORY_STATE.FAILED));
+            DataRow[] TreeState_Normal = banks.Select(String.Concat("State =", (int)NodeState.NOMARL));
+            DataRow[] TreeState_Warning = banks.Select(String.Concat("State =", (int)NodeState.WARNING));
+            DataRow[] TreeState_Failed = banks.Select(String.Concat("State =", (int)NodeState.FAIL));
 
             // Order matters. Each call copies a bank's state onto its site, project and root
             // project, and later calls overwrite earlier ones. Running Normal, then Warning, then
@@ -678,7 +681,7 @@ namespace PelvaFen
 				if (site.Length != 0)
 				{
 					site[0]["State"] = stateValue;
-					mdbManager.update(DataCategory.Resistance, DataType.SITE, (int)row["SiteID"]);
+					mdbManager.update(DataCategory.RESISTANCE, DataType.SITE, (int)row["SiteID"]);
 				};
 
 				// Project
@@ -689,7 +692,7 @@ namespace PelvaFen
 				if (project.Length != 0)
 				{
 					project[0]["State"] = stateValue;
-					mdbManager.update(DataCategory.Resistance, DataType.PROJECT, (int)projectID);
+					mdbManager.update(DataCategory.RESISTANCE, DataType.PROJECT, (int)projectID);
 				}
 
 				// RootProject
@@ -701,7 +704,7 @@ namespace PelvaFen
 				if (rootProject.Length != 0)
 				{
 					rootProject[0]["State"] = stateValue;
-					mdbManager.update(DataCategory.Resistance, DataType.PROJECT, (int)rootProjectID);
+					mdbManager.update(DataCategory.RESISTANCE, DataType.PROJECT, (int)rootProjectID);
 				}
 			}
 		}
@@ -956,9 +959,9 @@ namespace PelvaFen
 			double cellCount = (double)(100.0 / (length - 1));
 			double i_progress = 0;
 
-			DataCategory category = excelHelper.ExcelType == ExcelType.Resistance
-										? DataCategory.Resistance
-										: DataCategory.Connection;
+			DataCategory category = excelHelper.ExcelType == ExcelType.RESISTANCE
+										? DataCategory.RESISTANCE
+										: DataCategory.CONNECTION;
 
 			int siteId = bankDataInfo.ParentKeyID;
 
@@ -974,11 +977,11 @@ namespace PelvaFen
 
 				try
 				{
-					if (excelHelper.ExcelType == ExcelType.Resistance)
+					if (excelHelper.ExcelType == ExcelType.RESISTANCE)
 					{
 						msg = this.InsertResistanceCellData(bankDataInfo, excelHelper, siteId, dateSection, cellSection, i, msg);
 					}
-					else if (excelHelper.ExcelType == ExcelType.Connection)
+					else if (excelHelper.ExcelType == ExcelType.CONNECTION)
 					{
 						msg = this.InsertConnectionCellData(bankDataInfo, excelHelper, siteId, dateSection, cellSection, i, msg);
 					}
@@ -1518,7 +1521,7 @@ namespace PelvaFen
 
 			if (defaultFileName != null)
 			{
-				saveFileDialog.FileName = initialDir + "\\" + defaultFileName;
+				saveFileDialog.FileName = Path.Combine(initialDir, defaultFileName);
 			}
 
 			saveFileDialog.Filter = "Exmons 2008 MDB File(*.mdb)|*.mdb";

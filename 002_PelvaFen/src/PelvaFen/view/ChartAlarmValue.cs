@@ -1,5 +1,3 @@
-using NorbelioPro._2008.core.data;
-using NorbelioPro._2008.Config;
 
 namespace PelvaFen.view
 {

@@ -199,11 +199,11 @@ namespace PelvaFen.view
               NodeState resistanceState = (NodeState) row.ResistanceState;
               switch (resistanceState)
               {
-                  case NodeState.LOW:
+                  case NodeState.WARNING:
                       color = lowColor;
                       break;
 
-                  case NodeState.OVER:
+                  case NodeState.FAIL:
                       color = overColor;
                       break;
               }
@@ -290,11 +290,11 @@ namespace PelvaFen.view
               NodeState resistanceState = (NodeState) row.ResistanceState;
               switch (resistanceState)
               {
-                  case NodeState.LOW:
+                  case NodeState.WARNING:
                       color = lowColor;
                       break;
 
-                  case NodeState.OVER:
+                  case NodeState.FAIL:
                       color = overColor;
                       break;
               }
@@ -373,11 +373,11 @@ namespace PelvaFen.view
               NodeState voltageState = (NodeState) row.VoltageState;
               switch (voltageState)
               {
-                  case NodeState.LOW:
+                  case NodeState.WARNING:
                       color = lowColor;
                       break;
 
-                  case NodeState.OVER:
+                  case NodeState.FAIL:
                       color = overColor;
                       break;
               }
@@ -460,11 +460,11 @@ namespace PelvaFen.view
               NodeState temperatureState = (NodeState) row.TemperatureState;
               switch (temperatureState)
               {
-                  case NodeState.LOW:
+                  case NodeState.WARNING:
                       cellColor = lowColor;
                       break;
 
-                  case NodeState.OVER:
+                  case NodeState.FAIL:
                       cellColor = overColor;
                       break;
               }
@@ -553,11 +553,11 @@ namespace PelvaFen.view
               NodeState voltageState = (NodeState) row.VoltageState;
               switch (voltageState)
               {
-                  case NodeState.LOW:
+                  case NodeState.WARNING:
                       color = lowColor;
                       break;
 
-                  case NodeState.OVER:
+                  case NodeState.FAIL:
                       color = overColor;
                       break;
               }
@@ -568,11 +568,11 @@ namespace PelvaFen.view
               NodeState resistanceState = (NodeState) row.ResistanceState;
               switch (resistanceState)
               {
-                  case NodeState.LOW:
+                  case NodeState.WARNING:
                       color = lowColor;
                       break;
 
-                  case NodeState.OVER:
+                  case NodeState.FAIL:
                       color = overColor;
                       break;
               }
@@ -728,11 +728,11 @@ namespace PelvaFen.view
           this.ChartType = CHART_TYPE.VOLT_OHMS;
           // The files are written under a report folder next to the executable, and each export
           // overwrites the file of the same name.
-          this.ExportBmpImage(Path.Combine(Application.StartupPath, @"report\voltOhms.bmp"));
+          this.ExportBmpImage(Path.Combine(Application.StartupPath, "report", "voltOhms.bmp"));
           this.ChartType = CHART_TYPE.RESISTANCE;
-          this.ExportBmpImage(Path.Combine(Application.StartupPath, @"report\resistance.bmp"));
+          this.ExportBmpImage(Path.Combine(Application.StartupPath, "report", "resistance.bmp"));
           this.ChartType = CHART_TYPE.VOLT_OHMS;
-          this.ExportBmpImage(Path.Combine(Application.StartupPath, @"report\voltOhms.bmp"));
+          this.ExportBmpImage(Path.Combine(Application.StartupPath, "report", "voltOhms.bmp"));
           this.ChartType = chartType;
           // The chart is docked back to fill its parent after export.
           this.m_axChartFX.Dock = DockStyle.Fill;

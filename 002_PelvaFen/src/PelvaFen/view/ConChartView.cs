@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using ChartfxLib;
-using NorbelioPro._2008.core.data;
+using NorbeMex._2008.core.data;
 using PelvaFen.Properties;
 using System.IO;
 using System.Windows.Forms;
@@ -10,8 +10,8 @@ namespace PelvaFen.view
 {
     partial class ConChartView
     {
-        private static NorbelioPro._2008.core.TraceHelper _trace 
-            = new NorbelioPro._2008.core.TraceHelper("ChartView");
+        private static NorbeMex._2008.core.TraceHelper _trace 
+            = new NorbeMex._2008.core.TraceHelper("ChartView");
 
         private AxChartfxLib.AxChartFX _axChartFX ;
         public enum CHART_TYPE{ RESISTANCE, OHMS }
@@ -249,10 +249,10 @@ namespace PelvaFen.view
             CHART_TYPE bak = ChartType;
 
             ChartType = CHART_TYPE.RESISTANCE;
-            ExportBmpImage(Path.Combine(Application.StartupPath, "report\\conresistance.bmp"));
+            ExportBmpImage(Path.Combine(Application.StartupPath, "report", "conresistance.bmp"));
 
             ChartType = CHART_TYPE.OHMS;
-            ExportBmpImage(Path.Combine(Application.StartupPath, "report\\conOhms.bmp"));
+            ExportBmpImage(Path.Combine(Application.StartupPath, "report", "conOhms.bmp"));
             ChartType = bak;
         }
     }

@@ -1,9 +1,7 @@
-using NorbelioPro._2008.core.dataBase;
+using NorbeMex._2008.core.dataBase;
 using System.Windows.Forms;
 using PelvaFen.Reports;
-using PelvaFen.db;
-using PelvaFen.form;
-using NorbelioPro._2008.core.form;
+using NorbeMex._2008.core.form;
 
 namespace PelvaFen.view
 {
