@@ -146,7 +146,14 @@ namespace Pelbenix.Sgultra
             // the UI thread or cancel through the idle event.
             if (_sgDevice == SGDevice.SGUltra)
             {
-                SerialOpen(portName);
+                try
+                {
+                    SerialOpen(portName);
+                }
+                catch (Exception e)
+                {
+                    return SerialOpenFailed(portName, e);
+                }
                 var sw = new System.Diagnostics.Stopwatch();
                 _serialLoop = true;
                 try
@@ -192,7 +199,15 @@ namespace Pelbenix.Sgultra
 
                 // Max devices send CSV lines inside an OBEX object over IrDA; parsing happens in
                 // objectReceivedCallback.
-                GalveRel.IrSerialPC port = new IrSerialPC(portName);
+                GalveRel.IrSerialPC port;
+                try
+                {
+                    port = new IrSerialPC(portName);
+                }
+                catch (Exception e)
+                {
+                    return SerialOpenFailed(portName, e);
+                }
                 IrStation irStation = new IrStation(port);
 
                 _recvObex = true;
@@ -241,6 +256,20 @@ namespace Pelbenix.Sgultra
             }
 
             // Holds the last stop reason; before any stop it is Cancel, the enum default.
+            return _serialResult;
+        }
+
+        // A port that cannot be opened (missing, busy, refused) ends the transfer as Cancel and is
+        // reported through Error instead of escaping from the caller's worker thread.
+        private SerialResult SerialOpenFailed(string portName, Exception e)
+        {
+            SerialClose();
+            SerialStopTransfer(SerialResult.Cancel);
+            if (Error != null)
+            {
+                Error(this, new SGExceptionEventArgs(new IOException(
+                    string.Format(_ci, "Cannot open {0}: {1}", portName, e.Message), e)));
+            }
             return _serialResult;
         }
 

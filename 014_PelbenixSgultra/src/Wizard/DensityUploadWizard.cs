@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using Mjj.Common;
 using System.Globalization;
 using System.IO.Ports;
 using Mjj.Wizard;
@@ -44,7 +43,7 @@ namespace Pelbenix.Sgultra.Wizard
         private WizardPage wizpgSaveSGDatas;
         private Header header4;
         private BackgroundWorker bgwSaveSGDatas;
-        private MjjProgressBar pgbReportSaveSGDatas;
+        private CyrenoProgressBar pgbReportSaveSGDatas;
         private OpenFileDialog ofdExcel;
         private WizardPage wizpgParseExcelSgUltra;
         private ComboBox cbxFilePath;
@@ -99,7 +98,7 @@ namespace Pelbenix.Sgultra.Wizard
             this.header1 = new Header();
             this.Infopg2 = new MjjInfoPage();
             this.wizpgSaveSGDatas = new WizardPage();
-            this.pgbReportSaveSGDatas = new MjjProgressBar();
+            this.pgbReportSaveSGDatas = new CyrenoProgressBar();
             this.header4 = new Header();
             this.wizpgSelectSGID = new WizardPage();
             this.sgDataSelectControl1 = new SGDataSelectControl();
@@ -361,7 +360,7 @@ namespace Pelbenix.Sgultra.Wizard
             this.pgbReportSaveSGDatas.Text = "mjjProgressBar1";
             this.pgbReportSaveSGDatas.TextFont = new Font("Tahoma", 8.25F, FontStyle.Bold);
             this.pgbReportSaveSGDatas.TextForeColor = Color.Black;
-            this.pgbReportSaveSGDatas.TextMode = ProgressTextMode.Custom;
+            this.pgbReportSaveSGDatas.TextMode = ProgressTextMode.TEXT;
             this.pgbReportSaveSGDatas.TextVisible = true;
             // 
             // header4
@@ -751,6 +750,7 @@ namespace Pelbenix.Sgultra.Wizard
                 // Subscribe before BackupAndClear so every record the binder creates from here on
                 // is echoed into the text box.
                 _sgBinder.CreatedSGData += wizpgSrRecvSgUltra_sgultra_CreatedSGData;
+                _sgBinder.Error += wizpgSrRecvSgUltra_sgultra_Error;
                 // The current records are backed up before clearing, so pressing Back can restore
                 // them through Rallback.
                 _sgBinder.BackupAndClear();
@@ -767,6 +767,7 @@ namespace Pelbenix.Sgultra.Wizard
             // Unsubscribe and cancel first, whatever the close reason, so a running transfer stops
             // feeding a page that is no longer shown.
             _sgBinder.CreatedSGData -= wizpgSrRecvSgUltra_sgultra_CreatedSGData;
+            _sgBinder.Error -= wizpgSrRecvSgUltra_sgultra_Error;
             _sgBinder.SerialCancelTransfer();
 
             if (e.Reason == CLOSE_REASON.Next)
@@ -809,6 +810,12 @@ namespace Pelbenix.Sgultra.Wizard
 
             string msg = e.SGData.ToString() + Environment.NewLine;
             AppendrcTbxRecvSerial(msg);
+        }
+
+        private void wizpgSrRecvSgUltra_sgultra_Error(object sender, SGExceptionEventArgs e)
+        {
+            // A port that cannot be opened or a bad record is shown on the page; Next stays off.
+            AppendrcTbxRecvSerial("Error: " + e.Exception.Message + Environment.NewLine);
         }
 
         private void AppendrcTbxRecvSerial(string msg)
