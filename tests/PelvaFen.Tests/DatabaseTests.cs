@@ -213,7 +213,7 @@ namespace PelvaFen.Tests
                 Assert.Equal(2, bank.GetDatesRows().Length);
                 DataTable cells = upgraded.getCellTable(R, bank.SiteID);
                 Assert.Equal(3, cells.Rows.Count);
-                Assert.Equal(1, cells.Select("Temperature IS NULL").Length);
+                Assert.Single(cells.Select("Temperature IS NULL"));
                 Assert.Empty(upgraded.RepositoryDataSet.ConBanks);
             }
         }

@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using NorbelioPro._2008.core.data;
-using NorbelioPro._2008.core.Excel;
+using NorbeMex._2008.core.data;
+using NorbeMex._2008.core.Excel;
 using PelvaFen.Properties;
 
 namespace PelvaFen.Reports

@@ -2,8 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using NorbelioPro._2008.core.data;
-using NorbelioPro._2008.core.log;
+using NorbeMex._2008.core.data;
 namespace PelvaFen.Reports
 {
 	/// <summary>

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using NorbelioPro._2008.core.data;
+using NorbeMex._2008.core.data;
 
 namespace PelvaFen.view
 {
