@@ -1,24 +1,42 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using NorbeMex._2008.core.constants;
+using NorbeMex._2008.core.data;
 using NorbeMex._2008.core.dataBase;
+using NorbeMex._2008.core.Excel;
+using NorbeMex._2008.core.option;
+using Norbelio.Report;
 using PelvaFen.Reports;
 
 namespace PelvaFen.view
 {
     /// <summary>
     /// The view of a connection bank: the connection resistance charts of the shown date,
-    /// history, reports and Excel export.
+    /// reports and Excel export.
     /// </summary>
     public partial class ConnectionView : UserControl, IBankView
     {
         private DataInfo _currentBankInfo;
         private bool _isReporsitory;
+        private readonly UnitDataSet _unitDataSet = new UnitDataSet();
+        private readonly IUnitDataLoader _loader = new UnitDataLoaderOfConnection();
+        private ConChartView _chartView;
 
         public event BankViewHasWarningEventHandler CheckWarning;
         public event EventHandler<DataInfoEventArgs> BankStateChanged;
 
         public ConnectionView()
         {
+            InitializeComponent();
+            _chartView = new ConChartView(this.m_axChartFX);
+            foreach (ConChartView.CHART_TYPE type in Enum.GetValues(typeof(ConChartView.CHART_TYPE)))
+            {
+                this.chartTypeComboBox.Items.Add(type);
+            }
+            this.chartTypeComboBox.SelectedIndex = 0;
         }
 
         public bool IsReporsitory
@@ -30,6 +48,17 @@ namespace PelvaFen.view
         public DataInfo CurrentBankInfo
         {
             get { return _currentBankInfo; }
+        }
+
+        /// <summary> The date the charts show, or null. </summary>
+        public UnitDataSet.DatesRow SelectedDate
+        {
+            get { return this.dateComboBox.SelectedIndex < 0 ? null : _unitDataSet.Dates[this.dateComboBox.SelectedIndex]; }
+        }
+
+        public UnitDataSet UnitDataSet
+        {
+            get { return _unitDataSet; }
         }
 
         public void visibleOn()
@@ -47,40 +76,153 @@ namespace PelvaFen.view
             return this.Visible;
         }
 
-
         public void loadData(DataInfo info)
         {
-            throw new NotImplementedException();
+            _currentBankInfo = ResistanceView.BankInfoOf(info);
+            _loader.UnitDataSet = _unitDataSet;
+            _loader.MdbManager = info.IMdbManager as MDBManager;
+            _loader.loadAll(_currentBankInfo);
+
+            this.dateComboBox.Items.Clear();
+            int selected = 0;
+            foreach (UnitDataSet.DatesRow date in _unitDataSet.Dates)
+            {
+                if (info.DataType == DataType.DATE && date.DateID == info.KeyID)
+                {
+                    selected = this.dateComboBox.Items.Count;
+                }
+                this.dateComboBox.Items.Add(date.MesurementDate.ToString("g"));
+            }
+            if (this.dateComboBox.Items.Count > 0)
+            {
+                this.dateComboBox.SelectedIndex = selected;
+            }
+            else
+            {
+                ShowSelectedDate();
+            }
+
+            UnitDataSet.BanksRow bank = _unitDataSet.Banks[0];
+            if (bank.State >= (int)NodeState.NOMARL && BankStateChanged != null)
+            {
+                _currentBankInfo.State = (NodeState)bank.State;
+                BankStateChanged(this, new DataInfoEventArgs(_currentBankInfo));
+            }
+        }
+
+        private void ShowSelectedDate()
+        {
+            UnitDataSet.DatesRow date = this.SelectedDate;
+            _chartView.ChartType = (ConChartView.CHART_TYPE)this.chartTypeComboBox.SelectedItem;
+            _chartView.update(date);
+            if (date == null)
+            {
+                _chartView.drawEmptyChart();
+            }
+            if (CheckWarning != null)
+            {
+                CheckWarning(this, date != null && date.GetCellsRows().Any(c => c.ResistanceState > 0));
+            }
+        }
+
+        private void OnDateChanged(object sender, EventArgs e)
+        {
+            ShowSelectedDate();
+        }
+
+        private void OnChartTypeChanged(object sender, EventArgs e)
+        {
+            if (_chartView != null)
+            {
+                _chartView.ChartType = (ConChartView.CHART_TYPE)this.chartTypeComboBox.SelectedItem;
+            }
         }
 
         public void ReloadData()
         {
-            throw new NotImplementedException();
+            if (_currentBankInfo == null)
+            {
+                return;
+            }
+            UnitDataSet.DatesRow date = this.SelectedDate;
+            DataInfo info = _currentBankInfo;
+            if (date != null)
+            {
+                info = new DataInfo();
+                info.IMdbManager = _currentBankInfo.IMdbManager;
+                info.DataCategory = _currentBankInfo.DataCategory;
+                info.DataType = DataType.DATE;
+                info.KeyID = date.DateID;
+                info.ParentKeyID = _currentBankInfo.KeyID;
+            }
+            loadData(info);
         }
 
         public void refresh()
         {
-            throw new NotImplementedException();
+            ReloadData();
         }
 
         public void exportExcel(string filePath)
         {
-            throw new NotImplementedException();
+            ExcelExportHelperOfConnection helper = new ExcelExportHelperOfConnection();
+            helper.TempSign = CommonOption.Instance.IsFahrenheitTemp ? Properties.Resources.StringSignTempF : Properties.Resources.StringSignTempC;
+            helper.exportExcel(filePath, this.SelectedDate);
+        }
+
+        /// <summary>
+        /// The history charts cover resistance banks only.
+        /// </summary>
+        public void showHistoryChart()
+        {
         }
 
         public void showReport(REPORT_TYPE type)
         {
-            throw new NotImplementedException();
+            Report report = GetReport(type);
+            if (report == null)
+            {
+                return;
+            }
+            using (report)
+            using (System.Drawing.Printing.PrintDocument document = new System.Drawing.Printing.PrintDocument())
+            using (ReportForm reportForm = new ReportForm(report))
+            {
+                reportForm.InsertedMemo += (s, e) => { report.bApply = false; report.Memo = reportForm.GetMemoString(); };
+                report.BindDocument(document);
+                reportForm.Document = document;
+                reportForm.BindPageCounter(report);
+                reportForm.ShowDialog(this.FindForm());
+                reportForm.UnbindPageCounter();
+                report.UnbindDocument(document);
+            }
         }
 
-        public void showHistoryChart()
-        {
-            throw new NotImplementedException();
-        }
-
+        /// <summary>
+        /// The report of the shown date: its connection resistance and ohms charts and its table.
+        /// </summary>
         public Report GetReport(REPORT_TYPE rtype)
         {
-            throw new NotImplementedException();
+            UnitDataSet.DatesRow date = this.SelectedDate;
+            if (date == null)
+            {
+                return null;
+            }
+            Report report = rtype == REPORT_TYPE.FAIL ? new ResistanceWarnReport(_unitDataSet) : new ResistanceReport(_unitDataSet);
+            report.SelectedDateID = date.DateID;
+            ChartImageInfo images = new ChartImageInfo();
+            _chartView.makeReportImages();
+            images.Resistance2D.Image = LoadImage(Path.Combine(Application.StartupPath, "report", "conresistance.bmp"));
+            images.Mixed2D.Image = LoadImage(Path.Combine(Application.StartupPath, "report", "conOhms.bmp"));
+            images.Resistance2D.HasData = images.Mixed2D.HasData = true;
+            _chartView.drawChart();
+            report.ChartImageInfo = images;
+            return report;
+        }
+
+        private static Image LoadImage(string path)
+        {
+            return Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
         }
     }
 }
