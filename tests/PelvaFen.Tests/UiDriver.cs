@@ -116,7 +116,16 @@ namespace PelvaFen.Tests
             return true;
         }
 
+        bool _answering;
+
         void Answer()
+        {
+            if (_answering) return;
+            _answering = true;
+            try { AnswerDialog(); } finally { _answering = false; }
+        }
+
+        void AnswerDialog()
         {
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible && f.Modal);
             if (dialog == null || _answers.Count == 0) return;

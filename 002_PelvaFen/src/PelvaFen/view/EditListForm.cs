@@ -495,7 +495,8 @@ namespace PelvaFen.view
       // 
       this.banksDatesBindingSource.DataMember = "Banks_Dates";
       this.banksDatesBindingSource.DataSource = this.banksBindingSource;
-      this.banksDatesBindingSource.Sort = "MesurementDate DESC";
+      // No Sort "MesurementDate DESC": Mono's BindingSource cannot sort a relation view; the unit
+      // data loaders add the dates newest first already.
       // 
       // banksBindingSource
       // 

@@ -206,18 +206,17 @@ namespace PelvaFen.view
             {
                 return;
             }
-            using (EditListForm editForm = new EditListForm())
+            // Not disposed here: on Mono its Dispose fails resetting the sort of a relation-bound source.
+            EditListForm editForm = new EditListForm();
+            editForm.UnitDataSet = _unitDataSet;
+            editForm.CurrentBankRow = _unitDataSet.Banks[0];
+            editForm.DateID = this.SelectedDate.DateID;
+            editForm.DataIdPosition = this.dateComboBox.SelectedIndex;
+            editForm.SelectedRowIndex = 0;
+            editForm.ShowDialog(this.FindForm());
+            if (editForm.EditCellList.Count > 0)
             {
-                editForm.UnitDataSet = _unitDataSet;
-                editForm.CurrentBankRow = _unitDataSet.Banks[0];
-                editForm.DateID = this.SelectedDate.DateID;
-                editForm.DataIdPosition = this.dateComboBox.SelectedIndex;
-                editForm.SelectedRowIndex = 0;
-                editForm.ShowDialog(this.FindForm());
-                if (editForm.EditCellList.Count > 0)
-                {
-                    SaveTemperatures(editForm.EditCellList);
-                }
+                SaveTemperatures(editForm.EditCellList);
             }
         }
 

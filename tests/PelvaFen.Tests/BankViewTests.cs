@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NorbeMex._2008.core.constants;
+using NorbeMex._2008.core.data;
+using NorbeMex._2008.core.dataBase;
+using Norbelio.Report;
+using PelvaFen.Reports;
+using PelvaFen.view;
+using Xunit;
+
+namespace PelvaFen.Tests
+{
+    public class BankViewTests
+    {
+        const DataCategory R = DataCategory.RESISTANCE;
+        const DataCategory C = DataCategory.CONNECTION;
+
+        /// <summary>
+        /// A resistance bank (limits: warning 1.2, fail 1.5 ohm, 2.0..2.4 V, 40 degrees) measured on
+        /// two dates, the latest with a failing cell, and a measured connection bank.
+        /// </summary>
+        static string Repository(RepositoryFile folder)
+        {
+            MDBManager mdb = folder.Create("views.mdb");
+            DataInfo site = Add.Site(mdb, R, "Site", Add.Project(mdb, R, "Group", 0).KeyID);
+            DataInfo bank = Add.Bank(mdb, R, "Bank", site.KeyID);
+            Add.Cells(mdb, R, site.KeyID, Add.Date(mdb, R, DateTime.Today.AddDays(-7), bank.KeyID).KeyID, new[] { 2.2, 1.0 }, new[] { 2.2, 1.1 }, new[] { 2.2, 1.0 });
+            Add.Cells(mdb, R, site.KeyID, Add.Date(mdb, R, DateTime.Today, bank.KeyID).KeyID, new[] { 2.2, 1.0 }, new[] { 2.2, 1.3 }, new[] { 2.2, 1.6 });
+            DataInfo conSite = Add.Site(mdb, C, "Con site", Add.Project(mdb, C, "Con group", 0).KeyID);
+            DataInfo conBank = Add.Bank(mdb, C, "Con bank", conSite.KeyID);
+            Add.Cells(mdb, C, conSite.KeyID, Add.Date(mdb, C, DateTime.Today, conBank.KeyID).KeyID, new[] { 0.0, 1.0 }, new[] { 0.0, 1.7 });
+            return folder.PathOf("views.mdb");
+        }
+
+        /// <summary> Opens a bank as a double-click on its tree node does. </summary>
+        static void Open(UiDriver ui, int tree, string name)
+        {
+            TreeNode node = UiDriver.Nodes(ui.RepositoryTree.IRepositoryTrees[tree].TreeNodeCollection).First(n => n.Text.StartsWith(name));
+            typeof(MainForm).GetMethod("OnRepositoryTreeForm_AfterNodeDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(ui.Form, new object[] { ui.RepositoryTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+            UiDriver.Pump(() => true);
+        }
+
+        [Fact]
+        public void ResistanceViewShowsLatestDateWithStatesAndConnectionViewReplacesIt()
+        {
+            using (var folder = new RepositoryFile())
+            using (var ui = new UiDriver(Repository(folder))) {
+                var view = ui.Field<ResistanceView>("resistanceView1");
+                Open(ui, 0, "Bank");
+                Assert.True(view.Visible);
+                UnitDataSet.CellsRow[] cells = view.SelectedDate.GetCellsRows().OrderBy(c => c.CellNo).ToArray();
+                Assert.Equal(DateTime.Today, view.SelectedDate.MesurementDate);
+                Assert.Equal(new[] { 0, 1, 2 }, cells.Select(c => c.ResistanceState));
+                Assert.Equal(160, cells[2].ResistPer);
+                // the shown date fails an alarm: the warning report is offered
+                Assert.True(ui.Field<ToolStripMenuItem>("wanningReportWToolStripMenuItem").Available);
+                var chart = UiDriver.Controls(view).OfType<AxChartfxLib.AxChartFX>().Single();
+                Assert.Equal(1.6, chart.get_ValueEx(0, 2));
+
+                Open(ui, 1, "Con bank");
+                Assert.False(view.Visible);
+                var conView = ui.Field<ConnectionView>("connectionView1");
+                Assert.True(conView.Visible);
+                Assert.Equal(new[] { 0, 2 }, conView.SelectedDate.GetCellsRows().OrderBy(c => c.CellNo).Select(c => c.ResistanceState));
+                Assert.True(ui.Field<ToolStripMenuItem>("connectionReportCToolStripMenuItem").Available);
+            }
+        }
+
+        [Fact]
+        public void HistoryChartsEveryDateOfTheChosenPeriod()
+        {
+            using (var folder = new RepositoryFile())
+            using (var ui = new UiDriver(Repository(folder))) {
+                Open(ui, 0, "Bank");
+                int dates = 0, resistanceSeries = 0;
+                ui.Then(f => {
+                    var history = (BankHistoryChart)f;
+                    dates = history.UnitDataSet.Dates.Count;
+                    var chart = UiDriver.Controls(history).OfType<System.Windows.Forms.DataVisualization.Charting.Chart>().Single();
+                    resistanceSeries = chart.Series.Count(s => s.ChartArea == chart.ChartAreas[0].Name);
+                    f.Close();
+                    return true;
+                }).Click(ui.Field<ToolStripButton>("HistoryButton"));
+                Assert.Equal(2, dates);
+                // one column series per date in the resistance area
+                Assert.Equal(2, resistanceSeries);
+            }
+        }
+
+        [Fact]
+        public void ReportsCountPagesKeepTheMemoAndTheWarningReportListsOnlyFailingCells()
+        {
+            using (var folder = new RepositoryFile())
+            using (var ui = new UiDriver(Repository(folder))) {
+                Open(ui, 0, "Bank");
+                Report shown = null;
+                ui.Then(f => {
+                    var form = f as ReportForm;
+                    if (form == null) return false;
+                    shown = (Report)typeof(ReportForm).GetField("_report", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    UiDriver.Pump(() => shown.PageCount > 0);
+                    UiDriver.Controls(f).OfType<TextBox>().Single().Text = "checked by Kim";
+                    UiDriver.Click(f, "Apply memo");
+                    f.Close();
+                    return true;
+                }).Click(ui.Field<ToolStripButton>("ReportButton"));
+                Assert.IsType<ResistanceWithSGReport>(shown);
+                Assert.True(shown.PageCount >= 1);
+                Assert.Equal("checked by Kim", shown.Memo);
+
+                var view = ui.Field<ResistanceView>("resistanceView1");
+                using (Report warning = view.GetReport(REPORT_TYPE.FAIL)) {
+                    var document = new System.Drawing.Printing.PrintDocument { PrintController = new System.Drawing.Printing.PreviewPrintController() };
+                    warning.BindDocument(document);
+                    document.Print();
+                    var listed = (UnitDataSet.CellsRow[])typeof(ResistanceWarnReport).GetField("_cells", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(warning);
+                    Assert.Equal(new[] { 2, 3 }, listed.Select(c => c.CellNo));
+                }
+
+                Open(ui, 1, "Con bank");
+                using (Report connection = ui.Field<ConnectionView>("connectionView1").GetReport(REPORT_TYPE.NOMARL)) {
+                    var document = new System.Drawing.Printing.PrintDocument { PrintController = new System.Drawing.Printing.PreviewPrintController() };
+                    connection.BindDocument(document);
+                    document.Print();
+                    Assert.True(connection.PageCount >= 1);
+                    Assert.True(connection.ChartImageInfo.Resistance2D.HasData);
+                }
+            }
+        }
+    }
+}
