@@ -225,7 +225,7 @@ namespace Pelbenix.Sgultra
             if (row.Length > 13) return;
             // Column 13 holds the ID; an empty cell becomes '_' so such readings still group
             // together.
-            _Id = string.IsNullOrEmpty(row[12]) ? '_' : row[12].Trim()[0]; // ID(13)
+            _Id = string.IsNullOrEmpty(row[12].Trim()) ? '_' : row[12].Trim()[0]; // ID(13)
             _no = Convert.ToInt32(row[0], ci);
             _dateTime = GetMaxDateTime(row[1].Trim(), row[2].Trim());
             _data = Convert.ToDouble(row[4], ci);

@@ -76,7 +76,24 @@ namespace PelvaFen.view
         // Rebinding the sites source makes the Sites, Banks, Dates and Cells chain follow the new
         // dataset.
         this.sitesBindingSource.DataSource = this.unitDataSet1;
+        // Mono's BindingSource does not follow a relation of a parent BindingSource: each level is
+        // handed the child view of its parent's current row instead.
+        FollowRelation(this.sitesBindingSource, this.banksBindingSource, "Sites_Banks");
+        FollowRelation(this.banksBindingSource, this.banksDatesBindingSource, "Banks_Dates");
+        FollowRelation(this.banksDatesBindingSource, this.datesCellsBindingSource, "Dates_Cells");
       }
+    }
+
+    private static void FollowRelation(BindingSource parent, BindingSource child, string relation)
+    {
+      EventHandler follow = (s, e) =>
+      {
+        DataRowView current = parent.Current as DataRowView;
+        child.DataMember = "";
+        child.DataSource = current == null ? null : current.CreateChildView(relation);
+      };
+      parent.PositionChanged += follow;
+      follow(parent, EventArgs.Empty);
     }
 
     /// <summary>
