@@ -179,23 +179,7 @@ namespace PelvaFen.view
 
         public void showReport(REPORT_TYPE type)
         {
-            Report report = GetReport(type);
-            if (report == null)
-            {
-                return;
-            }
-            using (report)
-            using (System.Drawing.Printing.PrintDocument document = new System.Drawing.Printing.PrintDocument())
-            using (ReportForm reportForm = new ReportForm(report))
-            {
-                reportForm.InsertedMemo += (s, e) => { report.bApply = false; report.Memo = reportForm.GetMemoString(); };
-                report.BindDocument(document);
-                reportForm.Document = document;
-                reportForm.BindPageCounter(report);
-                reportForm.ShowDialog(this.FindForm());
-                reportForm.UnbindPageCounter();
-                report.UnbindDocument(document);
-            }
+            ResistanceView.ShowReport(GetReport(type), this.FindForm());
         }
 
         /// <summary>
@@ -212,17 +196,12 @@ namespace PelvaFen.view
             report.SelectedDateID = date.DateID;
             ChartImageInfo images = new ChartImageInfo();
             _chartView.makeReportImages();
-            images.Resistance2D.Image = LoadImage(Path.Combine(Application.StartupPath, "report", "conresistance.bmp"));
-            images.Mixed2D.Image = LoadImage(Path.Combine(Application.StartupPath, "report", "conOhms.bmp"));
+            images.Resistance2D.Image = ResistanceView.LoadImage(Path.Combine(Application.StartupPath, "report", "conresistance.bmp"));
+            images.Mixed2D.Image = ResistanceView.LoadImage(Path.Combine(Application.StartupPath, "report", "conOhms.bmp"));
             images.Resistance2D.HasData = images.Mixed2D.HasData = true;
             _chartView.drawChart();
             report.ChartImageInfo = images;
             return report;
-        }
-
-        private static Image LoadImage(string path)
-        {
-            return Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
         }
     }
 }

@@ -346,7 +346,12 @@ namespace PelvaFen.view
 
         public void showReport(REPORT_TYPE type)
         {
-            Report report = GetReport(type);
+            ShowReport(GetReport(type), this.FindForm());
+        }
+
+        /// <summary> Shows a report in the report viewer (preview, memo, print); null shows nothing. </summary>
+        internal static void ShowReport(Report report, IWin32Window owner)
+        {
             if (report == null)
             {
                 return;
@@ -359,7 +364,7 @@ namespace PelvaFen.view
                 report.BindDocument(document);
                 reportForm.Document = document;
                 reportForm.BindPageCounter(report);
-                reportForm.ShowDialog(this.FindForm());
+                reportForm.ShowDialog(owner);
                 reportForm.UnbindPageCounter();
                 report.UnbindDocument(document);
             }
@@ -417,7 +422,7 @@ namespace PelvaFen.view
         }
 
         /// <summary> An image read into memory, so the file stays free for the next export. </summary>
-        private static Image LoadImage(string path)
+        internal static Image LoadImage(string path)
         {
             return Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
         }
