@@ -71,23 +71,58 @@ namespace PelvaFen.Tests
         }
 
         [Fact]
+        public void EditedTemperatureIsStoredAndFailsItsCellOverTheLimit()
+        {
+            using (var folder = new RepositoryFile())
+            using (var ui = new UiDriver(Repository(folder))) {
+                Open(ui, 0, "Bank");
+                var view = ui.Field<ResistanceView>("resistanceView1");
+                int edited = 0;
+                ui.Then(f => {
+                    var grid = UiDriver.Controls(f).OfType<DataGridView>().Single();
+                    edited = ((UnitDataSet.CellsRow)((DataRowView)grid.Rows[0].DataBoundItem).Row).CellID;
+                    grid.CurrentCell = grid.Rows[0].Cells[5];
+                    grid.Rows[0].Cells[5].Value = 45.04;
+                    typeof(EditListForm).GetMethod("dataGridView1_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(5, 0) });
+                    return UiDriver.Click(f, "OK");
+                }).Click((ToolStripItem)typeof(ResistanceView).GetField("editTempButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view));
+
+                // over the bank's 40 degrees the cell fails; the view shows it reloaded from the file
+                UnitDataSet.CellsRow cell = view.SelectedDate.GetCellsRows().Single(c => c.CellID == edited);
+                Assert.Equal(45.0, cell.Temperature);
+                Assert.Equal(2, cell.TemperatureState);
+                MDBManager file = ui.Stored();
+                int site = file.RepositoryDataSet.Sites.Single(s => s.Name == "Site").SiteID;
+                Assert.Equal(45.0, (double)file.getCellTable(R, site).Select("CellID=" + edited).Single()["Temperature"]);
+            }
+        }
+
+        [Fact]
         public void HistoryChartsEveryDateOfTheChosenPeriod()
         {
             using (var folder = new RepositoryFile())
             using (var ui = new UiDriver(Repository(folder))) {
                 Open(ui, 0, "Bank");
-                int dates = 0, resistanceSeries = 0;
+                int dates = 0, resistanceSeries = 0, latestSeries = 0;
                 ui.Then(f => {
                     var history = (BankHistoryChart)f;
                     dates = history.UnitDataSet.Dates.Count;
                     var chart = UiDriver.Controls(history).OfType<System.Windows.Forms.DataVisualization.Charting.Chart>().Single();
-                    resistanceSeries = chart.Series.Count(s => s.ChartArea == chart.ChartAreas[0].Name);
+                    Func<int> series = () => chart.Series.Count(s => s.ChartArea == chart.ChartAreas[0].Name);
+                    resistanceSeries = series();
+                    // "latest 1" narrows the period to the newest date
+                    Control Named(string name) => UiDriver.Controls(f).Single(c => c.Name == name);
+                    ((ComboBox)Named("autoPeriodComboBox")).SelectedIndex = 0;
+                    ((Button)Named("searchButton")).PerformClick();
+                    latestSeries = series();
                     f.Close();
                     return true;
                 }).Click(ui.Field<ToolStripButton>("HistoryButton"));
                 Assert.Equal(2, dates);
                 // one column series per date in the resistance area
                 Assert.Equal(2, resistanceSeries);
+                Assert.Equal(1, latestSeries);
             }
         }
 

@@ -18,7 +18,6 @@ namespace PelvaFen.Tests
     public class RepositoryTreeTests
     {
         const DataCategory R = DataCategory.RESISTANCE;
-        static readonly string Current = Path.Combine(Application.StartupPath, "data", "Repository2008.mdb");
 
         /// <summary> Group A > Site A > Bank A (an older date, then a latest date with a failing cell); a connection group > site. </summary>
         static string Repository(RepositoryFile folder, string file)
@@ -37,14 +36,6 @@ namespace PelvaFen.Tests
         /// reports back through the current synchronisation context; with the window's context it
         /// would wait for messages nobody pumps, so it reads without one.
         /// </summary>
-        static MDBManager Stored()
-        {
-            var context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(null);
-            try { return RepositoryFile.Open(Current); }
-            finally { SynchronizationContext.SetSynchronizationContext(context); }
-        }
-
         static T Item<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -121,7 +112,7 @@ namespace PelvaFen.Tests
 
                 string same = Environment.NewLine + Environment.NewLine + "A group with the same name already exists here.";
                 Assert.Equal(new[] { "The group cannot be created." + same, "The group cannot be changed." + same }, messages);
-                var projects = Stored().RepositoryDataSet.Projects;
+                var projects = ui.Stored().RepositoryDataSet.Projects;
                 int root = projects.Single(p => p.Name == "Root B" && p.ParentID == 0).ProjectID;
                 Assert.Equal(new[] { "Child", "Renamed" }, projects.Where(p => !p.IsParentIDNull() && p.ParentID == root).Select(p => p.Name).OrderBy(n => n));
                 Assert.Equal(new[] { "Child", "Renamed" }, Select(form, "Root B").Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -140,7 +131,7 @@ namespace PelvaFen.Tests
                 Select(form, "Site B");
                 ui.Then(Fill("NameTextBox=Site C", "AddressTextBox=Street 1")).Click(Item<ToolStripButton>(form, "ModifySiteButton"));
 
-                var file = Stored().RepositoryDataSet;
+                var file = ui.Stored().RepositoryDataSet;
                 var site = file.Sites.Single(s => s.Name == "Site C");
                 Assert.Equal(new[] { "Lee", "02-123", "Street 1", "Group A" }, new[] { site.Person, site.Telephone, site.Address, site.ProjectsRow.Name });
                 Assert.Contains(Select(form, "Group A").Nodes.Cast<TreeNode>(), n => n.Text.StartsWith("Site C"));
@@ -165,7 +156,7 @@ namespace PelvaFen.Tests
                 TreeNode bankA = Select(form, "Bank A");
                 ui.Then(Fill("Avg", "ImpedFailTextBox=160", "txbxSGOver=1.3", "txbxSGUnder=1.1")).Click(Item<ToolStripButton>(form, "ModifyAlramButton"));
 
-                var banks = Stored().RepositoryDataSet.Banks;
+                var banks = ui.Stored().RepositoryDataSet.Banks;
                 var b = banks.Single(r => r.Name == "Bank B");
                 Assert.Equal(new[] { 4, 1.5, 1.5, 120, 150, 2.0, 2.4, 40, 1.3, 1.1 },
                     new[] { b.Cell, b.Imped_Standard, b.Imped_unit, b.Imped_alarm1, b.imped_alarm2, b.bottom_volt_alarm, b.top_volt_alarm, b.temper_alarm, b.SGOverAlarm, b.SGUnderAlarm });
@@ -190,7 +181,7 @@ namespace PelvaFen.Tests
                   .Click(Item<ToolStripButton>(form, "createBankButton"));
 
                 Assert.Equal("Connection alarm limits", ui.Dialogs[1]);
-                var bank = Stored().RepositoryDataSet.ConBanks.Single();
+                var bank = ui.Stored().RepositoryDataSet.ConBanks.Single();
                 Assert.Equal(new object[] { "Con bank", 10, 0.2, 0.2, 120.0, 150.0, "Con site" },
                     new object[] { bank.Name, bank.Cell, bank.Imped_Standard, bank[8], bank[9], bank[10], bank.ConSitesRow.Name });
                 Assert.Contains(Select(form, "Con site").Nodes.Cast<TreeNode>(), n => n.Text == "Con bank");
@@ -203,15 +194,15 @@ namespace PelvaFen.Tests
             using (var folder = new RepositoryFile())
             using (var ui = new UiDriver(Repository(folder, "delete.mdb"))) {
                 RepositoryTreeForm form = ui.RepositoryTree;
-                int site = Stored().RepositoryDataSet.Sites.Single(s => s.Name == "Site A").SiteID;
+                int site = ui.Stored().RepositoryDataSet.Sites.Single(s => s.Name == "Site A").SiteID;
                 Select(form, "Group A");
                 ui.ThenClick("No").Click(Item<ToolStripMenuItem>(form, "groupDeleteToolStripMenuItem"));
-                Assert.Single(Stored().RepositoryDataSet.Projects.Where(p => p.Name == "Group A"));
+                Assert.Single(ui.Stored().RepositoryDataSet.Projects.Where(p => p.Name == "Group A"));
 
                 var messages = new List<string>();
                 ui.Then(Message(messages, "Yes")).Click(Item<ToolStripMenuItem>(form, "groupDeleteToolStripMenuItem"));
                 Assert.Equal("Delete \"Group A\" and everything below it?", messages.Single());
-                MDBManager file = Stored();
+                MDBManager file = ui.Stored();
                 Assert.Empty(file.RepositoryDataSet.Projects.Where(p => p.Name == "Group A"));
                 Assert.Empty(file.RepositoryDataSet.Banks);
                 Assert.False(file.existTable("Cells_S" + site));
@@ -282,7 +273,7 @@ namespace PelvaFen.Tests
                     Assert.Equal(new[] { DataStateType.BANK_BAD, DataStateType.SITE_BAD, DataStateType.PROJECT_BAD },
                         new[] { bank, bank.Parent, bank.Parent.Parent }.Select(n => (DataStateType)n.ImageIndex).ToArray());
                     Assert.Null(bank.Parent.Parent.Parent);
-                    MDBManager file = Stored();
+                    MDBManager file = ui.Stored();
                     var copied = file.RepositoryDataSet.Banks.Single(b => b.Name == "Bank M");
                     Assert.Equal(2, file.getCellTable(R, copied.SiteID).Select("DateID=" + copied.GetDatesRows().Single().DateID).Length);
                 }

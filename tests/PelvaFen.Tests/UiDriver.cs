@@ -67,6 +67,18 @@ namespace PelvaFen.Tests
             Pump(() => Form.IsDisposed || (shown && !RuntimeContext.Default.CheckAllStateWorker.IsBusy && !Field<ToolStripProgressBar>("statusPrograssBar").Visible));
         }
 
+        /// <summary>
+        /// The program's repository file as stored now; read without the window's synchronization
+        /// context, which the loader's completion would otherwise wait on.
+        /// </summary>
+        public MDBManager Stored()
+        {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try { return RepositoryFile.Open(_repository); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(context); }
+        }
+
         public T Field<T>(string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
