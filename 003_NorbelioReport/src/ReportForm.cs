@@ -85,7 +85,25 @@ namespace Norbelio.Report {
                 return;
             }
             try {
+                // Mono places text wrongly on a printer's page: the pages are drawn as the preview
+                // draws them, and those images are printed.
+                PreviewPrintController pages = new PreviewPrintController();
+                pages.UseAntiAlias = true;
+                _document.PrintController = pages;
                 _document.Print();
+                PreviewPageInfo[] images = pages.GetPreviewPageInfo();
+                using (PrintDocument printed = new PrintDocument()) {
+                    printed.DocumentName = _document.DocumentName;
+                    printed.PrinterSettings = _document.PrinterSettings;
+                    printed.DefaultPageSettings = _document.DefaultPageSettings;
+                    printed.PrintController = new StandardPrintController();
+                    int page = 0;
+                    printed.PrintPage += delegate(object s, PrintPageEventArgs ev) {
+                        ev.Graphics.DrawImage(images[page].Image, ev.PageBounds);
+                        ev.HasMorePages = ++page < images.Length;
+                    };
+                    printed.Print();
+                }
             } catch (InvalidPrinterException ex) {
                 MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -132,6 +133,9 @@ namespace PelvaFen.Tests
             using (var folder = new RepositoryFile())
             using (var ui = new UiDriver(Repository(folder))) {
                 Open(ui, 0, "Bank");
+                // the default printer is the cups-pdf printer, writing into ~/PDF
+                string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+                DateTime before = DateTime.Now.AddSeconds(-1);
                 Report shown = null;
                 ui.Then(f => {
                     var form = f as ReportForm;
@@ -140,12 +144,17 @@ namespace PelvaFen.Tests
                     UiDriver.Pump(() => shown.PageCount > 0);
                     UiDriver.Controls(f).OfType<TextBox>().Single().Text = "checked by Kim";
                     UiDriver.Click(f, "Apply memo");
+                    UiDriver.Controls(f).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Print").PerformClick();
                     f.Close();
                     return true;
                 }).Click(ui.Field<ToolStripButton>("ReportButton"));
                 Assert.IsType<ResistanceWithSGReport>(shown);
                 Assert.True(shown.PageCount >= 1);
                 Assert.Equal("checked by Kim", shown.Memo);
+                Func<string> printed = () => !Directory.Exists(pdfs) ? "" : string.Concat(Directory.GetFiles(pdfs, "*.pdf")
+                    .Where(p => File.GetLastWriteTime(p) > before).Select(p => File.ReadAllText(p, System.Text.Encoding.ASCII)));
+                UiDriver.Pump(() => printed().Contains("%%EOF"));
+                Assert.Contains("/Count " + shown.PageCount, printed());
 
                 var view = ui.Field<ResistanceView>("resistanceView1");
                 using (Report warning = view.GetReport(REPORT_TYPE.FAIL)) {

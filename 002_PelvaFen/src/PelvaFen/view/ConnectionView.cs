@@ -195,7 +195,11 @@ namespace PelvaFen.view
             Report report = rtype == REPORT_TYPE.FAIL ? new ResistanceWarnReport(_unitDataSet) : new ResistanceReport(_unitDataSet);
             report.SelectedDateID = date.DateID;
             ChartImageInfo images = new ChartImageInfo();
+            // The images take the report's chart size, as the resistance view's do.
+            this.m_axChartFX.Dock = DockStyle.None;
+            this.m_axChartFX.Size = new Size(0x2b7, 0x109);
             _chartView.makeReportImages();
+            this.m_axChartFX.Dock = DockStyle.Fill;
             images.Resistance2D.Image = ResistanceView.LoadImage(Path.Combine(Application.StartupPath, "report", "conresistance.bmp"));
             images.Mixed2D.Image = ResistanceView.LoadImage(Path.Combine(Application.StartupPath, "report", "conOhms.bmp"));
             images.Resistance2D.HasData = images.Mixed2D.HasData = true;
