@@ -225,10 +225,7 @@ namespace NorbeMex._2008.core.Excel
                 infosheet2nd.Cells[13, 2] = banksRow.Quantity;
             }
 
-            // The output resistance row is written only when StandardImped is present, not based
-            // on OriginalImed's own null state. If OriginalImed alone is null, reading it may
-            // throw.
-            if (!banksRow.IsStandardImpedNull())
+            if (!banksRow.IsOriginalImedNull())
             {
                 infosheet2nd.Cells[14, 2] = banksRow.OriginalImed;
             }

@@ -37,7 +37,7 @@ namespace PelvaFen.Tests
         }
 
         /// <summary> Opens a bank as a double-click on its tree node does. </summary>
-        static void Open(UiDriver ui, int tree, string name)
+        internal static void Open(UiDriver ui, int tree, string name)
         {
             TreeNode node = UiDriver.Nodes(ui.RepositoryTree.IRepositoryTrees[tree].TreeNodeCollection).First(n => n.Text.StartsWith(name));
             typeof(MainForm).GetMethod("OnRepositoryTreeForm_AfterNodeDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)

@@ -84,15 +84,6 @@ namespace PelvaFen.Tests
             };
         }
 
-        /// <summary> Reads the text of Mono's message box, then answers it. </summary>
-        static Func<Form, bool> Message(List<string> into, string button)
-        {
-            return f => {
-                into.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                return UiDriver.Click(f, button);
-            };
-        }
-
         [Fact]
         public void GroupsAreCreatedRenamedAndRefusedUnderASiblingsName()
         {
@@ -104,10 +95,10 @@ namespace PelvaFen.Tests
                 Select(form, "Root B");
                 ui.Then(Fill("NameTextBox=Child")).Click(Item<ToolStripButton>(form, "createChildProjectButton"));
                 // the same name again under the same parent: the message, then the name is asked again
-                ui.Then(Fill("NameTextBox=Child")).Then(Message(messages, "OK")).Then(Fill("NameTextBox=Child 2"))
+                ui.Then(Fill("NameTextBox=Child")).Then(UiDriver.Message(messages, "OK")).Then(Fill("NameTextBox=Child 2"))
                   .Click(Item<ToolStripButton>(form, "createChildProjectButton"));
                 Select(form, "Child 2");
-                ui.Then(Fill("NameTextBox=Child")).Then(Message(messages, "OK")).Then(Fill("NameTextBox=Renamed"))
+                ui.Then(Fill("NameTextBox=Child")).Then(UiDriver.Message(messages, "OK")).Then(Fill("NameTextBox=Renamed"))
                   .Click(Item<ToolStripButton>(form, "modifyProjectButton"));
 
                 string same = Environment.NewLine + Environment.NewLine + "A group with the same name already exists here.";
@@ -200,7 +191,7 @@ namespace PelvaFen.Tests
                 Assert.Single(ui.Stored().RepositoryDataSet.Projects.Where(p => p.Name == "Group A"));
 
                 var messages = new List<string>();
-                ui.Then(Message(messages, "Yes")).Click(Item<ToolStripMenuItem>(form, "groupDeleteToolStripMenuItem"));
+                ui.Then(UiDriver.Message(messages, "Yes")).Click(Item<ToolStripMenuItem>(form, "groupDeleteToolStripMenuItem"));
                 Assert.Equal("Delete \"Group A\" and everything below it?", messages.Single());
                 MDBManager file = ui.Stored();
                 Assert.Empty(file.RepositoryDataSet.Projects.Where(p => p.Name == "Group A"));
@@ -235,7 +226,7 @@ namespace PelvaFen.Tests
                     DoubleClick(explorer, folder.PathOf("Measure.mdb"));
                     DoubleClick(explorer, folder.PathOf("old.mdb"));
                     var messages = new List<string>();
-                    ui.Then(Message(messages, "OK"));
+                    ui.Then(UiDriver.Message(messages, "OK"));
                     DoubleClick(explorer, folder.PathOf("text.mdb"));
 
                     Assert.Equal("The database file cannot be opened. It is not a supported database file.", messages.Single());

@@ -112,6 +112,15 @@ namespace PelvaFen.Tests
             });
         }
 
+        /// <summary> Reads the text of Mono's message box, then answers it. </summary>
+        public static Func<Form, bool> Message(List<string> into, string button)
+        {
+            return f => {
+                into.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                return Click(f, button);
+            };
+        }
+
         public static IEnumerable<Control> Controls(Control root)
         {
             foreach (Control c in root.Controls) {
