@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using NorbeMex._2008.core.constants;
 using NorbeMex._2008.core.data;
 using NorbeMex._2008.core.dataBase;
+using NorbeMex._2008.core.option;
 using Norbelio.Report;
 using PelvaFen.Reports;
 using PelvaFen.view;
@@ -124,6 +125,31 @@ namespace PelvaFen.Tests
                 // one column series per date in the resistance area
                 Assert.Equal(2, resistanceSeries);
                 Assert.Equal(1, latestSeries);
+            }
+        }
+
+        [Fact]
+        public void ReportSetCShowsTheWarningReportFromTheMainWindowAndKeepsItsMemo()
+        {
+            using (var folder = new RepositoryFile())
+            using (var ui = new UiDriver(Repository(folder), profile => profile.ReportType = CommonOption.REPORT_TYPE.USE_REPORT_SET_C)) {
+                Open(ui, 0, "Bank");
+                int pages = 0;
+                ui.Then(f => {
+                    if (!(f is ReportForm)) return false;
+                    var shown = (Report)typeof(ReportForm).GetField("_report", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    UiDriver.Pump(() => shown.PageCount > 0);
+                    pages = shown.PageCount;
+                    UiDriver.Controls(f).OfType<TextBox>().Single().Text = "replace cell 3";
+                    UiDriver.Click(f, "Apply memo");
+                    f.Close();
+                    return true;
+                }).Click(ui.Field<ToolStripMenuItem>("wanningReportWToolStripMenuItem"));
+                // the main window builds the report and takes the memo back from the viewer
+                var report = ui.Field<Report>("_report");
+                Assert.IsType<ResistanceWarnReport>(report);
+                Assert.True(pages >= 1);
+                Assert.Equal("replace cell 3", report.Memo);
             }
         }
 
