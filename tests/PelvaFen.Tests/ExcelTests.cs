@@ -23,14 +23,18 @@ namespace PelvaFen.Tests
             DataInfo bank = Add.Bank(mdb, R, "Bank", site.KeyID);
             Add.Bank(mdb, R, "Empty bank", site.KeyID);
             Add.Cells(mdb, R, site.KeyID, Add.Date(mdb, R, new DateTime(2026, 11, 2), bank.KeyID).KeyID, new[] { 2.2, 1.0 }, new[] { 2.25, 1.3 }, new[] { 2.1, 1.6 });
+            const DataCategory C = DataCategory.CONNECTION;
+            DataInfo conSite = Add.Site(mdb, C, "Con site", Add.Project(mdb, C, "Con group", 0).KeyID);
+            DataInfo conBank = Add.Bank(mdb, C, "Con bank", conSite.KeyID);
+            Add.Cells(mdb, C, conSite.KeyID, Add.Date(mdb, C, new DateTime(2026, 11, 3), conBank.KeyID).KeyID, new[] { 0.0, 1.0 }, new[] { 0.0, 1.7 });
             return folder.PathOf("excel.mdb");
         }
 
         /// <summary> Shows the bank and exports its shown date through the Excel button. </summary>
-        static string Export(UiDriver ui, RepositoryFile folder, List<string> messages)
+        static string Export(UiDriver ui, RepositoryFile folder, List<string> messages, int tree = 0, string bank = "Bank")
         {
-            BankViewTests.Open(ui, 0, "Bank");
-            string path = Path.Combine(folder.Folder, "bank.xls");
+            BankViewTests.Open(ui, tree, bank);
+            string path = Path.Combine(folder.Folder, bank + ".xls");
             ui.ThenFile(path, "Save").Then(UiDriver.Message(messages, "OK")).Click(ui.Field<ToolStripButton>("ExcelExportButton"));
             return path;
         }
@@ -65,6 +69,14 @@ namespace PelvaFen.Tests
                 Assert.Equal(new object[] { "Site", "Bank" }, new object[] { info.GetRow(0).GetCell(1).StringCellValue, info.GetRow(1).GetCell(1).StringCellValue });
                 // standard resistance, warning and fail percentages
                 Assert.Equal(new[] { 1.0, 120, 150 }, Enumerable.Range(3, 3).Select(r => info.GetRow(r).GetCell(1).NumericCellValue));
+
+                // a connection bank: one row per connection, named by the cells it joins
+                book = Read(Export(ui, folder, messages, 1, "Con bank"));
+                Assert.Equal(new[] { "Connections", "Info" }, new[] { book.GetSheetAt(0).SheetName, book.GetSheetAt(1).SheetName });
+                IRow second = book.GetSheetAt(0).GetRow(2);
+                Assert.Equal(new DateTime(2026, 11, 3), second.GetCell(0).DateCellValue);
+                Assert.Equal("2-3", second.GetCell(3).StringCellValue);
+                Assert.Equal(new[] { 1.7, 170 }, new[] { second.GetCell(4).NumericCellValue, second.GetCell(5).NumericCellValue });
             }
         }
 
