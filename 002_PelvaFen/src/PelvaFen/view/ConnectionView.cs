@@ -78,26 +78,8 @@ namespace PelvaFen.view
 
         public void loadData(DataInfo info)
         {
-            _currentBankInfo = ResistanceView.BankInfoOf(info);
-            _loader.UnitDataSet = _unitDataSet;
-            _loader.MdbManager = info.IMdbManager as MDBManager;
-            _loader.loadAll(_currentBankInfo);
-
-            this.dateComboBox.Items.Clear();
-            int selected = 0;
-            foreach (UnitDataSet.DatesRow date in _unitDataSet.Dates)
-            {
-                if (info.DataType == DataType.DATE && date.DateID == info.KeyID)
-                {
-                    selected = this.dateComboBox.Items.Count;
-                }
-                this.dateComboBox.Items.Add(date.MesurementDate.ToString("g"));
-            }
-            if (this.dateComboBox.Items.Count > 0)
-            {
-                this.dateComboBox.SelectedIndex = selected;
-            }
-            else
+            _currentBankInfo = ResistanceView.LoadBank(_loader, _unitDataSet, info, this.dateComboBox);
+            if (this.dateComboBox.Items.Count == 0)
             {
                 ShowSelectedDate();
             }

@@ -92,28 +92,8 @@ namespace PelvaFen.view
         /// </summary>
         public void loadData(DataInfo info)
         {
-            MDBManager mdb = info.IMdbManager as MDBManager;
-            _currentBankInfo = BankInfoOf(info);
-            _loader.UnitDataSet = _unitDataSet;
-            _loader.MdbManager = mdb;
-            _loader.loadAll(_currentBankInfo);
-
-            this.dateComboBox.Items.Clear();
-            int selected = 0;
-            foreach (UnitDataSet.DatesRow date in _unitDataSet.Dates)
-            {
-                if (info.DataType == DataType.DATE && date.DateID == info.KeyID)
-                {
-                    selected = this.dateComboBox.Items.Count;
-                }
-                this.dateComboBox.Items.Add(date.MesurementDate.ToString("g"));
-            }
-            // Selecting a date draws it (OnDateChanged).
-            if (this.dateComboBox.Items.Count > 0)
-            {
-                this.dateComboBox.SelectedIndex = selected;
-            }
-            else
+            _currentBankInfo = LoadBank(_loader, _unitDataSet, info, this.dateComboBox);
+            if (this.dateComboBox.Items.Count == 0)
             {
                 ShowSelectedDate();
             }
@@ -126,7 +106,36 @@ namespace PelvaFen.view
             }
         }
 
-        internal static DataInfo BankInfoOf(DataInfo info)
+        /// <summary>
+        /// Loads the bank of info (the bank or one of its dates) and lists its dates, choosing the
+        /// date given or the latest; choosing one draws it (the view's OnDateChanged). Returns the
+        /// bank's DataInfo.
+        /// </summary>
+        internal static DataInfo LoadBank(IUnitDataLoader loader, UnitDataSet unitDataSet, DataInfo info, ToolStripComboBox dateComboBox)
+        {
+            DataInfo bankInfo = BankInfoOf(info);
+            loader.UnitDataSet = unitDataSet;
+            loader.MdbManager = info.IMdbManager as MDBManager;
+            loader.loadAll(bankInfo);
+
+            dateComboBox.Items.Clear();
+            int selected = 0;
+            foreach (UnitDataSet.DatesRow date in unitDataSet.Dates)
+            {
+                if (info.DataType == DataType.DATE && date.DateID == info.KeyID)
+                {
+                    selected = dateComboBox.Items.Count;
+                }
+                dateComboBox.Items.Add(date.MesurementDate.ToString("g"));
+            }
+            if (dateComboBox.Items.Count > 0)
+            {
+                dateComboBox.SelectedIndex = selected;
+            }
+            return bankInfo;
+        }
+
+        private static DataInfo BankInfoOf(DataInfo info)
         {
             if (info.DataType == DataType.BANK)
             {
