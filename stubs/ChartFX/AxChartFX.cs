@@ -2,9 +2,8 @@
 // ChartfxLib.ChartFX), which cannot run here: Mono's AxHost cannot host ActiveX and there is no
 // COM. This AxChartFX is a plain Control that goes through no COM at all. It keeps what the
 // program sets (values per series and point, colours, axes, series attributes, constant lines,
-// titles) and paints it plainly with GDI+ (AxChartFX.Paint.cs); Export(CHART_BITMAP, path)
-// writes that painting to a BMP file. Its events are raised through 001's
-// AxChartFXEventMulticaster (AxChartFX.Events.cs).
+// top title) and paints it plainly with GDI+ (AxChartFX.Paint.cs); Export(CHART_BITMAP, path)
+// writes that painting to a BMP file.
 // Colours are Win32 COLORREF values 0x00BBGGRR. With MultipleColors each point has its own colour
 // at index point x nSeries + series; without it colour index n is series n.
 using System;
@@ -12,13 +11,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.IO;
 using System.Windows.Forms;
 using ChartfxLib;
 
 namespace AxChartfxLib
 {
-    public partial class AxChartFX : Control, ISupportInitialize
+    public partial class AxChartFX : Control
     {
         private readonly CfxAxisImpl[] _axes;
         private readonly AxisEnum _axisEnum;
@@ -27,12 +25,11 @@ namespace AxChartfxLib
         private readonly List<CfxConstImpl> _constants = new List<CfxConstImpl>();
         private readonly ConstEnum _constEnum;
         private readonly Dictionary<int, uint> _colors = new Dictionary<int, uint>();
-        private readonly Dictionary<CfxTitle, string> _titles = new Dictionary<CfxTitle, string>();
+        private string _title = "";
         private double[][] _values = new double[0][];
         private int _nPoints;
         private bool _multipleColors;
         private int _openData;
-        private int _initLevel;
 
         public AxChartFX()
         {
@@ -44,15 +41,11 @@ namespace AxChartfxLib
             {
                 _axes[i] = new CfxAxisImpl(this);
             }
-            // The secondary axes show only when a chart asks for them.
+            // The secondary axis shows only when a chart asks for it.
             _axes[(int)CfxAxisIndex.AXIS_Y2].Visible = false;
-            _axes[(int)CfxAxisIndex.AXIS_X2].Visible = false;
             _axisEnum = new AxisEnum(this);
             _seriesEnum = new SeriesEnum(this);
             _constEnum = new ConstEnum(this);
-            _eventMulticaster = new AxChartFXEventMulticaster(this);
-            OpenDataEx(CfxCod.COD_VALUES, 1, 0);
-            CloseData(CfxCod.COD_VALUES);
         }
 
         #region properties the program sets
@@ -86,18 +79,6 @@ namespace AxChartfxLib
             set { _multipleColors = value; Changed(); }
         }
 
-        [Browsable(false)]
-        public int NSeries
-        {
-            get { return _values.Length; }
-        }
-
-        [Browsable(false)]
-        public int NValues
-        {
-            get { return _nPoints; }
-        }
-
         #endregion
 
         #region data
@@ -113,38 +94,29 @@ namespace AxChartfxLib
             switch (nType)
             {
                 case CfxCod.COD_VALUES:
-                    int nSeries = Math.Max(n1, 0);
-                    _nPoints = Math.Max(n2, 0);
-                    _values = new double[nSeries][];
-                    for (int s = 0; s < nSeries; s++)
+                    _nPoints = n2;
+                    _values = new double[n1][];
+                    for (int s = 0; s < n1; s++)
                     {
-                        _values[s] = NewPoints(_nPoints);
+                        _values[s] = new double[n2];
                     }
-                    while (_series.Count < nSeries)
+                    while (_series.Count < n1)
                     {
                         _series.Add(new CfxSeriesImpl(this));
                     }
-                    return nSeries;
+                    return n1;
 
                 case CfxCod.COD_CONSTANTS:
-                    int nConst = Math.Max(n1, 0);
-                    while (_constants.Count < nConst)
+                    while (_constants.Count < n1)
                     {
                         _constants.Add(new CfxConstImpl(this));
                     }
-                    if (_constants.Count > nConst)
-                    {
-                        _constants.RemoveRange(nConst, _constants.Count - nConst);
-                    }
-                    return nConst;
+                    _constants.RemoveRange(n1, _constants.Count - n1);
+                    return n1;
 
-                case CfxCod.COD_COLORS:
+                default: // COD_COLORS
                     _colors.Clear();
-                    return Math.Max(n1, 0);
-
-                default:
-                    _openData--;
-                    throw new ArgumentOutOfRangeException("nType", nType, "unknown CfxCod");
+                    return n1;
             }
         }
 
@@ -159,63 +131,17 @@ namespace AxChartfxLib
             return true;
         }
 
+        /// <summary>The value of a point (read by the tests only).</summary>
         public double get_ValueEx(short nSerie, int nPoint)
         {
-            if (nSerie < 0 || nSerie >= _values.Length || nPoint < 0 || nPoint >= _nPoints)
-            {
-                return double.NaN;
-            }
             return _values[nSerie][nPoint];
         }
 
-        /// <summary>Sets one value; the data grows to hold the series and point when needed.</summary>
+        /// <summary>Sets one value of the series and points OpenDataEx(COD_VALUES) opened.</summary>
         public void set_ValueEx(short nSerie, int nPoint, double val)
         {
-            if (nSerie < 0 || nPoint < 0)
-            {
-                throw new ArgumentOutOfRangeException(nSerie < 0 ? "nSerie" : "nPoint");
-            }
-            if (nSerie >= _values.Length)
-            {
-                Array.Resize(ref _values, nSerie + 1);
-                for (int s = 0; s < _values.Length; s++)
-                {
-                    if (_values[s] == null)
-                    {
-                        _values[s] = NewPoints(_nPoints);
-                    }
-                }
-                while (_series.Count < _values.Length)
-                {
-                    _series.Add(new CfxSeriesImpl(this));
-                }
-            }
-            if (nPoint >= _nPoints)
-            {
-                int old = _nPoints;
-                _nPoints = nPoint + 1;
-                for (int s = 0; s < _values.Length; s++)
-                {
-                    Array.Resize(ref _values[s], _nPoints);
-                    for (int p = old; p < _nPoints; p++)
-                    {
-                        _values[s][p] = double.NaN;
-                    }
-                }
-            }
             _values[nSerie][nPoint] = val;
             Changed();
-        }
-
-        /// <summary>COLORREF (0x00BBGGRR) of colour index; see MultipleColors for the index.</summary>
-        public uint get_Color(short index)
-        {
-            uint color;
-            if (_colors.TryGetValue(index, out color))
-            {
-                return color;
-            }
-            return (uint)ColorTranslator.ToWin32(DefaultSeriesColor(_multipleColors && NSeries > 0 ? index % NSeries : index));
         }
 
         public void set_Color(short index, uint val)
@@ -224,109 +150,38 @@ namespace AxChartfxLib
             Changed();
         }
 
-        public string get_Title(CfxTitle index)
-        {
-            string text;
-            return _titles.TryGetValue(index, out text) ? text : "";
-        }
-
+        /// <summary>The program sets only the top title (CHART_TOPTIT).</summary>
         public void set_Title(CfxTitle index, string val)
         {
-            _titles[index] = val ?? "";
+            _title = val ?? "";
             Changed();
         }
 
         /// <summary>
-        /// CHART_BITMAP: paints the chart at the control's size into a BMP file named by vData.
-        /// Returns 1 when the file was written.
+        /// CHART_BITMAP (the only CfxExport): paints the chart at the control's size into a BMP
+        /// file named by vData. Returns 1 when the file was written.
         /// </summary>
-        public int Export(CfxExport nType, object vData = null)
+        public int Export(CfxExport nType, object vData)
         {
-            if (nType != CfxExport.CHART_BITMAP)
+            int width = Math.Max(Width, 1);
+            int height = Math.Max(Height, 1);
+            using (Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format24bppRgb))
             {
-                throw new NotSupportedException("ChartFX stand-in exports CHART_BITMAP only");
-            }
-            string path = vData as string;
-            if (string.IsNullOrEmpty(path))
-            {
-                throw new ArgumentException("a file name is needed", "vData");
-            }
-            using (Bitmap bitmap = GetBitmap())
-            {
-                bitmap.Save(path, ImageFormat.Bmp);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    Render(g, new Rectangle(0, 0, width, height));
+                }
+                bitmap.Save((string)vData, ImageFormat.Bmp);
             }
             return 1;
         }
 
-        /// <summary>The chart painted at the control's size.</summary>
-        public Bitmap GetBitmap()
-        {
-            int width = Math.Max(Width, 1);
-            int height = Math.Max(Height, 1);
-            Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format24bppRgb);
-            using (Graphics g = Graphics.FromImage(bitmap))
-            {
-                Render(g, new Rectangle(0, 0, width, height), null);
-            }
-            return bitmap;
-        }
-
-        void ISupportInitialize.BeginInit()
-        {
-            _initLevel++;
-        }
-
-        void ISupportInitialize.EndInit()
-        {
-            if (_initLevel > 0)
-            {
-                _initLevel--;
-            }
-            Changed();
-        }
-
-        private static double[] NewPoints(int n)
-        {
-            double[] points = new double[n];
-            for (int p = 0; p < n; p++)
-            {
-                points[p] = double.NaN;
-            }
-            return points;
-        }
-
         private void Changed()
         {
-            if (_openData == 0 && _initLevel == 0)
+            if (_openData == 0)
             {
                 Invalidate();
             }
-        }
-
-        private CfxSeriesImpl GetSeries(int index)
-        {
-            if (index < 0)
-            {
-                throw new ArgumentOutOfRangeException("index");
-            }
-            while (_series.Count <= index)
-            {
-                _series.Add(new CfxSeriesImpl(this));
-            }
-            return _series[index];
-        }
-
-        private CfxConstImpl GetConst(int index)
-        {
-            if (index < 0)
-            {
-                throw new ArgumentOutOfRangeException("index");
-            }
-            while (_constants.Count <= index)
-            {
-                _constants.Add(new CfxConstImpl(this));
-            }
-            return _constants[index];
         }
 
         #endregion
@@ -344,14 +199,7 @@ namespace AxChartfxLib
 
             public ICfxAxis this[CfxAxisIndex index]
             {
-                get
-                {
-                    if (index < CfxAxisIndex.AXIS_Y || index >= CfxAxisIndex.AXIS_NUM)
-                    {
-                        throw new ArgumentOutOfRangeException("index");
-                    }
-                    return _owner._axes[(int)index];
-                }
+                get { return _owner._axes[(int)index]; }
             }
         }
 
@@ -359,8 +207,8 @@ namespace AxChartfxLib
         {
             private readonly AxChartFX _owner;
             private readonly Dictionary<int, string> _labels = new Dictionary<int, string>();
-            private double _min = double.NaN;
-            private double _max = double.NaN;
+            private double _min;
+            private double _max = 10.0;
             private double _step;
             private string _title = "";
             private bool _visible = true;
@@ -373,7 +221,7 @@ namespace AxChartfxLib
                 Font = new FontDisp(owner);
             }
 
-            /// <summary>NaN until set: the axis then scales to the data.</summary>
+            /// <summary>0 to 10 until set (every chart sets the range of the Y axes it shows).</summary>
             public double Min { get { return _min; } set { _min = value; _owner.Changed(); } }
             public double Max { get { return _max; } set { _max = value; _owner.Changed(); } }
             /// <summary>0 or less: a step of about a tenth of the range is chosen.</summary>
@@ -384,13 +232,13 @@ namespace AxChartfxLib
             public string Title { get { return _title; } set { _title = value ?? ""; _owner.Changed(); } }
             public bool Visible { get { return _visible; } set { _visible = value; _owner.Changed(); } }
 
-            /// <summary>The label of point nIndex (X axis); an unset label is the point's number.</summary>
+            /// <summary>The label of point nIndex (X axis).</summary>
             public string this[int nIndex]
             {
                 get
                 {
                     string label;
-                    return _labels.TryGetValue(nIndex, out label) ? label : null;
+                    return _labels.TryGetValue(nIndex, out label) ? label : "";
                 }
                 set
                 {
@@ -426,7 +274,7 @@ namespace AxChartfxLib
 
             public ICfxSeries this[short index]
             {
-                get { return _owner.GetSeries(index); }
+                get { return _owner._series[index]; }
             }
         }
 
@@ -434,9 +282,7 @@ namespace AxChartfxLib
         {
             private readonly AxChartFX _owner;
             private CfxAxisIndex _yAxis = CfxAxisIndex.AXIS_Y;
-            private bool _border = true;
             private CfxPointType _markerShape = CfxPointType.MK_RECT;
-            private bool _stacked;
             private CfxGallery _gallery = CfxGallery.LINES;
 
             public CfxSeriesImpl(AxChartFX owner)
@@ -445,9 +291,11 @@ namespace AxChartfxLib
             }
 
             public CfxAxisIndex YAxis { get { return _yAxis; } set { _yAxis = value; _owner.Changed(); } }
-            public bool Border { get { return _border; } set { _border = value; _owner.Changed(); } }
+            /// <summary>Not drawn: the program turns it off for every bar series (lines have markers).</summary>
+            public bool Border { get; set; }
             public CfxPointType MarkerShape { get { return _markerShape; } set { _markerShape = value; _owner.Changed(); } }
-            public bool Stacked { get { return _stacked; } set { _stacked = value; _owner.Changed(); } }
+            /// <summary>Not drawn: the program stacks only a line series on its own axis.</summary>
+            public bool Stacked { get; set; }
             public CfxGallery Gallery { get { return _gallery; } set { _gallery = value; _owner.Changed(); } }
         }
 
@@ -462,7 +310,7 @@ namespace AxChartfxLib
 
             public ICfxConst this[short index]
             {
-                get { return _owner.GetConst(index); }
+                get { return _owner._constants[index]; }
             }
         }
 

@@ -1,12 +1,11 @@
 // Stand-in for Microsoft Excel automation (COM, Microsoft.Office.Interop.Excel), which cannot run
 // here; workbooks are read and written through NPOI (HSSF, Excel 97-2003 .xls). This file: Range.
 // Values are taken and given as Excel does: a range of several cells reads as a 1-based
-// object[rows, cols] (one cell as the bare value) of double, DateTime (date-formatted cells; Value2
-// gives their serial number), string, bool, Int32 error codes and null for empty cells. Written
-// values: numbers, dates, bools, null (clears); a string is parsed as Excel parses typed input
-// (a number or a date of the current culture becomes a number or a date cell) unless the cell's
-// number format is text ("@"). An array fills the range from its first element; cells beyond it get
-// #N/A, a one-dimensional array fills each row.
+// object[rows, cols] (one cell as the bare value) of double, DateTime (date-formatted cells),
+// string, bool, Int32 error codes and null for empty cells. Written values: numbers, and strings,
+// parsed as Excel parses typed input (a number or a date of the current culture becomes a number or
+// a date cell) unless the cell's number format is text ("@"). An array as large as the range fills
+// it: a one-dimensional array a row, a two-dimensional one the rows and columns.
 using System;
 using System.Globalization;
 using NPOI.SS.UserModel;
@@ -15,9 +14,9 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Range
     {
-        object Value2 { get; set; }
+        object Value2 { set; }
         object get_Value(object RangeValueDataType);
-        object NumberFormatLocal { get; set; }
+        object NumberFormatLocal { set; }
         object this[object RowIndex, object ColumnIndex] { get; set; }
     }
 
@@ -28,45 +27,35 @@ namespace Microsoft.Office.Interop.Excel
         private const string DateTimeFormat = "m/d/yy h:mm";
 
         private readonly ExcelWorksheet _sheet;
+        // 1-based, inclusive corners.
+        private readonly int _row1, _col1, _row2, _col2;
 
         internal ExcelRange(ExcelWorksheet sheet, int row1, int col1, int row2, int col2)
         {
             _sheet = sheet;
-            Row1 = row1;
-            Col1 = col1;
-            Row2 = row2;
-            Col2 = col2;
+            _row1 = row1;
+            _col1 = col1;
+            _row2 = row2;
+            _col2 = col2;
         }
-
-        // 1-based, inclusive corners.
-        internal int Row1 { get; private set; }
-        internal int Col1 { get; private set; }
-        internal int Row2 { get; private set; }
-        internal int Col2 { get; private set; }
 
         public object Value2
         {
-            get { return GetValues(false); }
             set { SetValues(value); }
         }
 
         public object get_Value(object RangeValueDataType)
         {
-            return GetValues(true);
+            return GetValues();
         }
 
         public object NumberFormatLocal
         {
-            get
-            {
-                ICell cell = GetCell(Row1, Col1, false);
-                return cell == null ? "General" : cell.CellStyle.GetDataFormatString();
-            }
             set
             {
                 string format = Convert.ToString(value, CultureInfo.InvariantCulture);
-                for (int r = Row1; r <= Row2; r++)
-                    for (int c = Col1; c <= Col2; c++)
+                for (int r = _row1; r <= _row2; r++)
+                    for (int c = _col1; c <= _col2; c++)
                     {
                         ICell cell = GetCell(r, c, true);
                         cell.CellStyle = _sheet.Workbook.StyleWithFormat(cell.CellStyle, format);
@@ -80,8 +69,8 @@ namespace Microsoft.Office.Interop.Excel
         {
             get
             {
-                int r = Row1 + Convert.ToInt32(RowIndex) - 1;
-                int c = Col1 + Convert.ToInt32(ColumnIndex) - 1;
+                int r = _row1 + Convert.ToInt32(RowIndex) - 1;
+                int c = _col1 + Convert.ToInt32(ColumnIndex) - 1;
                 return new ExcelRange(_sheet, r, c, r, c);
             }
             set
@@ -106,20 +95,20 @@ namespace Microsoft.Office.Interop.Excel
             return cell;
         }
 
-        private object GetValues(bool datesAsDateTime)
+        private object GetValues()
         {
-            if (Row1 == Row2 && Col1 == Col2)
-                return ReadCell(GetCell(Row1, Col1, false), datesAsDateTime);
-            int rows = Row2 - Row1 + 1;
-            int cols = Col2 - Col1 + 1;
+            if (_row1 == _row2 && _col1 == _col2)
+                return ReadCell(GetCell(_row1, _col1, false));
+            int rows = _row2 - _row1 + 1;
+            int cols = _col2 - _col1 + 1;
             object[,] values = (object[,])Array.CreateInstance(typeof(object), new int[] { rows, cols }, new int[] { 1, 1 });
             for (int r = 1; r <= rows; r++)
                 for (int c = 1; c <= cols; c++)
-                    values[r, c] = ReadCell(GetCell(Row1 + r - 1, Col1 + c - 1, false), datesAsDateTime);
+                    values[r, c] = ReadCell(GetCell(_row1 + r - 1, _col1 + c - 1, false));
             return values;
         }
 
-        private static object ReadCell(ICell cell, bool datesAsDateTime)
+        private static object ReadCell(ICell cell)
         {
             if (cell == null)
                 return null;
@@ -128,7 +117,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 case CellType.Numeric:
                     double number = cell.NumericCellValue;
-                    if (datesAsDateTime && DateUtil.IsCellDateFormatted(cell) && number >= 0 && number < 2958466)
+                    if (DateUtil.IsCellDateFormatted(cell) && number >= 0 && number < 2958466)
                         return DateTime.FromOADate(number);
                     return number;
                 case CellType.String:
@@ -146,35 +135,17 @@ namespace Microsoft.Office.Interop.Excel
         private void SetValues(object value)
         {
             Array array = value as Array;
-            for (int r = Row1; r <= Row2; r++)
-                for (int c = Col1; c <= Col2; c++)
+            for (int r = _row1; r <= _row2; r++)
+                for (int c = _col1; c <= _col2; c++)
                 {
-                    object v = value;
-                    if (array != null)
-                    {
-                        int i = (array.Rank == 1 ? 0 : r - Row1) + array.GetLowerBound(0);
-                        int j = c - Col1 + array.GetLowerBound(array.Rank - 1);
-                        if (array.Rank > 2 || (array.Rank == 2 && i > array.GetUpperBound(0)) || j > array.GetUpperBound(array.Rank - 1))
-                            v = FormulaError.NA;
-                        else
-                            v = array.Rank == 1 ? array.GetValue(j) : array.GetValue(i, j);
-                    }
+                    object v = array == null ? value
+                        : array.Rank == 1 ? array.GetValue(c - _col1) : array.GetValue(r - _row1, c - _col1);
                     WriteCell(GetCell(r, c, true), v);
                 }
         }
 
         private void WriteCell(ICell cell, object value)
         {
-            if (value == null || value is DBNull || value is System.Reflection.Missing)
-            {
-                cell.SetCellType(CellType.Blank);
-                return;
-            }
-            if (value is FormulaError)
-            {
-                cell.SetCellErrorValue(((FormulaError)value).Code);
-                return;
-            }
             string text = value as string;
             if (text != null)
             {
@@ -214,12 +185,8 @@ namespace Microsoft.Office.Interop.Excel
                         date.TimeOfDay == TimeSpan.Zero ? DateFormat : DateTimeFormat);
                 cell.SetCellValue(date.ToOADate());
             }
-            else if (value is bool)
-                cell.SetCellValue((bool)value);
-            else if (value is IConvertible && !(value is char))
-                cell.SetCellValue(Convert.ToDouble(value, CultureInfo.InvariantCulture));
             else
-                cell.SetCellValue(Convert.ToString(value, CultureInfo.CurrentCulture));
+                cell.SetCellValue(Convert.ToDouble(value, CultureInfo.InvariantCulture));
         }
     }
 }

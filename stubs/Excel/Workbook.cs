@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
 using NPOI.SS.UserModel;
 
 namespace Microsoft.Office.Interop.Excel
@@ -33,17 +32,12 @@ namespace Microsoft.Office.Interop.Excel
 
     internal sealed class ExcelWorkbook : Workbook, Sheets
     {
-        private readonly ExcelWorkbooks _owner;
-        private readonly Dictionary<ISheet, ExcelWorksheet> _sheets = new Dictionary<ISheet, ExcelWorksheet>();
         private readonly Dictionary<string, ICellStyle> _styles = new Dictionary<string, ICellStyle>();
-        private string _fullName;
-        private bool _closed;
 
-        internal ExcelWorkbook(ExcelWorkbooks owner, IWorkbook book, string fullName)
+        internal ExcelWorkbook(IWorkbook book, string fullName)
         {
-            _owner = owner;
             Book = book;
-            _fullName = fullName;
+            FullName = fullName;
         }
 
         internal IWorkbook Book { get; private set; }
@@ -53,40 +47,22 @@ namespace Microsoft.Office.Interop.Excel
             get { return this; }
         }
 
-        public string FullName
-        {
-            get { return _fullName; }
-        }
+        // The opened file's path (a new workbook has none).
+        public string FullName { get; private set; }
 
+        // Always as an Excel 97-2003 workbook (xlExcel8, the only format used).
         public void SaveAs(object Filename, object FileFormat, object Password, object WriteResPassword,
             object ReadOnlyRecommended, object CreateBackup, XlSaveAsAccessMode AccessMode,
             object ConflictResolution, object AddToMru, object TextCodepage, object TextVisualLayout,
             object Local)
         {
-            string path = Filename as string;
-            if (string.IsNullOrEmpty(path))
-                path = _fullName;
-            Save(Path.GetFullPath(path));
+            using (FileStream stream = new FileStream((string)Filename, FileMode.Create, FileAccess.Write))
+                Book.Write(stream);
         }
 
+        // The program always closes without saving, and the workbook holds no file open.
         public void Close(object SaveChanges, object Filename, object RouteWorkbook)
         {
-            if (_closed)
-                return;
-            if (SaveChanges is bool && (bool)SaveChanges)
-            {
-                string path = Filename as string;
-                Save(Path.GetFullPath(string.IsNullOrEmpty(path) ? _fullName : path));
-            }
-            _closed = true;
-            _owner.Remove(this);
-        }
-
-        private void Save(string fullPath)
-        {
-            using (FileStream stream = new FileStream(fullPath, FileMode.Create, FileAccess.Write))
-                Book.Write(stream);
-            _fullName = fullPath;
         }
 
         #region Sheets
@@ -96,60 +72,18 @@ namespace Microsoft.Office.Interop.Excel
             get { return Book.NumberOfSheets; }
         }
 
-        // Index: 1-based position or the sheet's name.
+        // Index: 1-based position.
         public object this[object Index]
         {
-            get
-            {
-                string name = Index as string;
-                ISheet sheet = null;
-                if (name != null)
-                    sheet = Book.GetSheet(name);
-                else if (Index is IConvertible)
-                {
-                    int i = Convert.ToInt32(Index);
-                    if (i >= 1 && i <= Book.NumberOfSheets)
-                        sheet = Book.GetSheetAt(i - 1);
-                }
-                if (sheet == null)
-                    throw new COMException("Invalid index. (Exception from HRESULT: 0x8002000B (DISP_E_BADINDEX))", unchecked((int)0x8002000B));
-                return Wrap(sheet);
-            }
+            get { return new ExcelWorksheet(this, Book.GetSheetAt(Convert.ToInt32(Index) - 1)); }
         }
 
-        // A new worksheet ("SheetN") before Before, after After, or else before the active sheet;
-        // it becomes the active sheet, as in Excel.
+        // A new worksheet ("SheetN") right after After, the only placement the program uses.
         public object Add(object Before, object After, object Count, object Type)
         {
-            int position = Book.ActiveSheetIndex;
-            if (Before is ExcelWorksheet)
-                position = Book.GetSheetIndex(((ExcelWorksheet)Before).Sheet);
-            else if (After is ExcelWorksheet)
-                position = Book.GetSheetIndex(((ExcelWorksheet)After).Sheet) + 1;
-            int count = Count is IConvertible ? Math.Max(1, Convert.ToInt32(Count)) : 1;
-            ExcelWorksheet added = null;
-            for (int n = 0; n < count; n++)
-            {
-                int number = Book.NumberOfSheets + 1;
-                while (Book.GetSheet("Sheet" + number) != null)
-                    number++;
-                ISheet sheet = Book.CreateSheet("Sheet" + number);
-                Book.SetSheetOrder(sheet.SheetName, position);
-                added = Wrap(sheet);
-            }
-            added.Activate();
-            return added;
-        }
-
-        internal ExcelWorksheet Wrap(ISheet sheet)
-        {
-            ExcelWorksheet worksheet;
-            if (!_sheets.TryGetValue(sheet, out worksheet))
-            {
-                worksheet = new ExcelWorksheet(this, sheet);
-                _sheets.Add(sheet, worksheet);
-            }
-            return worksheet;
+            ISheet sheet = Book.CreateSheet("Sheet" + (Book.NumberOfSheets + 1));
+            Book.SetSheetOrder(sheet.SheetName, Book.GetSheetIndex(((ExcelWorksheet)After).Sheet) + 1);
+            return new ExcelWorksheet(this, sheet);
         }
 
         #endregion

@@ -10,7 +10,6 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlFileFormat
     {
-        xlWorkbookNormal = -4143,
         xlExcel8 = 56,
     }
 

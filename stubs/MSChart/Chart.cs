@@ -2,9 +2,9 @@
 // cannot run here: Mono's System.Windows.Forms.DataVisualization is a shell that throws
 // NotImplementedException. This file: the Chart control. It keeps its chart areas, series and
 // titles and paints them plainly with GDI+: the visible areas one below the other, each with the
-// titles docked to it above, its Y axis scale (Minimum / Maximum / Interval, else from the data),
-// grid, and the series that name it as clustered columns (point colour, else series colour) with
-// their X values under them. SaveImage writes that painting; Serializer saves / loads the chart.
+// titles docked to it above, its Y axis scale (Minimum / Maximum / Interval), grid, and the series
+// that name it as clustered columns (point colour, else series colour) with their X values under
+// them. SaveImage writes that painting; Serializer saves / loads the chart.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,81 +18,35 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public class Chart : Control, ISupportInitialize
     {
-        private static readonly Color[] Palette =
-        {
-            Color.FromArgb(65, 140, 240), Color.FromArgb(252, 180, 65), Color.FromArgb(224, 64, 10),
-            Color.FromArgb(5, 100, 146), Color.FromArgb(191, 191, 191), Color.FromArgb(26, 59, 105),
-        };
-
-        private GradientStyle _backGradientStyle = GradientStyle.None;
-        private Color _borderlineColor = Color.Black;
-        private ChartDashStyle _borderlineDashStyle = ChartDashStyle.NotSet;
-        private int _borderlineWidth = 1;
-        private int _initLevel;
-
         public Chart()
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint
                 | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
-            BackColor = Color.White;
-            ChartAreas = new ChartAreaCollection(this);
-            Series = new SeriesCollection(this);
-            Titles = new TitleCollection(this);
+            ChartAreas = new ChartElementCollection<ChartArea>(this);
+            Series = new ChartElementCollection<Series>(this);
+            Titles = new ChartElementCollection<Title>(this);
             Serializer = new ChartSerializer(this);
-            Size = new Size(300, 300);
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public ChartAreaCollection ChartAreas { get; private set; }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public SeriesCollection Series { get; private set; }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public TitleCollection Titles { get; private set; }
-
-        [Browsable(false)]
+        public ChartElementCollection<ChartArea> ChartAreas { get; private set; }
+        public ChartElementCollection<Series> Series { get; private set; }
+        public ChartElementCollection<Title> Titles { get; private set; }
         public ChartSerializer Serializer { get; private set; }
+        public GradientStyle BackGradientStyle { get; set; }
+        public Color BorderlineColor { get; set; }
+        public ChartDashStyle BorderlineDashStyle { get; set; }
+        public int BorderlineWidth { get; set; }
 
-        public GradientStyle BackGradientStyle
-        {
-            get { return _backGradientStyle; }
-            set { _backGradientStyle = value; Invalidate(); }
-        }
-
-        public Color BorderlineColor
-        {
-            get { return _borderlineColor; }
-            set { _borderlineColor = value; Invalidate(); }
-        }
-
-        public ChartDashStyle BorderlineDashStyle
-        {
-            get { return _borderlineDashStyle; }
-            set { _borderlineDashStyle = value; Invalidate(); }
-        }
-
-        public int BorderlineWidth
-        {
-            get { return _borderlineWidth; }
-            set { _borderlineWidth = value; Invalidate(); }
-        }
-
+        // The designer's initialisation runs before the chart is shown, so it needs no deferring.
         void ISupportInitialize.BeginInit()
         {
-            _initLevel++;
         }
 
         void ISupportInitialize.EndInit()
         {
-            if (_initLevel > 0)
-            {
-                _initLevel--;
-            }
-            Invalidate();
         }
 
-        /// <summary>Writes the chart, painted at its size, to the stream in the given format.</summary>
+        /// <summary>Writes the chart, painted at its size, to the stream.</summary>
         public void SaveImage(Stream imageStream, ChartImageFormat format)
         {
             using (Bitmap bitmap = new Bitmap(Math.Max(Width, 1), Math.Max(Height, 1), PixelFormat.Format24bppRgb))
@@ -101,36 +55,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     Render(g, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
                 }
-                bitmap.Save(imageStream, ToImageFormat(format));
-            }
-        }
-
-        public void SaveImage(string imageFileName, ChartImageFormat format)
-        {
-            using (FileStream stream = File.Create(imageFileName))
-            {
-                SaveImage(stream, format);
-            }
-        }
-
-        private static ImageFormat ToImageFormat(ChartImageFormat format)
-        {
-            switch (format)
-            {
-                case ChartImageFormat.Jpeg: return ImageFormat.Jpeg;
-                case ChartImageFormat.Png: return ImageFormat.Png;
-                case ChartImageFormat.Tiff: return ImageFormat.Tiff;
-                case ChartImageFormat.Gif: return ImageFormat.Gif;
-                default: return ImageFormat.Bmp;
+                bitmap.Save(imageStream, ImageFormat.Bmp);
             }
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (_initLevel == 0)
-            {
-                Render(e.Graphics, ClientRectangle);
-            }
+            Render(e.Graphics, ClientRectangle);
             base.OnPaint(e);
         }
 
@@ -138,36 +69,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private static DashStyle ToDashStyle(ChartDashStyle style)
         {
-            switch (style)
-            {
-                case ChartDashStyle.Dash: return DashStyle.Dash;
-                case ChartDashStyle.DashDot: return DashStyle.DashDot;
-                case ChartDashStyle.DashDotDot: return DashStyle.DashDotDot;
-                case ChartDashStyle.Dot: return DashStyle.Dot;
-                default: return DashStyle.Solid;
-            }
+            return style == ChartDashStyle.Dot ? DashStyle.Dot : DashStyle.Solid;
         }
 
-        private static void FillBackground(Graphics g, RectangleF r, Color color, GradientStyle style)
+        private static void FillBackground(Graphics g, RectangleF r, Color color)
         {
-            if (color.IsEmpty || r.Width <= 0 || r.Height <= 0)
+            if (r.Width <= 0 || r.Height <= 0)
             {
                 return;
             }
-            if (style == GradientStyle.None)
-            {
-                using (SolidBrush brush = new SolidBrush(color))
-                {
-                    g.FillRectangle(brush, r);
-                }
-                return;
-            }
-            LinearGradientMode mode = style == GradientStyle.LeftRight || style == GradientStyle.VerticalCenter
-                ? LinearGradientMode.Horizontal
-                : style == GradientStyle.DiagonalLeft ? LinearGradientMode.ForwardDiagonal
-                : style == GradientStyle.DiagonalRight ? LinearGradientMode.BackwardDiagonal
-                : LinearGradientMode.Vertical;
-            using (LinearGradientBrush brush = new LinearGradientBrush(r, color, Color.White, mode))
+            using (LinearGradientBrush brush = new LinearGradientBrush(r, color, Color.White, LinearGradientMode.Vertical))
             {
                 g.FillRectangle(brush, r);
             }
@@ -175,30 +86,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private void Render(Graphics g, Rectangle bounds)
         {
-            g.Clear(Color.White);
-            FillBackground(g, bounds, BackColor, _backGradientStyle);
-            if (_borderlineDashStyle != ChartDashStyle.NotSet && _borderlineWidth > 0)
+            FillBackground(g, bounds, BackColor);
+            using (Pen pen = new Pen(BorderlineColor, BorderlineWidth))
             {
-                using (Pen pen = new Pen(_borderlineColor, _borderlineWidth))
-                {
-                    pen.DashStyle = ToDashStyle(_borderlineDashStyle);
-                    float half = _borderlineWidth / 2f;
-                    g.DrawRectangle(pen, bounds.X + half, bounds.Y + half, bounds.Width - _borderlineWidth, bounds.Height - _borderlineWidth);
-                }
+                pen.DashStyle = ToDashStyle(BorderlineDashStyle);
+                float half = BorderlineWidth / 2f;
+                g.DrawRectangle(pen, bounds.X + half, bounds.Y + half, bounds.Width - BorderlineWidth, bounds.Height - BorderlineWidth);
             }
             if (bounds.Width < 30 || bounds.Height < 30)
             {
                 return;
-            }
-
-            float top = bounds.Top + 6;
-            // Titles docked to no area run across the top.
-            foreach (Title title in Titles)
-            {
-                if (title.DockedToChartArea.Length == 0 || ChartAreas.IndexOf(title.DockedToChartArea) < 0)
-                {
-                    top += DrawTitle(g, title, new RectangleF(bounds.Left, top, bounds.Width, 0)) + 4;
-                }
             }
 
             List<ChartArea> visible = new List<ChartArea>();
@@ -209,45 +106,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     visible.Add(area);
                 }
             }
-            if (visible.Count == 0)
-            {
-                return;
-            }
+            float top = bounds.Top + 6;
             float areaHeight = (bounds.Bottom - 6 - top) / visible.Count;
             for (int i = 0; i < visible.Count; i++)
             {
                 RectangleF r = new RectangleF(bounds.Left + 8, top + areaHeight * i, bounds.Width - 16, areaHeight);
                 RenderArea(g, visible[i], r);
             }
-        }
-
-        private static float DrawTitle(Graphics g, Title title, RectangleF r)
-        {
-            if (title.Text.Length == 0)
-            {
-                return 0f;
-            }
-            SizeF size = g.MeasureString(title.Text, title.Font);
-            using (StringFormat format = new StringFormat())
-            {
-                format.Alignment = StringAlignment.Center;
-                g.DrawString(title.Text, title.Font, Brushes.Black, new RectangleF(r.X, r.Y, r.Width, size.Height), format);
-            }
-            return size.Height;
-        }
-
-        private List<Series> SeriesOf(ChartArea area)
-        {
-            List<Series> list = new List<Series>();
-            foreach (Series series in Series)
-            {
-                bool named = ChartAreas.IndexOf(series.ChartArea) >= 0;
-                if (series.ChartArea == area.Name || (!named && ChartAreas.Count > 0 && ChartAreas[0] == area))
-                {
-                    list.Add(series);
-                }
-            }
-            return list;
         }
 
         private void RenderArea(Graphics g, ChartArea area, RectangleF r)
@@ -257,37 +122,40 @@ namespace System.Windows.Forms.DataVisualization.Charting
             {
                 if (title.DockedToChartArea == area.Name)
                 {
-                    top += DrawTitle(g, title, new RectangleF(r.Left, top, r.Width, 0)) + 4;
+                    SizeF size = g.MeasureString(title.Text, title.Font);
+                    using (StringFormat format = new StringFormat())
+                    {
+                        format.Alignment = StringAlignment.Center;
+                        g.DrawString(title.Text, title.Font, Brushes.Black, new RectangleF(r.Left, top, r.Width, size.Height), format);
+                    }
+                    top += size.Height + 4;
                 }
             }
 
-            List<Series> seriesList = SeriesOf(area);
-            // The X categories: the distinct X values of the area's points, in order.
+            // The area's series, and the X categories: the distinct X values of their points, in order.
+            List<Series> seriesList = new List<Series>();
             SortedSet<double> xSet = new SortedSet<double>();
-            double dataMin = 0.0;
-            double dataMax = 0.0;
-            foreach (Series series in seriesList)
+            foreach (Series series in Series)
             {
-                foreach (DataPoint point in series.Points)
+                if (series.ChartArea == area.Name)
                 {
-                    xSet.Add(point.XValue);
-                    if (point.YValues.Length > 0)
+                    seriesList.Add(series);
+                    foreach (DataPoint point in series.Points)
                     {
-                        dataMin = Math.Min(dataMin, point.YValues[0]);
-                        dataMax = Math.Max(dataMax, point.YValues[0]);
+                        xSet.Add(point.XValue);
                     }
                 }
             }
             List<double> xValues = new List<double>(xSet);
 
-            double min = double.IsNaN(area.AxisY.Minimum) ? dataMin : area.AxisY.Minimum;
-            double max = double.IsNaN(area.AxisY.Maximum) ? (dataMax > min ? dataMax * 1.1 : min + 10.0) : area.AxisY.Maximum;
+            double min = area.AxisY.Minimum;
+            double max = area.AxisY.Maximum;
             if (max <= min)
             {
                 max = min + 1.0;
             }
             double interval = area.AxisY.Interval;
-            if (double.IsNaN(interval) || interval <= 0.0 || (max - min) / interval > 50.0)
+            if (interval <= 0.0 || (max - min) / interval > 50.0)
             {
                 interval = NiceStep((max - min) / 6.0);
             }
@@ -307,7 +175,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     return;
                 }
-                FillBackground(g, plot, area.BackColor, area.BackGradientStyle);
+                FillBackground(g, plot, area.BackColor);
 
                 Func<double, float> toY = v => (float)(plot.Bottom - (Math.Max(min, Math.Min(max, v)) - min) / (max - min) * plot.Height);
 
@@ -350,22 +218,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     for (int s = 0; s < nSeries; s++)
                     {
                         Series series = seriesList[s];
-                        Color seriesColor = series.Color.IsEmpty ? Palette[Series.IndexOf(series) % Palette.Length] : series.Color;
                         foreach (DataPoint point in series.Points)
                         {
-                            if (point.YValues.Length == 0)
-                            {
-                                continue;
-                            }
                             int c = xValues.IndexOf(point.XValue);
-                            float y = toY(point.YValues[0]);
+                            float y = toY(point.YValue);
                             float x = plot.Left + categoryWidth * c + categoryWidth * 0.1f + columnWidth * s;
                             RectangleF column = new RectangleF(x, Math.Min(y, zeroY), Math.Max(columnWidth, 1f), Math.Max(Math.Abs(zeroY - y), 1f));
-                            using (SolidBrush brush = new SolidBrush(point.Color.IsEmpty ? seriesColor : point.Color))
+                            using (SolidBrush brush = new SolidBrush(point.Color.IsEmpty ? series.Color : point.Color))
                             {
                                 g.FillRectangle(brush, column);
                             }
-                            if (!series.BorderColor.IsEmpty && columnWidth >= 4f)
+                            if (columnWidth >= 4f)
                             {
                                 using (Pen pen = new Pen(series.BorderColor))
                                 {
@@ -375,7 +238,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         }
                     }
 
-                    using (Pen border = new Pen(area.BorderColor.IsEmpty ? Color.Gray : area.BorderColor))
+                    using (Pen border = new Pen(area.BorderColor))
                     {
                         g.DrawRectangle(border, plot.X, plot.Y, plot.Width, plot.Height);
                     }

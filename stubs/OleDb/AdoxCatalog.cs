@@ -11,20 +11,13 @@ namespace ADOX
 {
     public class Catalog
     {
-        // E_FAIL, what ADOX raises for provider errors.
-        private const int EFail = unchecked((int)0x80004005);
-
-        public Catalog()
-        {
-        }
-
         // Replaces an existing file of that name. A missing folder is an error, as with ADOX.
         // Returns null (ADOX returns the new connection, which callers do not use).
         public object Create(string connectionString)
         {
             string path = JetConnectionString.ResolveDataSource(connectionString);
             if (path.Length == 0)
-                throw new COMException("No Data Source was given in the connection string.", EFail);
+                throw new COMException("No Data Source was given in the connection string.");
             string fullPath;
             try
             {
@@ -36,7 +29,7 @@ namespace ADOX
             }
             string folder = Path.GetDirectoryName(fullPath);
             if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
-                throw new COMException("'" + fullPath + "' is not a valid path. Make sure that the path name is spelled correctly.", EFail);
+                throw new COMException("'" + fullPath + "' is not a valid path. Make sure that the path name is spelled correctly.");
 
             try
             {

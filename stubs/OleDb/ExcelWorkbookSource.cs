@@ -3,13 +3,12 @@
 // workbook (.xls) is read through NPOI into an in-memory SQLite database with one table per
 // worksheet, named as Jet names sheets ("Sheet1$", or quoted as "'SG-ULTRA$'" when the name holds
 // other characters than letters, digits and '_'); queries, schema and adapters then run on it.
-// As Jet: a sheet's table covers its used range; HDR=YES (the default) takes the column names from
-// the first row, HDR=NO names them F1..Fn; each column's type (Double, DateTime, String, Boolean)
+// As Jet: a sheet's table covers its used range; its columns are named F1..Fn (HDR=NO, the only
+// form the program uses, so the first row is data); each column's type (Double, DateTime, String, Boolean)
 // is the majority kind of its first 8 data rows (ties: number, date, text, boolean; no values:
 // text), and a cell of another kind reads as NULL (numbers and dates convert into each other).
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using Mono.Data.Sqlite;
 using NPOI.HSSF.UserModel;
@@ -30,7 +29,7 @@ namespace System.Data.OleDb
             None,
         }
 
-        internal static SqliteConnection Open(string path, string extendedProperties)
+        internal static SqliteConnection Open(string path)
         {
             if (path.Length == 0)
                 throw new OleDbException("No Data Source was given in the connection string.");
@@ -47,14 +46,6 @@ namespace System.Data.OleDb
             {
                 throw new OleDbException("External table is not in the expected format.", e);
             }
-            bool header = true;
-            foreach (string part in extendedProperties.Split(';'))
-            {
-                string[] kv = part.Split('=');
-                if (kv.Length == 2 && kv[0].Trim().Equals("HDR", StringComparison.OrdinalIgnoreCase))
-                    header = !kv[1].Trim().Equals("NO", StringComparison.OrdinalIgnoreCase);
-            }
-
             SqliteConnection connection = new SqliteConnection("Data Source=:memory:;Version=3;Pooling=False");
             try
             {
@@ -62,7 +53,7 @@ namespace System.Data.OleDb
                 using (SqliteTransaction transaction = connection.BeginTransaction())
                 {
                     for (int i = 0; i < book.NumberOfSheets; i++)
-                        LoadSheet(connection, book.GetSheetAt(i), header);
+                        LoadSheet(connection, book.GetSheetAt(i));
                     transaction.Commit();
                 }
                 return connection;
@@ -87,7 +78,7 @@ namespace System.Data.OleDb
             return "\"" + name.Replace("\"", "\"\"") + "\"";
         }
 
-        private static void LoadSheet(SqliteConnection connection, ISheet sheet, bool header)
+        private static void LoadSheet(SqliteConnection connection, ISheet sheet)
         {
             // The used range, 0-based and inclusive.
             int firstRow = -1, lastRow = -1, firstCol = int.MaxValue, lastCol = -1;
@@ -108,26 +99,12 @@ namespace System.Data.OleDb
                 firstCol = lastCol = 0;
             }
             int columns = lastCol - firstCol + 1;
-            int dataRow = header ? firstRow + 1 : firstRow;
 
-            string[] names = new string[columns];
             Kind[] kinds = new Kind[columns];
-            HashSet<string> used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             for (int c = 0; c < columns; c++)
             {
-                string name = null;
-                if (header)
-                {
-                    object title = Value(Cell(sheet, firstRow, firstCol + c));
-                    name = title == null ? null : Convert.ToString(title, CultureInfo.InvariantCulture).Trim().Replace('.', '#');
-                }
-                if (string.IsNullOrEmpty(name) || used.Contains(name))
-                    name = "F" + (c + 1);
-                used.Add(name);
-                names[c] = name;
-
                 int[] counts = new int[(int)Kind.None];
-                for (int r = dataRow; r <= lastRow && r < dataRow + TypeGuessRows; r++)
+                for (int r = firstRow; r <= lastRow && r < firstRow + TypeGuessRows; r++)
                 {
                     Kind kind = KindOf(Cell(sheet, r, firstCol + c));
                     if (kind != Kind.None)
@@ -149,7 +126,7 @@ namespace System.Data.OleDb
             for (int c = 0; c < columns; c++)
             {
                 string type = kinds[c] == Kind.Number ? "DOUBLE" : kinds[c] == Kind.Date ? "DATETIME" : kinds[c] == Kind.Boolean ? "BIT" : "TEXT";
-                definitions.Add(Quote(names[c]) + " " + type);
+                definitions.Add("F" + (c + 1) + " " + type);
                 parameters.Add("@p" + c);
             }
             using (SqliteCommand create = connection.CreateCommand())
@@ -160,7 +137,7 @@ namespace System.Data.OleDb
             using (SqliteCommand insert = connection.CreateCommand())
             {
                 insert.CommandText = "INSERT INTO " + table + " VALUES (" + string.Join(", ", parameters.ToArray()) + ")";
-                for (int r = dataRow; r <= lastRow; r++)
+                for (int r = firstRow; r <= lastRow; r++)
                 {
                     insert.Parameters.Clear();
                     for (int c = 0; c < columns; c++)

@@ -12,24 +12,16 @@ namespace System.Data.OleDb
     public sealed class OleDbCommand : DbCommand
     {
         private string _commandText = "";
-        private CommandType _commandType = CommandType.Text;
-        private int _commandTimeout = 30;
         private OleDbConnection _connection;
-        private DbTransaction _transaction;
-        private bool _designTimeVisible = true;
-        private UpdateRowSource _updatedRowSource = UpdateRowSource.Both;
         private readonly OleDbParameterCollection _parameters = new OleDbParameterCollection();
 
         public OleDbCommand()
         {
-        }
-
-        public OleDbCommand(string cmdText)
-        {
-            CommandText = cmdText;
+            UpdatedRowSource = UpdateRowSource.Both;
         }
 
         public OleDbCommand(string cmdText, OleDbConnection connection)
+            : this()
         {
             CommandText = cmdText;
             _connection = connection;
@@ -41,17 +33,10 @@ namespace System.Data.OleDb
             set { _commandText = value ?? ""; }
         }
 
-        public override int CommandTimeout
-        {
-            get { return _commandTimeout; }
-            set { _commandTimeout = value; }
-        }
+        public override int CommandTimeout { get; set; }
 
-        public override CommandType CommandType
-        {
-            get { return _commandType; }
-            set { _commandType = value; }
-        }
+        // Always Text in the program; the SQL is run as text whatever it says.
+        public override CommandType CommandType { get; set; }
 
         public new OleDbConnection Connection
         {
@@ -76,23 +61,11 @@ namespace System.Data.OleDb
         }
 
         // Kept only so DbCommandBuilder can copy it; the stand-in has no transactions.
-        protected override DbTransaction DbTransaction
-        {
-            get { return _transaction; }
-            set { _transaction = value; }
-        }
+        protected override DbTransaction DbTransaction { get; set; }
 
-        public override bool DesignTimeVisible
-        {
-            get { return _designTimeVisible; }
-            set { _designTimeVisible = value; }
-        }
+        public override bool DesignTimeVisible { get; set; }
 
-        public override UpdateRowSource UpdatedRowSource
-        {
-            get { return _updatedRowSource; }
-            set { _updatedRowSource = value; }
-        }
+        public override UpdateRowSource UpdatedRowSource { get; set; }
 
         public override void Cancel()
         {
@@ -102,14 +75,9 @@ namespace System.Data.OleDb
         {
         }
 
-        public new OleDbParameter CreateParameter()
-        {
-            return new OleDbParameter();
-        }
-
         protected override DbParameter CreateDbParameter()
         {
-            return CreateParameter();
+            return new OleDbParameter();
         }
 
         public override int ExecuteNonQuery()
@@ -140,17 +108,12 @@ namespace System.Data.OleDb
 
         public new OleDbDataReader ExecuteReader()
         {
-            return ExecuteReader(CommandBehavior.Default);
-        }
-
-        public new OleDbDataReader ExecuteReader(CommandBehavior behavior)
-        {
-            return ExecuteReader(behavior, "ExecuteReader");
+            return ExecuteReader(CommandBehavior.Default, "ExecuteReader");
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            return ExecuteReader(behavior);
+            return ExecuteReader(behavior, "ExecuteReader");
         }
 
         private OleDbDataReader ExecuteReader(CommandBehavior behavior, string method)
@@ -177,8 +140,6 @@ namespace System.Data.OleDb
                 throw new InvalidOperationException(method + ": Connection property has not been initialized.");
             if (_connection.State != ConnectionState.Open)
                 throw new InvalidOperationException(method + " requires an open and available Connection. The connection's current state is closed.");
-            if (_commandType != CommandType.Text)
-                throw new NotSupportedException("Only CommandType.Text is supported by the Jet stand-in.");
 
             int placeholders;
             string sql = JetSql.Translate(_commandText, out placeholders);
@@ -195,7 +156,7 @@ namespace System.Data.OleDb
 
     // Jet SQL to SQLite: "?" placeholders become numbered SQLite parameters and the Jet
     // "IDENTITY (seed, step) [PRIMARY KEY] [UNIQUE]" column type becomes an SQLite autoincrement
-    // key. String literals, [bracketed], "quoted" and `quoted` names and comments are left alone.
+    // key. String literals and [bracketed] names are left alone.
     // Seed and step are not carried over: SQLite always starts at 1 and steps by 1.
     internal static class JetSql
     {
@@ -219,7 +180,7 @@ namespace System.Data.OleDb
             {
                 char c = s[i];
                 int end = -1;
-                if (c == '\'' || c == '"' || c == '`' || c == '[')
+                if (c == '\'' || c == '"' || c == '[')
                 {
                     char close = c == '[' ? ']' : c;
                     int j = i + 1;
@@ -237,16 +198,6 @@ namespace System.Data.OleDb
                         j++;
                     }
                     end = Math.Min(j + 1, s.Length);
-                }
-                else if (c == '-' && i + 1 < s.Length && s[i + 1] == '-')
-                {
-                    int j = s.IndexOf('\n', i);
-                    end = j < 0 ? s.Length : j;
-                }
-                else if (c == '/' && i + 1 < s.Length && s[i + 1] == '*')
-                {
-                    int j = s.IndexOf("*/", i + 2, StringComparison.Ordinal);
-                    end = j < 0 ? s.Length : j + 2;
                 }
 
                 if (end < 0)

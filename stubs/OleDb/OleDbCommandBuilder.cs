@@ -17,23 +17,12 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbCommandBuilder : DbCommandBuilder
     {
-        public OleDbCommandBuilder()
+        public OleDbCommandBuilder(OleDbDataAdapter adapter)
         {
             QuotePrefix = "[";
             QuoteSuffix = "]";
             ConflictOption = ConflictOption.OverwriteChanges;
-        }
-
-        public OleDbCommandBuilder(OleDbDataAdapter adapter)
-            : this()
-        {
             DataAdapter = adapter;
-        }
-
-        public new OleDbDataAdapter DataAdapter
-        {
-            get { return (OleDbDataAdapter)base.DataAdapter; }
-            set { base.DataAdapter = value; }
         }
 
         public new OleDbCommand GetInsertCommand()
@@ -41,19 +30,9 @@ namespace System.Data.OleDb
             return (OleDbCommand)base.GetInsertCommand();
         }
 
-        public new OleDbCommand GetInsertCommand(bool useColumnsForParameterNames)
-        {
-            return (OleDbCommand)base.GetInsertCommand(useColumnsForParameterNames);
-        }
-
         public new OleDbCommand GetUpdateCommand()
         {
             return (OleDbCommand)base.GetUpdateCommand();
-        }
-
-        public new OleDbCommand GetUpdateCommand(bool useColumnsForParameterNames)
-        {
-            return (OleDbCommand)base.GetUpdateCommand(useColumnsForParameterNames);
         }
 
         public new OleDbCommand GetDeleteCommand()
@@ -61,40 +40,9 @@ namespace System.Data.OleDb
             return (OleDbCommand)base.GetDeleteCommand();
         }
 
-        public new OleDbCommand GetDeleteCommand(bool useColumnsForParameterNames)
-        {
-            return (OleDbCommand)base.GetDeleteCommand(useColumnsForParameterNames);
-        }
-
-        public override string QuoteIdentifier(string unquotedIdentifier)
-        {
-            if (unquotedIdentifier == null)
-                throw new ArgumentNullException("unquotedIdentifier");
-            return QuotePrefix + unquotedIdentifier + QuoteSuffix;
-        }
-
-        public override string UnquoteIdentifier(string quotedIdentifier)
-        {
-            if (quotedIdentifier == null)
-                throw new ArgumentNullException("quotedIdentifier");
-            if (quotedIdentifier.Length >= 2 && quotedIdentifier.StartsWith(QuotePrefix, StringComparison.Ordinal)
-                && quotedIdentifier.EndsWith(QuoteSuffix, StringComparison.Ordinal))
-                return quotedIdentifier.Substring(QuotePrefix.Length, quotedIdentifier.Length - QuotePrefix.Length - QuoteSuffix.Length);
-            return quotedIdentifier;
-        }
-
+        // Nothing to copy from the schema: parameters bind by their value's type (BindValue).
         protected override void ApplyParameterInfo(DbParameter parameter, DataRow datarow, StatementType statementType, bool whereClause)
         {
-            OleDbParameter p = (OleDbParameter)parameter;
-            object providerType = datarow[SchemaTableColumn.ProviderType];
-            if (providerType is int)
-                p.OleDbType = (OleDbType)(int)providerType;
-            object precision = datarow[SchemaTableColumn.NumericPrecision];
-            if (!(precision is DBNull) && precision != null)
-                p.Precision = (byte)Math.Min(255, Convert.ToInt32(precision, CultureInfo.InvariantCulture));
-            object scale = datarow[SchemaTableColumn.NumericScale];
-            if (!(scale is DBNull) && scale != null)
-                p.Scale = (byte)Math.Min(255, Convert.ToInt32(scale, CultureInfo.InvariantCulture));
         }
 
         protected override string GetParameterName(int parameterOrdinal)

@@ -35,11 +35,6 @@ namespace System.Data.OleDb
             get { return _reader.FieldCount; }
         }
 
-        public override int VisibleFieldCount
-        {
-            get { return _reader.VisibleFieldCount; }
-        }
-
         public override bool HasRows
         {
             get { return _reader.HasRows; }
@@ -231,9 +226,9 @@ namespace System.Data.OleDb
             return new DbEnumerator(this);
         }
 
-        // SQLite's schema table with Jet's view of it: Int32 for 64-bit integers, OleDbType as
-        // ProviderType, and no "main" catalog (the command builder would put it in front of the
-        // table name). Key information is SQLite's when the reader ran with KeyInfo.
+        // SQLite's schema table (read by OleDbCommandBuilder) without the "main" catalog, which the
+        // command builder would put in front of the table name. Key information is SQLite's when
+        // the reader ran with KeyInfo.
         public override DataTable GetSchemaTable()
         {
             DataTable schema;
@@ -251,18 +246,6 @@ namespace System.Data.OleDb
                 column.ReadOnly = false;
             foreach (DataRow row in schema.Rows)
             {
-                Type type = row[SchemaTableColumn.DataType] as Type;
-                if (type == typeof(long))
-                {
-                    row[SchemaTableColumn.DataType] = typeof(int);
-                    row[SchemaTableColumn.ColumnSize] = 4;
-                    row[SchemaTableColumn.NumericPrecision] = (short)10;
-                }
-                string declared = schema.Columns.Contains("DataTypeName") ? row["DataTypeName"] as string : null;
-                OleDbType oleDbType = string.IsNullOrEmpty(declared)
-                    ? JetTypes.FromClrType(row[SchemaTableColumn.DataType] as Type)
-                    : JetTypes.FromDeclaredType(declared);
-                row[SchemaTableColumn.ProviderType] = (int)oleDbType;
                 if (schema.Columns.Contains(SchemaTableOptionalColumn.BaseCatalogName))
                     row[SchemaTableOptionalColumn.BaseCatalogName] = DBNull.Value;
                 if (schema.Columns.Contains(SchemaTableColumn.BaseSchemaName))
@@ -274,12 +257,12 @@ namespace System.Data.OleDb
             return schema;
         }
 
-        internal static Type ToJetType(Type type)
+        private static Type ToJetType(Type type)
         {
             return type == typeof(long) ? typeof(int) : type;
         }
 
-        internal static object ToJetValue(object value)
+        private static object ToJetValue(object value)
         {
             if (value == null)
                 return DBNull.Value;

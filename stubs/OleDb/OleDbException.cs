@@ -9,19 +9,14 @@ namespace System.Data.OleDb
 {
     public class OleDbException : DbException
     {
-        // E_FAIL, the HRESULT the Jet provider reports for most errors.
-        private const int EFail = unchecked((int)0x80004005);
-
         public OleDbException(string message)
             : base(message)
         {
-            HResult = EFail;
         }
 
         public OleDbException(string message, Exception innerException)
             : base(message, innerException)
         {
-            HResult = EFail;
         }
 
         internal static OleDbException FromSqlite(SqliteException e)

@@ -10,130 +10,60 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbParameter : DbParameter
     {
-        private string _name = "";
-        private object _value;
-        private OleDbType _oleDbType = OleDbType.VarWChar;
-        private bool _typeSet;
-        private int _size;
-        private byte _precision;
-        private byte _scale;
-        private ParameterDirection _direction = ParameterDirection.Input;
-        private bool _isNullable;
         private string _sourceColumn = "";
-        private DataRowVersion _sourceVersion = DataRowVersion.Current;
-        private bool _sourceColumnNullMapping;
 
         public OleDbParameter()
         {
+            Direction = ParameterDirection.Input;
+            SourceVersion = DataRowVersion.Current;
         }
 
         public OleDbParameter(string name, object value)
+            : this()
         {
             ParameterName = name;
             Value = value;
         }
 
-        public OleDbParameter(string name, OleDbType dataType)
+        public OleDbParameter(string name, OleDbType dataType, int size, string srcColumn)
+            : this()
         {
             ParameterName = name;
             OleDbType = dataType;
-        }
-
-        public OleDbParameter(string name, OleDbType dataType, int size)
-            : this(name, dataType)
-        {
             Size = size;
-        }
-
-        public OleDbParameter(string name, OleDbType dataType, int size, string srcColumn)
-            : this(name, dataType, size)
-        {
             SourceColumn = srcColumn;
         }
 
+        // Precision and scale are left out: binding goes by the value alone (BindValue).
         public OleDbParameter(string parameterName, OleDbType dbType, int size, ParameterDirection direction,
             byte precision, byte scale, string sourceColumn, DataRowVersion sourceVersion,
             bool sourceColumnNullMapping, object value)
             : this(parameterName, dbType, size, sourceColumn)
         {
             Direction = direction;
-            Precision = precision;
-            Scale = scale;
             SourceVersion = sourceVersion;
             SourceColumnNullMapping = sourceColumnNullMapping;
             Value = value;
         }
 
-        public override string ParameterName
-        {
-            get { return _name; }
-            set { _name = value ?? ""; }
-        }
+        public override string ParameterName { get; set; }
 
-        public override object Value
-        {
-            get { return _value; }
-            set { _value = value; }
-        }
+        public override object Value { get; set; }
 
-        // Set explicitly, or else inferred from Value as OLE DB does.
-        public OleDbType OleDbType
-        {
-            get
-            {
-                if (_typeSet)
-                    return _oleDbType;
-                if (_value == null || _value is DBNull)
-                    return OleDbType.VarWChar;
-                return JetTypes.FromClrType(_value.GetType());
-            }
-            set
-            {
-                _oleDbType = value;
-                _typeSet = true;
-            }
-        }
+        // Kept as given; SQLite binds by the value's own type, so neither type is read.
+        public OleDbType OleDbType { get; set; }
 
-        public override DbType DbType
-        {
-            get { return JetTypes.ToDbType(OleDbType); }
-            set { OleDbType = JetTypes.FromDbType(value); }
-        }
+        public override DbType DbType { get; set; }
 
         public override void ResetDbType()
         {
-            _typeSet = false;
         }
 
-        public override int Size
-        {
-            get { return _size; }
-            set { _size = value; }
-        }
+        public override int Size { get; set; }
 
-        public override byte Precision
-        {
-            get { return _precision; }
-            set { _precision = value; }
-        }
+        public override ParameterDirection Direction { get; set; }
 
-        public override byte Scale
-        {
-            get { return _scale; }
-            set { _scale = value; }
-        }
-
-        public override ParameterDirection Direction
-        {
-            get { return _direction; }
-            set { _direction = value; }
-        }
-
-        public override bool IsNullable
-        {
-            get { return _isNullable; }
-            set { _isNullable = value; }
-        }
+        public override bool IsNullable { get; set; }
 
         public override string SourceColumn
         {
@@ -141,41 +71,20 @@ namespace System.Data.OleDb
             set { _sourceColumn = value ?? ""; }
         }
 
-        public override DataRowVersion SourceVersion
-        {
-            get { return _sourceVersion; }
-            set { _sourceVersion = value; }
-        }
+        public override DataRowVersion SourceVersion { get; set; }
 
-        public override bool SourceColumnNullMapping
-        {
-            get { return _sourceColumnNullMapping; }
-            set { _sourceColumnNullMapping = value; }
-        }
-
-        public override string ToString()
-        {
-            return _name;
-        }
+        public override bool SourceColumnNullMapping { get; set; }
 
         // The value handed to SQLite: null -> DBNull, decimal -> double (Jet stores Currency and
-        // Decimal as numbers, SQLite would otherwise store text), enum -> its number, char ->
-        // string. DateTime is passed on and stored by Mono.Data.Sqlite as ISO-8601 text.
+        // Decimal as numbers, SQLite would otherwise store text). DateTime is passed on and stored
+        // by Mono.Data.Sqlite as ISO-8601 text.
         internal object BindValue()
         {
-            object v = _value;
-            if (v == null || v is DBNull)
+            object v = Value;
+            if (v == null)
                 return DBNull.Value;
             if (v is decimal)
                 return (double)(decimal)v;
-            if (v is Enum)
-                return Convert.ToInt64(v, System.Globalization.CultureInfo.InvariantCulture);
-            if (v is char)
-                return v.ToString();
-            if (v is float)
-                return (double)(float)v;
-            if (v is DateTimeOffset)
-                return ((DateTimeOffset)v).DateTime;
             return v;
         }
     }
@@ -199,52 +108,15 @@ namespace System.Data.OleDb
             get { return _syncRoot; }
         }
 
-        public override bool IsFixedSize
-        {
-            get { return false; }
-        }
-
-        public override bool IsReadOnly
-        {
-            get { return false; }
-        }
-
-        public override bool IsSynchronized
-        {
-            get { return false; }
-        }
-
         public new OleDbParameter this[int index]
         {
             get { return _items[index]; }
-            set { _items[index] = Check(value); }
-        }
-
-        public new OleDbParameter this[string parameterName]
-        {
-            get { return _items[IndexOrThrow(parameterName)]; }
-            set { _items[IndexOrThrow(parameterName)] = Check(value); }
         }
 
         public OleDbParameter Add(OleDbParameter value)
         {
             _items.Add(Check(value));
             return value;
-        }
-
-        public OleDbParameter Add(string parameterName, OleDbType oleDbType)
-        {
-            return Add(new OleDbParameter(parameterName, oleDbType));
-        }
-
-        public OleDbParameter Add(string parameterName, OleDbType oleDbType, int size)
-        {
-            return Add(new OleDbParameter(parameterName, oleDbType, size));
-        }
-
-        public OleDbParameter Add(string parameterName, OleDbType oleDbType, int size, string sourceColumn)
-        {
-            return Add(new OleDbParameter(parameterName, oleDbType, size, sourceColumn));
         }
 
         public OleDbParameter AddWithValue(string parameterName, object value)

@@ -10,11 +10,10 @@ from ibex3000.json / ibex2000.json beside this file, and
     records, the cell records bank by bank, erased (0xFF) to the end; little-endian;
   - takes the settings the program uploads (IBEX2000: common + banks + C4 C6 in one block;
     IBEX3000: common + C4 C6, then banks + C8 CA), prints them decoded, keeps them in its memory for
-    the following reads (until it is stopped) and stores the last upload in <model>-uploaded.json
-    (decoded) and <model>-uploaded.bin (the blocks as received) beside its data file.
+    the following reads (until it is stopped) and stores the last upload, decoded, in
+    <model>-uploaded.json beside its data file.
 
     python3 ibex.py ibex3000|ibex2000 [--port /dev/ttyUSB9] [--baud 9600] [--data FILE]
-    python3 ibex.py ibex3000 --image FILE      (write the memory image and exit)
 
 The port: a pseudo-terminal, linked as /dev/ttyUSB9 (IBEX3000) / /dev/ttyUSB8 (IBEX2000), or the next
 free /dev/ttyUSBn, so that SerialPort.GetPortNames (which lists only /dev/ttyS*, ttyUSB*, ttyACM*)
@@ -25,13 +24,12 @@ import argparse
 import datetime
 import json
 import os
-import pty
 import select
-import signal
 import sys
 import termios
 import time
-import tty
+
+import standin
 
 HERE = os.path.dirname(os.path.abspath(__file__))
 
@@ -150,44 +148,34 @@ class Layout:
         self.banks = BANK_COUNTS[ord(code) - 65]
         self.cells = CELL_COUNTS[ord(code) - 65]
         self.common_end = self.model['common_end']
-        self.banks_at = self.common_end
-        self.cells_at = self.banks_at + self.banks * BANK_SIZE
+        self.cells_at = self.common_end + self.banks * BANK_SIZE
         self.end = self.cells_at + self.banks * self.cells * CELL_SIZE
         assert self.end <= self.model['size']
-
-
-def hexbytes(h, size, default, what):
-    if h is None:
-        return bytes([default]) * size
-    b = bytes(h) if isinstance(h, list) else bytes.fromhex(h)
-    if len(b) != size:
-        raise ValueError('%s must be %d bytes' % (what, size))
-    return b
 
 
 def common_bytes(layout, c):
     """The common record (009 CommonData for the IBEX3000, 010 CommonDataOfIbex2000), header included."""
     m = layout.model
     out = m['header'] + layout.code.encode()
-    out += hexbytes(c.get('reserved0'), 4, 0, 'reserved0')
+    out += bytes(4)                                                         # reserved
     out += bytes([c.get('code', 0), c.get('status', 0)])
     out += le(c.get('zero_base_dcv', 0) & 0xFFFFFFFF, 4) + le(c.get('impedance_standard', 0), 2)
     out += le(c.get('cable_impedance', 0) & 0xFFFFFFFF, 4)
-    out += hexbytes(c.get('correction'), 11, 0, 'correction')
+    out += bytes(11)                                                        # correction
     out += bytes([c.get('current_bank', 0)]) + le(c.get('current_cell', 0), 2)
     out += bytes([c.get(k, 0) for k in ('backlight_time', 'power_constant', 'contrast', 'temperature', 'buzzer', 'mode',
                                         'selected_alarm')])
-    out += hexbytes(c.get('inter_correction'), 5, 0, 'inter_correction')
+    out += bytes(5)                                                         # inter correction
     assert len(out) == 46
     out += alarm_bytes(c.get('current_alarm'))
-    out += hexbytes(c.get('reserved1'), m['reserved1'], 0xFF, 'reserved1')
+    out += b'\xff' * m['reserved1']
     if m['name'] == 'IBEX3000':
         names = list(c.get('alarm_names') or []) + [None] * 4
         for i, n in enumerate(names[:4]):
             out += text_bytes(n or None, 'alarm name %d' % (i + 1))
-        out += hexbytes(c.get('alarm_tables'), 4 * 20 * 2, 0xFF, 'alarm_tables')
+        out += b'\xff' * (4 * 20 * 2)                                          # alarm tables
     else:
-        out += hexbytes(c.get('alarm_tables'), 4 * 12, 0xFF, 'alarm_tables')
+        out += b'\xff' * (4 * 12)
     assert len(out) == layout.common_end
     return out
 
@@ -280,8 +268,7 @@ class Device:
         with open(data_path, encoding='utf-8') as f:
             data = json.load(f)
         self.layout, self.image = build_image(model, data)
-        stem = os.path.splitext(data_path)[0]
-        self.record_json, self.record_bin = stem + '-uploaded.json', stem + '-uploaded.bin'
+        self.record = os.path.splitext(data_path)[0] + '-uploaded.json'
         self.rate = max(baud / 10.0, 1.0)      # bytes per second, 8N1
         self.out = b''
         self.out_started = self.out_progress = 0.0
@@ -289,7 +276,7 @@ class Device:
         self.pending = bytearray()
         self.last_rx = 0.0
         self.await_banks = False               # IBEX3000: common block taken, bank block to come
-        self.session, self.session_raw = None, b''
+        self.session = None
         self.discard_line = lambda: None       # set by serve(): drops what the reader has not read
 
     def say(self, msg):
@@ -340,9 +327,7 @@ class Device:
         if not self.await_banks:
             self.session = dict(model=self.name, received=datetime.datetime.now().isoformat(timespec='seconds'),
                                 blocks=[], common=None, banks=None)
-            self.session_raw = b''
         self.session['blocks'].append(dict(bytes=len(block), end=end.hex(' ').upper()))
-        self.session_raw += block
         ok = end == want
         self.say('upload: %s block of %d bytes, ending %s%s' % (
             '+'.join(p for p, _ in parts), len(block), end.hex(' ').upper(),
@@ -355,7 +340,7 @@ class Device:
             else:
                 self.show_banks(data)
                 if ok:
-                    self.image[lay.banks_at:lay.cells_at] = data
+                    self.image[lay.common_end:lay.cells_at] = data
         if self.name == 'IBEX3000':
             self.await_banks = ok and not self.await_banks
             if self.await_banks:
@@ -377,7 +362,7 @@ class Device:
         banks = []
         for i in range(lay.banks):
             new = decode_bank(data[i * BANK_SIZE:(i + 1) * BANK_SIZE])
-            old = decode_bank(self.image[lay.banks_at + i * BANK_SIZE:lay.banks_at + (i + 1) * BANK_SIZE])
+            old = decode_bank(self.image[lay.common_end + i * BANK_SIZE:lay.common_end + (i + 1) * BANK_SIZE])
             banks.append(new)
             if new is None and old is None:
                 continue
@@ -396,12 +381,10 @@ class Device:
         self.session['banks'] = banks
 
     def store(self):
-        with open(self.record_json, 'w', encoding='utf-8') as f:
+        with open(self.record, 'w', encoding='utf-8') as f:
             json.dump(self.session, f, indent=2, ensure_ascii=False)
             f.write('\n')
-        with open(self.record_bin, 'wb') as f:
-            f.write(self.session_raw)
-        self.say('stored in %s and %s' % (os.path.basename(self.record_json), os.path.basename(self.record_bin)))
+        self.say('stored in %s' % os.path.basename(self.record))
 
     def next_write(self, now):
         """How many bytes the line can take now (paced at the baud rate), or the wait in seconds."""
@@ -409,55 +392,13 @@ class Device:
         return due, (0 if due > 0 else (1 - due) / self.rate)
 
 
-# ---- the port ----
-
-def link_port(path, port, default_number):
-    """Link the pts as a name SerialPort.GetPortNames lists; returns the link or None."""
-    if port:
-        candidates = [port]
-    else:
-        candidates = ['/dev/ttyUSB%d' % n for n in list(range(default_number, 100)) + list(range(0, default_number))]
-    for link in candidates:
-        try:
-            if os.path.lexists(link):
-                if not os.path.islink(link) or os.path.exists(link):
-                    if port:          # a real device, or the link of a stand-in that runs
-                        print('%s is in use: not linked' % link, file=sys.stderr)
-                    continue
-                os.unlink(link)       # left behind by a stand-in that was killed
-            os.symlink(path, link)
-            return link
-        except OSError as e:
-            print('cannot link %s: %s' % (link, e), file=sys.stderr)
-            if port or e.errno in (13, 30):   # EACCES, EROFS: /dev is not ours
-                return None
-    return None
-
-
 def serve(dev, port):
-    master, slave = pty.openpty()
-    # Raw until the program opens the port and sets its own line settings. The slave stays open
-    # here too, so the master never reads EIO between the program's sessions.
-    tty.setraw(slave)
+    # The slave stays open here too, so the master never reads EIO between the program's sessions.
+    master, slave, use = standin.open_port(port, MODELS[dev.key]['default_port'], dev.say, keep_slave=True)
     os.set_blocking(master, False)
-    pts = os.ttyname(slave)
     dev.discard_line = lambda: termios.tcflush(slave, termios.TCIFLUSH)
-    link = link_port(pts, port, MODELS[dev.key]['default_port'])
-
-    def stop(*_):
-        if link and os.path.islink(link) and os.readlink(link) == pts:
-            os.unlink(link)
-        dev.say('stopped')
-        sys.exit(0)
-    signal.signal(signal.SIGTERM, stop)
-    signal.signal(signal.SIGINT, stop)
-    signal.signal(signal.SIGHUP, stop)
-
-    use = link or pts
-    dev.say('ready on %s%s; memory %s%s: %d banks x %d cells; line %d bytes/s'
-            % (use, ' (-> %s)' % pts if link else '', MODELS[dev.key]['header'].decode(), dev.layout.code,
-               dev.layout.banks, dev.layout.cells, dev.rate))
-    print('PORT %s' % use, flush=True)
+    dev.say('ready on %s; memory %s%s: %d banks x %d cells; line %d bytes/s'
+            % (use, MODELS[dev.key]['header'].decode(), dev.layout.code, dev.layout.banks, dev.layout.cells, dev.rate))
     while True:
         now = time.monotonic()
         wait, wl = 0.5, []
@@ -504,17 +445,12 @@ def main():
                                    '/dev/ttyUSB8 for the IBEX2000, else the next free /dev/ttyUSBn)')
     ap.add_argument('--baud', type=int, default=115200,
                     help='pace of the memory transfer (default 115200; the device line runs at 9600)')
-    ap.add_argument('--image', metavar='FILE', help='write the memory image to FILE and exit')
     a = ap.parse_args()
     data = a.data or os.path.join(HERE, a.model + '.json')
     try:
         dev = Device(a.model, data, a.baud)
     except (OSError, ValueError, KeyError) as e:
         sys.exit('%s: %s' % (data, e))
-    if a.image:
-        with open(a.image, 'wb') as f:
-            f.write(dev.image)
-        return
     serve(dev, a.port)
 
 

@@ -21,14 +21,11 @@ SerialPort.GetPortNames, which lists only /dev/ttyS*, ttyUSB*, ttyACM*, offers i
 (LD_PRELOAD, see ptyshim.c beside this file). Python standard library only.
 """
 import argparse
-import csv
 import os
-import pty
 import select
-import signal
-import sys
 import time
-import tty
+
+import standin
 
 HERE = os.path.dirname(os.path.abspath(__file__))
 STX, EOT = 0x02, 0x04
@@ -38,19 +35,6 @@ BYTES_PER_SECOND = 960          # 9600 baud, 8N1
 
 def say(msg):
     print('[sgultra] ' + msg, flush=True)
-
-
-def load_readings(path):
-    """Readings as (id, no, 'yyyy/MM/dd HH:mm', sg, unit, temperature, 'C'|'F'); '#' lines are notes."""
-    rows = []
-    with open(path, newline='') as f:
-        for row in csv.reader(line for line in f if line.strip() and not line.lstrip().startswith('#')):
-            row = [c.strip() for c in row]
-            if row[0].lower() == 'id':
-                continue        # the column titles
-            ident, no, when, sg, unit, temp, tunit = row[:7]
-            rows.append((ident, int(no), when, float(sg), unit, float(temp), tunit.upper()[:1]))
-    return rows
 
 
 def record(reading):
@@ -71,27 +55,6 @@ def record(reading):
     return data
 
 
-def link_port(pts, port, default_number):
-    """Link the pts under a name SerialPort.GetPortNames lists; returns the link or None."""
-    if port:
-        candidates = [port]
-    else:
-        candidates = ['/dev/ttyUSB%d' % n for n in list(range(default_number, 100)) + list(range(0, default_number))]
-    for link in candidates:
-        try:
-            if os.path.lexists(link):
-                if not os.path.islink(link) or os.path.exists(link):
-                    continue        # a real device, or the link of a stand-in that runs
-                os.unlink(link)     # left behind by a stand-in that was killed
-            os.symlink(pts, link)
-            return link
-        except OSError as e:
-            print('cannot link %s: %s' % (link, e), file=sys.stderr)
-            if port or e.errno in (13, 30):
-                return None
-    return None
-
-
 def write_all(fd, data):
     while data:
         n = os.write(fd, data)
@@ -105,29 +68,10 @@ def main():
     ap.add_argument('--delay', type=float, default=1.0, help='seconds between the port being opened and the first record')
     args = ap.parse_args()
 
-    readings = load_readings(args.data)
-    records = [record(r) for r in readings]
+    records = [record(r) for r in standin.load_readings(args.data)]
 
-    master, slave = pty.openpty()
-    tty.setraw(slave)
-    pts = os.ttyname(slave)
-    # The slave is closed here: the master then reports a hang-up (POLLHUP) while the program
-    # has not opened the port, and nothing is written into a line nobody reads.
-    os.close(slave)
-    link = link_port(pts, args.port, 6)
-
-    def stop(*_):
-        if link and os.path.islink(link) and os.readlink(link) == pts:
-            os.unlink(link)
-        say('stopped')
-        sys.exit(0)
-    signal.signal(signal.SIGTERM, stop)
-    signal.signal(signal.SIGINT, stop)
-    signal.signal(signal.SIGHUP, stop)
-
-    use = link or pts
-    say('ready on %s%s; %d readings from %s' % (use, ' (-> %s)' % pts if link else '', len(records), args.data))
-    print('PORT %s' % use, flush=True)
+    master, _, use = standin.open_port(args.port, 6, say)
+    say('ready on %s; %d readings from %s' % (use, len(records), args.data))
 
     poller = select.poll()
     poller.register(master, select.POLLIN | select.POLLHUP)

@@ -25,7 +25,7 @@ The CSV has one row per reading, CR LF after each, 13 fields as DesirializeMax r
 10 temperature, 11 its unit (C/F), 12 ID. The readings come from sgultramax.csv beside this file
 (or --data FILE).
 
-    python3 sgultramax.py [--port /dev/ttyUSB7] [--data FILE] [--verbose]
+    python3 sgultramax.py [--port /dev/ttyUSB7] [--data FILE]
 
 Serial framing as IrSerial does it: XBOFs (0xFF), BOF 0xC0, frame with 0x7D-escapes of C0/C1/7D,
 FCS (CRC-16 0x8408 reflected, initial 0xFFFF, sent complemented, low byte first), EOF 0xC1.
@@ -36,15 +36,12 @@ Python standard library only.
 """
 import argparse
 import collections
-import csv
 import os
-import pty
 import random
 import select
-import signal
-import sys
 import time
-import tty
+
+import standin
 
 HERE = os.path.dirname(os.path.abspath(__file__))
 
@@ -63,16 +60,8 @@ MY_IAS_LSAP = 0x10
 MY_OBEX_LSAP = 0x11
 LMP_CONNECT, LMP_DISCONNECT = 0x01, 0x02
 
-VERBOSE = False
-
-
 def say(msg):
     print('[sgultramax] ' + msg, flush=True)
-
-
-def trace(msg):
-    if VERBOSE:
-        say(msg)
 
 
 class Hangup(Exception):
@@ -84,19 +73,6 @@ class LinkError(Exception):
 
 
 # ---- readings and the CSV object ----
-
-def load_readings(path):
-    """Readings as (id, no, 'yyyy/MM/dd HH:mm', sg, unit, temperature, 'C'|'F'); '#' lines are notes."""
-    rows = []
-    with open(path, newline='') as f:
-        for row in csv.reader(line for line in f if line.strip() and not line.lstrip().startswith('#')):
-            row = [c.strip() for c in row]
-            if row[0].lower() == 'id':
-                continue
-            ident, no, when, sg, unit, temp, tunit = row[:7]
-            rows.append((ident, int(no), when, float(sg), unit, float(temp), tunit.upper()[:1]))
-    return rows
-
 
 def csv_object(readings):
     """The meter's CSV: 13 fields a row, CR LF after each row."""
@@ -150,7 +126,6 @@ class Line:
         return not any(ev & select.POLLHUP for _, ev in self.poller.poll(0))
 
     def send(self, frame):
-        trace('out ' + bytes(frame).hex())
         data = wrap(frame, self.xbofs)
         while data:
             if not self.is_open():
@@ -177,9 +152,7 @@ class Line:
                 except OSError:
                     raise Hangup()
                 self.feed(chunk)
-        frame = self.frames.popleft()
-        trace('in  ' + frame.hex())
-        return frame
+        return self.frames.popleft()
 
     def feed(self, chunk):
         for c in chunk:
@@ -255,9 +228,6 @@ class Primary:
                 if frame is None:
                     break
                 if len(frame) >= 10 and frame[0] == self.ca << 1 and frame[1] == UA_RSP and frame[6:10] == self.address:
-                    self.vs = self.vr = 0
-                    self.pending = None
-                    self.inbox.clear()
                     self.line.xbofs = 0
                     say('link up (connection address %d)' % self.ca)
                     return
@@ -361,8 +331,6 @@ class Session:
             if len(lmp) > 3:
                 self.rx += lmp[3:]
                 self.owed += 1
-        else:
-            trace('ignored LMP frame ' + lmp.hex())
 
     def run(self):
         lap = self.lap
@@ -445,63 +413,19 @@ class Session:
             lap.poll()
 
 
-# ---- the port ----
-
-def link_port(pts, port, default_number):
-    """Link the pts under a name SerialPort.GetPortNames lists; returns the link or None."""
-    if port:
-        candidates = [port]
-    else:
-        candidates = ['/dev/ttyUSB%d' % n for n in list(range(default_number, 100)) + list(range(0, default_number))]
-    for link in candidates:
-        try:
-            if os.path.lexists(link):
-                if not os.path.islink(link) or os.path.exists(link):
-                    continue        # a real device, or the link of a stand-in that runs
-                os.unlink(link)     # left behind by a stand-in that was killed
-            os.symlink(pts, link)
-            return link
-        except OSError as e:
-            print('cannot link %s: %s' % (link, e), file=sys.stderr)
-            if port or e.errno in (13, 30):
-                return None
-    return None
-
-
 def main():
-    global VERBOSE
     ap = argparse.ArgumentParser(description='SG-Ultra Max (IrDA/OBEX) stand-in on a pseudo-terminal')
     ap.add_argument('--port', help='name to link the pseudo-terminal as (default /dev/ttyUSB7, else the next free /dev/ttyUSBn)')
     ap.add_argument('--data', default=os.path.join(HERE, 'sgultramax.csv'), help='the readings (default sgultramax.csv beside this file)')
-    ap.add_argument('--verbose', action='store_true', help='print every frame')
     args = ap.parse_args()
-    VERBOSE = args.verbose
 
-    readings = load_readings(args.data)
+    readings = standin.load_readings(args.data)
     body = csv_object(readings)
     address = bytes(random.getrandbits(8) for _ in range(4))
 
-    master, slave = pty.openpty()
-    tty.setraw(slave)
-    pts = os.ttyname(slave)
-    # The slave is closed here: the master then reports a hang-up (POLLHUP) while the program
-    # has not opened the port, and nothing is written into a line nobody reads.
-    os.close(slave)
-    link = link_port(pts, args.port, 7)
-
-    def stop(*_):
-        if link and os.path.islink(link) and os.readlink(link) == pts:
-            os.unlink(link)
-        say('stopped')
-        sys.exit(0)
-    signal.signal(signal.SIGTERM, stop)
-    signal.signal(signal.SIGINT, stop)
-    signal.signal(signal.SIGHUP, stop)
-
-    use = link or pts
-    say('ready on %s%s; %d readings from %s (%d bytes of CSV); address %s'
-        % (use, ' (-> %s)' % pts if link else '', len(readings), args.data, len(body), address.hex()))
-    print('PORT %s' % use, flush=True)
+    master, _, use = standin.open_port(args.port, 7, say)
+    say('ready on %s; %d readings from %s (%d bytes of CSV); address %s'
+        % (use, len(readings), args.data, len(body), address.hex()))
 
     line = Line(master)
     while True:
