@@ -10,9 +10,6 @@ namespace NorbeMex._2008.core.dataBase {
     /// </summary>
     class DataBaseSectionOfBanks : AbsDataBaseSectionOfUniqTable {
         #region constructor
-        public DataBaseSectionOfBanks() {
-        }
-
         public DataBaseSectionOfBanks(IMDBManager imdbManager)
             : base(imdbManager) {
         }

@@ -65,7 +65,7 @@ namespace NorbeMex._2008.core.dataBase
                 deleteSiteOf(mdb, siteID);
             }
             execute(mdb, "DELETE FROM " + projectTable + " WHERE ProjectID = ?", projectID);
-            removeRows(mdb, projectTable, "ProjectID", new List<int> { projectID });
+            removeRows(mdb, projectTable, "ProjectID", projectID);
         }
 
         static void deleteSite(MDBManager mdb, int siteID, string siteTable, string bankTable, string dateTable, string cellTable)
@@ -74,7 +74,7 @@ namespace NorbeMex._2008.core.dataBase
                 deleteBank(mdb, bankID, bankTable, dateTable, cellTable);
             }
             execute(mdb, "DELETE FROM " + siteTable + " WHERE SiteID = ?", siteID);
-            removeRows(mdb, siteTable, "SiteID", new List<int> { siteID });
+            removeRows(mdb, siteTable, "SiteID", siteID);
             if (mdb.RepositoryDataSet.Tables.Contains(cellTable)) {
                 mdb.RepositoryDataSet.Tables.Remove(cellTable);
             }
@@ -86,7 +86,7 @@ namespace NorbeMex._2008.core.dataBase
                 deleteDate(mdb, dateID, dateTable, cellTable);
             }
             execute(mdb, "DELETE FROM " + bankTable + " WHERE BankID = ?", bankID);
-            removeRows(mdb, bankTable, "BankID", new List<int> { bankID });
+            removeRows(mdb, bankTable, "BankID", bankID);
         }
 
         static void deleteDate(MDBManager mdb, int dateID, string dateTable, string cellTable)
@@ -95,23 +95,23 @@ namespace NorbeMex._2008.core.dataBase
                 execute(mdb, "DELETE FROM " + cellTable + " WHERE DateID = ?", dateID);
             }
             execute(mdb, "DELETE FROM " + dateTable + " WHERE DateID = ?", dateID);
-            removeRows(mdb, dateTable, "DateID", new List<int> { dateID });
-            removeRows(mdb, cellTable, "DateID", new List<int> { dateID });
+            removeRows(mdb, dateTable, "DateID", dateID);
+            removeRows(mdb, cellTable, "DateID", dateID);
         }
 
         /// <summary>
-        /// Takes the rows out of the DataSet without writing anything: a row already marked
-        /// Deleted is accepted, any other is deleted and accepted.
+        /// Takes the rows of the key out of the DataSet without writing anything: a row already
+        /// marked Deleted is accepted, any other is deleted and accepted.
         /// </summary>
-        static void removeRows(MDBManager mdb, string tableName, string keyColumn, ICollection<int> keys)
+        static void removeRows(MDBManager mdb, string tableName, string keyColumn, int key)
         {
             DataTable table = mdb.RepositoryDataSet.Tables[tableName];
             if (table == null) return;
             List<DataRow> rows = new List<DataRow>();
             foreach (DataRow row in table.Rows) {
                 DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
-                object key = row[keyColumn, version];
-                if (key != DBNull.Value && keys.Contains(Convert.ToInt32(key))) {
+                object value = row[keyColumn, version];
+                if (value != DBNull.Value && Convert.ToInt32(value) == key) {
                     rows.Add(row);
                 }
             }
@@ -125,44 +125,35 @@ namespace NorbeMex._2008.core.dataBase
             }
         }
 
-        static OleDbConnection connectionOf(MDBManager mdb)
-        {
-            return mdb.AdapterManager.ProjectsTableAdapter.Connection;
-        }
-
         static List<int> selectIDs(MDBManager mdb, string query, int key)
         {
-            List<int> result = new List<int>();
-            lock (mdb.dbAccessLock) {
-                OleDbConnection connection = connectionOf(mdb);
-                bool isNeedToClose = connection.State != ConnectionState.Open;
-                if (isNeedToClose) connection.Open();
-                try {
-                    using (OleDbCommand cmd = new OleDbCommand(query, connection)) {
-                        cmd.Parameters.AddWithValue("?", key);
-                        using (OleDbDataReader reader = cmd.ExecuteReader()) {
-                            while (reader.Read()) {
-                                result.Add(Convert.ToInt32(reader[0]));
-                            }
-                        }
+            return run(mdb, query, key, cmd => {
+                List<int> result = new List<int>();
+                using (OleDbDataReader reader = cmd.ExecuteReader()) {
+                    while (reader.Read()) {
+                        result.Add(Convert.ToInt32(reader[0]));
                     }
-                } finally {
-                    if (isNeedToClose) connection.Close();
                 }
-            }
-            return result;
+                return result;
+            });
         }
 
         static void execute(MDBManager mdb, string query, int key)
         {
+            run(mdb, query, key, cmd => cmd.ExecuteNonQuery());
+        }
+
+        /// <summary> Runs a command with one parameter on the file's connection, opened for it if closed. </summary>
+        static T run<T>(MDBManager mdb, string query, int key, Func<OleDbCommand, T> work)
+        {
             lock (mdb.dbAccessLock) {
-                OleDbConnection connection = connectionOf(mdb);
+                OleDbConnection connection = mdb.AdapterManager.ProjectsTableAdapter.Connection;
                 bool isNeedToClose = connection.State != ConnectionState.Open;
                 if (isNeedToClose) connection.Open();
                 try {
                     using (OleDbCommand cmd = new OleDbCommand(query, connection)) {
                         cmd.Parameters.AddWithValue("?", key);
-                        cmd.ExecuteNonQuery();
+                        return work(cmd);
                     }
                 } finally {
                     if (isNeedToClose) connection.Close();

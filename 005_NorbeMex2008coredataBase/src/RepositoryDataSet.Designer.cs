@@ -68,7 +68,6 @@ namespace NorbeMex._2008.core.dataBase {
         private DataRelation relationConProjectsConProjects;
         private DataRelation relationConProjSites;
         private DataRelation relationConSiteBanks;
-        private DataRelation relationConBankDates;
 
         public RepositoryDataSet() {
             this.BeginInit();
@@ -189,10 +188,6 @@ namespace NorbeMex._2008.core.dataBase {
                         this.tableConSites.SiteIDColumn}, new DataColumn[] {
                         this.tableConBanks.SiteIDColumn}, false);
             this.Relations.Add(this.relationConSiteBanks);
-            this.relationConBankDates = new DataRelation("ConBankDates", new DataColumn[] {
-                        this.tableConBanks.BankIDColumn}, new DataColumn[] {
-                        this.tableConDates.BankIDColumn}, false);
-            this.Relations.Add(this.relationConBankDates);
         }
 
         /// <summary>
@@ -234,10 +229,6 @@ namespace NorbeMex._2008.core.dataBase {
 
             public ExmonsInfomationRow NewExmonsInfomationRow() {
                 return ((ExmonsInfomationRow)(this.NewRow()));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new ExmonsInfomationDataTable();
             }
 
             private void InitClass() {
@@ -306,16 +297,6 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            public ProjectsRow this[int index] {
-                get {
-                    return ((ProjectsRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddProjectsRow(ProjectsRow row) {
-                this.Rows.Add(row);
-            }
-
             public ProjectsRow NewProjectsRow() {
                 return ((ProjectsRow)(this.NewRow()));
             }
@@ -323,10 +304,6 @@ namespace NorbeMex._2008.core.dataBase {
             public ProjectsRow FindByProjectID(int ProjectID) {
                 return ((ProjectsRow)(this.Rows.Find(new object[] {
                             ProjectID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new ProjectsDataTable();
             }
 
             private void InitClass() {
@@ -439,23 +416,6 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public SitesRow this[int index] {
-                get {
-                    return ((SitesRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddSitesRow(SitesRow row) {
-                this.Rows.Add(row);
-            }
-
             public SitesRow NewSitesRow() {
                 return ((SitesRow)(this.NewRow()));
             }
@@ -463,10 +423,6 @@ namespace NorbeMex._2008.core.dataBase {
             public SitesRow FindBySiteID(int SiteID) {
                 return ((SitesRow)(this.Rows.Find(new object[] {
                             SiteID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new SitesDataTable();
             }
 
             private void InitClass() {
@@ -654,21 +610,10 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
             public BanksRow this[int index] {
                 get {
                     return ((BanksRow)(this.Rows[index]));
                 }
-            }
-
-            public void AddBanksRow(BanksRow row) {
-                this.Rows.Add(row);
             }
 
             public BanksRow NewBanksRow() {
@@ -678,10 +623,6 @@ namespace NorbeMex._2008.core.dataBase {
             public BanksRow FindByBankID(int BankID) {
                 return ((BanksRow)(this.Rows.Find(new object[] {
                             BankID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new BanksDataTable();
             }
 
             private void InitClass() {
@@ -782,23 +723,6 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public DatesRow this[int index] {
-                get {
-                    return ((DatesRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddDatesRow(DatesRow row) {
-                this.Rows.Add(row);
-            }
-
             public DatesRow NewDatesRow() {
                 return ((DatesRow)(this.NewRow()));
             }
@@ -806,10 +730,6 @@ namespace NorbeMex._2008.core.dataBase {
             public DatesRow FindByDateID(int DateID) {
                 return ((DatesRow)(this.Rows.Find(new object[] {
                             DateID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new DatesDataTable();
             }
 
             private void InitClass() {
@@ -873,23 +793,6 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public ConProjectsRow this[int index] {
-                get {
-                    return ((ConProjectsRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddConProjectsRow(ConProjectsRow row) {
-                this.Rows.Add(row);
-            }
-
             public ConProjectsRow NewConProjectsRow() {
                 return ((ConProjectsRow)(this.NewRow()));
             }
@@ -897,10 +800,6 @@ namespace NorbeMex._2008.core.dataBase {
             public ConProjectsRow FindByProjectID(int ProjectID) {
                 return ((ConProjectsRow)(this.Rows.Find(new object[] {
                             ProjectID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new ConProjectsDataTable();
             }
 
             private void InitClass() {
@@ -1004,23 +903,6 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public ConSitesRow this[int index] {
-                get {
-                    return ((ConSitesRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddConSitesRow(ConSitesRow row) {
-                this.Rows.Add(row);
-            }
-
             public ConSitesRow NewConSitesRow() {
                 return ((ConSitesRow)(this.NewRow()));
             }
@@ -1028,10 +910,6 @@ namespace NorbeMex._2008.core.dataBase {
             public ConSitesRow FindBySiteID(int SiteID) {
                 return ((ConSitesRow)(this.Rows.Find(new object[] {
                             SiteID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new ConSitesDataTable();
             }
 
             private void InitClass() {
@@ -1196,23 +1074,6 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public ConBanksRow this[int index] {
-                get {
-                    return ((ConBanksRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddConBanksRow(ConBanksRow row) {
-                this.Rows.Add(row);
-            }
-
             public ConBanksRow NewConBanksRow() {
                 return ((ConBanksRow)(this.NewRow()));
             }
@@ -1220,10 +1081,6 @@ namespace NorbeMex._2008.core.dataBase {
             public ConBanksRow FindByBankID(int BankID) {
                 return ((ConBanksRow)(this.Rows.Find(new object[] {
                             BankID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new ConBanksDataTable();
             }
 
             private void InitClass() {
@@ -1318,23 +1175,6 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public ConDatesRow this[int index] {
-                get {
-                    return ((ConDatesRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddConDatesRow(ConDatesRow row) {
-                this.Rows.Add(row);
-            }
-
             public ConDatesRow NewConDatesRow() {
                 return ((ConDatesRow)(this.NewRow()));
             }
@@ -1342,10 +1182,6 @@ namespace NorbeMex._2008.core.dataBase {
             public ConDatesRow FindByDateID(int DateID) {
                 return ((ConDatesRow)(this.Rows.Find(new object[] {
                             DateID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new ConDatesDataTable();
             }
 
             private void InitClass() {
@@ -1469,28 +1305,12 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            public bool IsNameNull() {
-                return this.IsNull(this.tableProjects.NameColumn);
-            }
-
-            public void SetNameNull() {
-                this[this.tableProjects.NameColumn] = Convert.DBNull;
-            }
-
             public bool IsParentIDNull() {
                 return this.IsNull(this.tableProjects.ParentIDColumn);
             }
 
-            public void SetParentIDNull() {
-                this[this.tableProjects.ParentIDColumn] = Convert.DBNull;
-            }
-
             public bool IsStateNull() {
                 return this.IsNull(this.tableProjects.StateColumn);
-            }
-
-            public void SetStateNull() {
-                this[this.tableProjects.StateColumn] = Convert.DBNull;
             }
 
             public SitesRow[] GetSitesRows() {
@@ -1668,76 +1488,32 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            public bool IsNameNull() {
-                return this.IsNull(this.tableSites.NameColumn);
-            }
-
-            public void SetNameNull() {
-                this[this.tableSites.NameColumn] = Convert.DBNull;
-            }
-
             public bool IsPersonNull() {
                 return this.IsNull(this.tableSites.PersonColumn);
-            }
-
-            public void SetPersonNull() {
-                this[this.tableSites.PersonColumn] = Convert.DBNull;
             }
 
             public bool IsMobileNull() {
                 return this.IsNull(this.tableSites.MobileColumn);
             }
 
-            public void SetMobileNull() {
-                this[this.tableSites.MobileColumn] = Convert.DBNull;
-            }
-
             public bool IsTelephoneNull() {
                 return this.IsNull(this.tableSites.TelephoneColumn);
-            }
-
-            public void SetTelephoneNull() {
-                this[this.tableSites.TelephoneColumn] = Convert.DBNull;
             }
 
             public bool IsFaxNull() {
                 return this.IsNull(this.tableSites.FaxColumn);
             }
 
-            public void SetFaxNull() {
-                this[this.tableSites.FaxColumn] = Convert.DBNull;
-            }
-
             public bool IsAddressNull() {
                 return this.IsNull(this.tableSites.AddressColumn);
-            }
-
-            public void SetAddressNull() {
-                this[this.tableSites.AddressColumn] = Convert.DBNull;
             }
 
             public bool IsMemosNull() {
                 return this.IsNull(this.tableSites.MemosColumn);
             }
 
-            public void SetMemosNull() {
-                this[this.tableSites.MemosColumn] = Convert.DBNull;
-            }
-
-            public bool IsProjectIDNull() {
-                return this.IsNull(this.tableSites.ProjectIDColumn);
-            }
-
-            public void SetProjectIDNull() {
-                this[this.tableSites.ProjectIDColumn] = Convert.DBNull;
-            }
-
             public bool IsStateNull() {
                 return this.IsNull(this.tableSites.StateColumn);
-            }
-
-            public void SetStateNull() {
-                this[this.tableSites.StateColumn] = Convert.DBNull;
             }
 
             public BanksRow[] GetBanksRows() {
@@ -2032,148 +1808,68 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            public bool IsNameNull() {
-                return this.IsNull(this.tableBanks.NameColumn);
-            }
-
-            public void SetNameNull() {
-                this[this.tableBanks.NameColumn] = Convert.DBNull;
-            }
-
             public bool IsPlaceNull() {
                 return this.IsNull(this.tableBanks.PlaceColumn);
-            }
-
-            public void SetPlaceNull() {
-                this[this.tableBanks.PlaceColumn] = Convert.DBNull;
             }
 
             public bool IsMakerNull() {
                 return this.IsNull(this.tableBanks.MakerColumn);
             }
 
-            public void SetMakerNull() {
-                this[this.tableBanks.MakerColumn] = Convert.DBNull;
-            }
-
             public bool IsModelNull() {
                 return this.IsNull(this.tableBanks.ModelColumn);
-            }
-
-            public void SetModelNull() {
-                this[this.tableBanks.ModelColumn] = Convert.DBNull;
             }
 
             public bool IsQuantityNull() {
                 return this.IsNull(this.tableBanks.QuantityColumn);
             }
 
-            public void SetQuantityNull() {
-                this[this.tableBanks.QuantityColumn] = Convert.DBNull;
-            }
-
             public bool IsMemosNull() {
                 return this.IsNull(this.tableBanks.MemosColumn);
-            }
-
-            public void SetMemosNull() {
-                this[this.tableBanks.MemosColumn] = Convert.DBNull;
             }
 
             public bool IsCellNull() {
                 return this.IsNull(this.tableBanks.CellColumn);
             }
 
-            public void SetCellNull() {
-                this[this.tableBanks.CellColumn] = Convert.DBNull;
-            }
-
             public bool IsImped_unitNull() {
                 return this.IsNull(this.tableBanks.Imped_unitColumn);
-            }
-
-            public void SetImped_unitNull() {
-                this[this.tableBanks.Imped_unitColumn] = Convert.DBNull;
             }
 
             public bool IsImped_alarm1Null() {
                 return this.IsNull(this.tableBanks.Imped_alarm1Column);
             }
 
-            public void SetImped_alarm1Null() {
-                this[this.tableBanks.Imped_alarm1Column] = Convert.DBNull;
-            }
-
             public bool Isimped_alarm2Null() {
                 return this.IsNull(this.tableBanks.imped_alarm2Column);
-            }
-
-            public void Setimped_alarm2Null() {
-                this[this.tableBanks.imped_alarm2Column] = Convert.DBNull;
             }
 
             public bool Isbottom_volt_alarmNull() {
                 return this.IsNull(this.tableBanks.bottom_volt_alarmColumn);
             }
 
-            public void Setbottom_volt_alarmNull() {
-                this[this.tableBanks.bottom_volt_alarmColumn] = Convert.DBNull;
-            }
-
             public bool Istop_volt_alarmNull() {
                 return this.IsNull(this.tableBanks.top_volt_alarmColumn);
-            }
-
-            public void Settop_volt_alarmNull() {
-                this[this.tableBanks.top_volt_alarmColumn] = Convert.DBNull;
             }
 
             public bool Istemper_alarmNull() {
                 return this.IsNull(this.tableBanks.temper_alarmColumn);
             }
 
-            public void Settemper_alarmNull() {
-                this[this.tableBanks.temper_alarmColumn] = Convert.DBNull;
-            }
-
             public bool IsImped_StandardNull() {
                 return this.IsNull(this.tableBanks.Imped_StandardColumn);
-            }
-
-            public void SetImped_StandardNull() {
-                this[this.tableBanks.Imped_StandardColumn] = Convert.DBNull;
-            }
-
-            public bool IsSiteIDNull() {
-                return this.IsNull(this.tableBanks.SiteIDColumn);
-            }
-
-            public void SetSiteIDNull() {
-                this[this.tableBanks.SiteIDColumn] = Convert.DBNull;
             }
 
             public bool IsSGOverAlarmNull() {
                 return this.IsNull(this.tableBanks.SGOverAlarmColumn);
             }
 
-            public void SetSGOverAlarmNull() {
-                this[this.tableBanks.SGOverAlarmColumn] = Convert.DBNull;
-            }
-
             public bool IsSGUnderAlarmNull() {
                 return this.IsNull(this.tableBanks.SGUnderAlarmColumn);
             }
 
-            public void SetSGUnderAlarmNull() {
-                this[this.tableBanks.SGUnderAlarmColumn] = Convert.DBNull;
-            }
-
             public bool IsStateNull() {
                 return this.IsNull(this.tableBanks.StateColumn);
-            }
-
-            public void SetStateNull() {
-                this[this.tableBanks.StateColumn] = Convert.DBNull;
             }
 
             public DatesRow[] GetDatesRows() {
@@ -2262,24 +1958,8 @@ namespace NorbeMex._2008.core.dataBase {
                 return this.IsNull(this.tableDates.MeasureDateColumn);
             }
 
-            public void SetMeasureDateNull() {
-                this[this.tableDates.MeasureDateColumn] = Convert.DBNull;
-            }
-
-            public bool IsBankIDNull() {
-                return this.IsNull(this.tableDates.BankIDColumn);
-            }
-
-            public void SetBankIDNull() {
-                this[this.tableDates.BankIDColumn] = Convert.DBNull;
-            }
-
             public bool IsTesterNull() {
                 return this.IsNull(this.tableDates.TesterColumn);
-            }
-
-            public void SetTesterNull() {
-                this[this.tableDates.TesterColumn] = Convert.DBNull;
             }
         }
 
@@ -2332,29 +2012,8 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            public ConProjectsRow ConProjectsRowParent {
-                get {
-                    return ((ConProjectsRow)(this.GetParentRow(this.Table.ParentRelations["ConProjectsConProjects"])));
-                }
-                set {
-                    this.SetParentRow(value, this.Table.ParentRelations["ConProjectsConProjects"]);
-                }
-            }
-
-            public bool IsNameNull() {
-                return this.IsNull(this.tableConProjects.NameColumn);
-            }
-
-            public void SetNameNull() {
-                this[this.tableConProjects.NameColumn] = Convert.DBNull;
-            }
-
             public bool IsParentIDNull() {
                 return this.IsNull(this.tableConProjects.ParentIDColumn);
-            }
-
-            public void SetParentIDNull() {
-                this[this.tableConProjects.ParentIDColumn] = Convert.DBNull;
             }
 
             public ConProjectsRow[] GetConProjectsRows() {
@@ -2509,77 +2168,28 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            public ConProjectsRow ConProjectsRow {
-                get {
-                    return ((ConProjectsRow)(this.GetParentRow(this.Table.ParentRelations["ConProjSites"])));
-                }
-                set {
-                    this.SetParentRow(value, this.Table.ParentRelations["ConProjSites"]);
-                }
-            }
-
-            public bool IsNameNull() {
-                return this.IsNull(this.tableConSites.NameColumn);
-            }
-
-            public void SetNameNull() {
-                this[this.tableConSites.NameColumn] = Convert.DBNull;
-            }
-
             public bool IsPersonNull() {
                 return this.IsNull(this.tableConSites.PersonColumn);
-            }
-
-            public void SetPersonNull() {
-                this[this.tableConSites.PersonColumn] = Convert.DBNull;
             }
 
             public bool IsMobileNull() {
                 return this.IsNull(this.tableConSites.MobileColumn);
             }
 
-            public void SetMobileNull() {
-                this[this.tableConSites.MobileColumn] = Convert.DBNull;
-            }
-
             public bool IsTelephoneNull() {
                 return this.IsNull(this.tableConSites.TelephoneColumn);
-            }
-
-            public void SetTelephoneNull() {
-                this[this.tableConSites.TelephoneColumn] = Convert.DBNull;
             }
 
             public bool IsFaxNull() {
                 return this.IsNull(this.tableConSites.FaxColumn);
             }
 
-            public void SetFaxNull() {
-                this[this.tableConSites.FaxColumn] = Convert.DBNull;
-            }
-
             public bool IsAddressNull() {
                 return this.IsNull(this.tableConSites.AddressColumn);
             }
 
-            public void SetAddressNull() {
-                this[this.tableConSites.AddressColumn] = Convert.DBNull;
-            }
-
             public bool IsMemosNull() {
                 return this.IsNull(this.tableConSites.MemosColumn);
-            }
-
-            public void SetMemosNull() {
-                this[this.tableConSites.MemosColumn] = Convert.DBNull;
-            }
-
-            public bool IsProjectIDNull() {
-                return this.IsNull(this.tableConSites.ProjectIDColumn);
-            }
-
-            public void SetProjectIDNull() {
-                this[this.tableConSites.ProjectIDColumn] = Convert.DBNull;
             }
 
             public ConBanksRow[] GetConBanksRows() {
@@ -2832,133 +2442,56 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            public bool IsNameNull() {
-                return this.IsNull(this.tableConBanks.NameColumn);
-            }
-
-            public void SetNameNull() {
-                this[this.tableConBanks.NameColumn] = Convert.DBNull;
-            }
-
             public bool IsPlaceNull() {
                 return this.IsNull(this.tableConBanks.PlaceColumn);
-            }
-
-            public void SetPlaceNull() {
-                this[this.tableConBanks.PlaceColumn] = Convert.DBNull;
             }
 
             public bool IsMakerNull() {
                 return this.IsNull(this.tableConBanks.MakerColumn);
             }
 
-            public void SetMakerNull() {
-                this[this.tableConBanks.MakerColumn] = Convert.DBNull;
-            }
-
             public bool IsModelNull() {
                 return this.IsNull(this.tableConBanks.ModelColumn);
-            }
-
-            public void SetModelNull() {
-                this[this.tableConBanks.ModelColumn] = Convert.DBNull;
             }
 
             public bool IsQuantityNull() {
                 return this.IsNull(this.tableConBanks.QuantityColumn);
             }
 
-            public void SetQuantityNull() {
-                this[this.tableConBanks.QuantityColumn] = Convert.DBNull;
-            }
-
             public bool IsMemosNull() {
                 return this.IsNull(this.tableConBanks.MemosColumn);
-            }
-
-            public void SetMemosNull() {
-                this[this.tableConBanks.MemosColumn] = Convert.DBNull;
             }
 
             public bool IsCellNull() {
                 return this.IsNull(this.tableConBanks.CellColumn);
             }
 
-            public void SetCellNull() {
-                this[this.tableConBanks.CellColumn] = Convert.DBNull;
-            }
-
             public bool IsImped_unitNull() {
                 return this.IsNull(this.tableConBanks.Imped_unitColumn);
-            }
-
-            public void SetImped_unitNull() {
-                this[this.tableConBanks.Imped_unitColumn] = Convert.DBNull;
             }
 
             public bool IsImped_alarm1Null() {
                 return this.IsNull(this.tableConBanks.Imped_alarm1Column);
             }
 
-            public void SetImped_alarm1Null() {
-                this[this.tableConBanks.Imped_alarm1Column] = Convert.DBNull;
-            }
-
             public bool IsImped_alarm2Null() {
                 return this.IsNull(this.tableConBanks.Imped_alarm2Column);
-            }
-
-            public void SetImped_alarm2Null() {
-                this[this.tableConBanks.Imped_alarm2Column] = Convert.DBNull;
             }
 
             public bool Isbottom_volt_alarmNull() {
                 return this.IsNull(this.tableConBanks.bottom_volt_alarmColumn);
             }
 
-            public void Setbottom_volt_alarmNull() {
-                this[this.tableConBanks.bottom_volt_alarmColumn] = Convert.DBNull;
-            }
-
             public bool Istop_volt_alarmNull() {
                 return this.IsNull(this.tableConBanks.top_volt_alarmColumn);
-            }
-
-            public void Settop_volt_alarmNull() {
-                this[this.tableConBanks.top_volt_alarmColumn] = Convert.DBNull;
             }
 
             public bool Istemper_alarmNull() {
                 return this.IsNull(this.tableConBanks.temper_alarmColumn);
             }
 
-            public void Settemper_alarmNull() {
-                this[this.tableConBanks.temper_alarmColumn] = Convert.DBNull;
-            }
-
             public bool IsImped_StandardNull() {
                 return this.IsNull(this.tableConBanks.Imped_StandardColumn);
-            }
-
-            public void SetImped_StandardNull() {
-                this[this.tableConBanks.Imped_StandardColumn] = Convert.DBNull;
-            }
-
-            public bool IsSiteIDNull() {
-                return this.IsNull(this.tableConBanks.SiteIDColumn);
-            }
-
-            public void SetSiteIDNull() {
-                this[this.tableConBanks.SiteIDColumn] = Convert.DBNull;
-            }
-
-            public ConDatesRow[] GetConDatesRows() {
-                if ((this.Table.ChildRelations["ConBankDates"] == null)) {
-                    return new ConDatesRow[0];
-                }
-                else {
-                    return ((ConDatesRow[])(base.GetChildRows(this.Table.ChildRelations["ConBankDates"])));
-                }
             }
         }
 
@@ -3025,37 +2558,12 @@ namespace NorbeMex._2008.core.dataBase {
                 }
             }
 
-            public ConBanksRow ConBanksRow {
-                get {
-                    return ((ConBanksRow)(this.GetParentRow(this.Table.ParentRelations["ConBankDates"])));
-                }
-                set {
-                    this.SetParentRow(value, this.Table.ParentRelations["ConBankDates"]);
-                }
-            }
-
             public bool IsMeasureDateNull() {
                 return this.IsNull(this.tableConDates.MeasureDateColumn);
             }
 
-            public void SetMeasureDateNull() {
-                this[this.tableConDates.MeasureDateColumn] = Convert.DBNull;
-            }
-
-            public bool IsBankIDNull() {
-                return this.IsNull(this.tableConDates.BankIDColumn);
-            }
-
-            public void SetBankIDNull() {
-                this[this.tableConDates.BankIDColumn] = Convert.DBNull;
-            }
-
             public bool IsTesterNull() {
                 return this.IsNull(this.tableConDates.TesterColumn);
-            }
-
-            public void SetTesterNull() {
-                this[this.tableConDates.TesterColumn] = Convert.DBNull;
             }
         }
 
@@ -3063,135 +2571,30 @@ namespace NorbeMex._2008.core.dataBase {
         ///Row event argument class
         ///</summary>
         public class ConSitesRowChangeEvent : EventArgs {
-
-            private ConSitesRow eventRow;
-
-            private DataRowAction eventAction;
-
-            public ConSitesRowChangeEvent(ConSitesRow row, DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            public ConSitesRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            public DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
         }
 
         /// <summary>
         ///Row event argument class
         ///</summary>
         public class DatesRowChangeEvent : EventArgs {
-
-            private DatesRow eventRow;
-
-            private DataRowAction eventAction;
-
-            public DatesRowChangeEvent(DatesRow row, DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            public DatesRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            public DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
         }
 
         /// <summary>
         ///Row event argument class
         ///</summary>
         public class ExmonsInfomationRowChangeEvent : EventArgs {
-
-            private ExmonsInfomationRow eventRow;
-
-            private DataRowAction eventAction;
-
-            public ExmonsInfomationRowChangeEvent(ExmonsInfomationRow row, DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            public ExmonsInfomationRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            public DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
         }
 
         /// <summary>
         ///Row event argument class
         ///</summary>
         public class ProjectsRowChangeEvent : EventArgs {
-
-            private ProjectsRow eventRow;
-
-            private DataRowAction eventAction;
-
-            public ProjectsRowChangeEvent(ProjectsRow row, DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            public ProjectsRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            public DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
         }
 
         /// <summary>
         ///Row event argument class
         ///</summary>
         public class SitesRowChangeEvent : EventArgs {
-
-            private SitesRow eventRow;
-
-            private DataRowAction eventAction;
-
-            public SitesRowChangeEvent(SitesRow row, DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            public SitesRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            public DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
         }
     }
 }
@@ -5168,11 +4571,6 @@ namespace NorbeMex._2008.core.dataBase.RepositoryDataSetTableAdapters {
 
         private void InitAdapter() {
             this._adapter = new OleDbDataAdapter();
-            this._adapter.DeleteCommand = new OleDbCommand();
-            this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM [ConDates] WHERE ([DateID] = ?)";
-            this._adapter.DeleteCommand.CommandType = CommandType.Text;
-            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_DateID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DateID", DataRowVersion.Original, false, null));
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
             this._adapter.InsertCommand.CommandText = "INSERT INTO [ConDates] ([MeasureDate], [BankID], [Tester]) VALUES (?, ?, ?)";
@@ -5180,14 +4578,6 @@ namespace NorbeMex._2008.core.dataBase.RepositoryDataSetTableAdapters {
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MeasureDate", OleDbType.Date, 0, "MeasureDate"));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("BankID", OleDbType.Integer, 0, "BankID"));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Tester", OleDbType.WChar, 0, "Tester"));
-            this._adapter.UpdateCommand = new OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE [ConDates] SET [MeasureDate] = ?, [BankID] = ?, [Tester] = ? WHERE ([DateID] = ?)";
-            this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MeasureDate", OleDbType.Date, 0, "MeasureDate"));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("BankID", OleDbType.Integer, 0, "BankID"));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Tester", OleDbType.WChar, 0, "Tester"));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_DateID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DateID", DataRowVersion.Original, false, null));
         }
 
         private void InitCommandCollection() {
@@ -5213,10 +4603,6 @@ namespace NorbeMex._2008.core.dataBase.RepositoryDataSetTableAdapters {
             }
             int returnValue = this.Adapter.Fill(dataTable);
             return returnValue;
-        }
-
-        public virtual int Update(RepositoryDataSet.ConDatesDataTable dataTable) {
-            return this.Adapter.Update(dataTable);
         }
 
         public virtual int Insert(DateTime? MeasureDate, int? BankID, string Tester) {

@@ -57,14 +57,6 @@ namespace NorbeMex._2008.core.form
             set { _temporaryTreeForm = value; }
         }
 
-        /// <summary>
-        /// Number of items copied while the dialog was open.
-        /// </summary>
-        public int CopiedCount
-        {
-            get { return _copiedCount; }
-        }
-
         private void RepositoryCommander_Load(object sender, EventArgs e)
         {
             if (_temporaryTreeForm != null)

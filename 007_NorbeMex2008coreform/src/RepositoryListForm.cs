@@ -89,14 +89,6 @@ namespace NorbeMex._2008.core.form
         }
 
         /// <summary>
-        /// The item whose children are listed; null when the top level of the tree is listed.
-        /// </summary>
-        public DataInfo ParentDataInfo
-        {
-            get { return _parentDataInfo; }
-        }
-
-        /// <summary>
         /// The data items of the selected list entries, in list order.
         /// </summary>
         public List<DataInfo> SelectedDataInfos
@@ -111,11 +103,6 @@ namespace NorbeMex._2008.core.form
                 }
                 return infos;
             }
-        }
-
-        public ListView ListView
-        {
-            get { return this.listView; }
         }
 
         /// <summary>
@@ -158,19 +145,6 @@ namespace NorbeMex._2008.core.form
                 }
             }
             UpdateButtons();
-        }
-
-        /// <summary>
-        /// Asks the FindIMdbManager handler for the data store of a file; null without a handler.
-        /// </summary>
-        public IMDBManager FindMdbManager(string filePath)
-        {
-            IMDBManager manager = null;
-            if (FindIMdbManager != null)
-            {
-                FindIMdbManager(filePath, out manager);
-            }
-            return manager;
         }
 
         private void UpdateButtons()

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
+using NorbeMex._2008.core.constants;
 
 namespace NorbeMex._2008.core.form
 {
@@ -55,6 +56,30 @@ namespace NorbeMex._2008.core.form
                 row[column] = value;
             }
             return true;
+        }
+
+        /// <summary> KeyPress handler of a box that takes a whole number. </summary>
+        public static void IntegerKeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!KeyChecker.isIntegerKey(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary> KeyPress handler of a box that takes a number with up to RoundPlace.IMPEDANCE decimals. </summary>
+        public static void FloatKeyPress(object sender, KeyPressEventArgs e)
+        {
+            TextBox textBox = (TextBox)sender;
+            if (!KeyChecker.isFloatKey(e.KeyChar, textBox.Text))
+            {
+                e.Handled = true;
+                return;
+            }
+            if (KeyChecker.BACK_CHAR != e.KeyChar && !KeyChecker.ableFloatLength(textBox.Text, textBox.SelectionStart, RoundPlace.IMPEDANCE))
+            {
+                e.Handled = true;
+            }
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using NorbeMex._2008.core.constants;
 
 namespace NorbeMex._2008.core.form
 {
@@ -19,8 +18,8 @@ namespace NorbeMex._2008.core.form
             InitializeComponent();
             this.NameTextBox.TextChanged += new EventHandler(this.OnNecessaryTextBox_TextChanged);
             this.CellTextBox.TextChanged += new EventHandler(this.OnNecessaryTextBox_TextChanged);
-            this.CellTextBox.KeyPress += new KeyPressEventHandler(this.CellTextBox_KeyPress);
-            this.StandardTextBox.KeyPress += new KeyPressEventHandler(this.StandardTextBox_KeyPress);
+            this.CellTextBox.KeyPress += new KeyPressEventHandler(RowEditHelper.IntegerKeyPress);
+            this.StandardTextBox.KeyPress += new KeyPressEventHandler(RowEditHelper.FloatKeyPress);
         }
 
         /// <summary>
@@ -69,28 +68,6 @@ namespace NorbeMex._2008.core.form
         private void OnNecessaryTextBox_TextChanged(object sender, EventArgs e)
         {
             this.okButton.Enabled = this.OKable;
-        }
-
-        private void CellTextBox_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (!KeyChecker.isIntegerKey(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-        }
-
-        private void StandardTextBox_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            TextBox textBox = (TextBox)sender;
-            if (!KeyChecker.isFloatKey(e.KeyChar, textBox.Text))
-            {
-                e.Handled = true;
-                return;
-            }
-            if (KeyChecker.BACK_CHAR != e.KeyChar && !KeyChecker.ableFloatLength(textBox.Text, textBox.SelectionStart, RoundPlace.IMPEDANCE))
-            {
-                e.Handled = true;
-            }
         }
 
         private void okButton_Click(object sender, EventArgs e)

@@ -80,7 +80,7 @@ namespace NorbeMex._2008.core.form
             this.ImpedReferenceTextBox.TabIndex = 1;
             this.ImpedReferenceTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.ImpedReferenceTextBox.TextChanged += new System.EventHandler(this.OnNecessaryTextBox_TextChanged);
-            this.ImpedReferenceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnFloatTypeTextBox_KeyPress);
+            this.ImpedReferenceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(RowEditHelper.FloatKeyPress);
             // 
             // StdButton
             // 
@@ -122,7 +122,7 @@ namespace NorbeMex._2008.core.form
             this.ImpedWarnningTextBox.TabIndex = 5;
             this.ImpedWarnningTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.ImpedWarnningTextBox.TextChanged += new System.EventHandler(this.OnNecessaryTextBox_TextChanged);
-            this.ImpedWarnningTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnIntegerTypeTextBox_KeyPress);
+            this.ImpedWarnningTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(RowEditHelper.IntegerKeyPress);
             // 
             // label1
             // 
@@ -148,7 +148,7 @@ namespace NorbeMex._2008.core.form
             this.ImpedFailTextBox.TabIndex = 8;
             this.ImpedFailTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.ImpedFailTextBox.TextChanged += new System.EventHandler(this.OnNecessaryTextBox_TextChanged);
-            this.ImpedFailTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnIntegerTypeTextBox_KeyPress);
+            this.ImpedFailTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(RowEditHelper.IntegerKeyPress);
             // 
             // label2
             // 

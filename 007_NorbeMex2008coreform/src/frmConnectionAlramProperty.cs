@@ -125,28 +125,6 @@ namespace NorbeMex._2008.core.form
             ImpedReferenceTextBox.Text = _avgValue.ToString();
         }
 
-        private void OnFloatTypeTextBox_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            TextBox textBox = (TextBox)sender;
-            if (!KeyChecker.isFloatKey(e.KeyChar, textBox.Text))
-            {
-                e.Handled = true;
-                return;
-            }
-            if (KeyChecker.BACK_CHAR != e.KeyChar && !KeyChecker.ableFloatLength(textBox.Text, textBox.SelectionStart, RoundPlace.IMPEDANCE))
-            {
-                e.Handled = true;
-            }
-        }
-
-        private void OnIntegerTypeTextBox_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (!KeyChecker.isIntegerKey(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-        }
-
         private void OkButton_Click(object sender, EventArgs e)
         {
             if (!OKable) return;

@@ -106,7 +106,6 @@ namespace NorbeMex._2008.core.form
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Measurement";
-            this.Load += new System.EventHandler(this.frmDateProperty_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -31,10 +31,6 @@ namespace NorbeMex._2008.core.form
             }
         }
 
-        private void frmDateProperty_Load(object sender, EventArgs e)
-        {
-        }
-
         private void okButton_Click(object sender, EventArgs e)
         {
             _datesRow["MeasureDate"] = this.MeasureDatePicker.Value;

@@ -36,7 +36,7 @@ namespace NorbeMex._2008.core.data
         protected abstract DataCategory Category { get; }
 
         /// <summary> Sets ResistanceState, VoltageState, TemperatureState and SGState of the cell. </summary>
-        protected abstract void setCellStates(UnitDataSet.CellsRow cell, UnitDataSet.BanksRow bank, DataRow source);
+        protected abstract void setCellStates(UnitDataSet.CellsRow cell, UnitDataSet.BanksRow bank);
 
         public void loadAll(DataInfo info)
         {
@@ -132,7 +132,7 @@ namespace NorbeMex._2008.core.data
                 cell["SgTemp"] = source["SgtValue"];
                 cell["SgTempUnit"] = source["SgtUnit"];
             }
-            this.setCellStates(cell, bank, source);
+            this.setCellStates(cell, bank);
             int level = statusLevel(cell);
             cell.Status = level == 2 ? FailString : (level == 1 ? WarnString : NormalString);
             _unitDataSet.Cells.AddCellsRow(cell);
@@ -189,6 +189,22 @@ namespace NorbeMex._2008.core.data
                 return celsius;
             }
             return TempMath.ToFahrenheit(Convert.ToDouble(celsius));
+        }
+
+        /// <summary>
+        /// The resistance rounded to the places given: 2 at the bank's fail limit, 1 at its warning
+        /// limit, else 0; a missing limit counts as 0, a missing resistance is never past a limit.
+        /// </summary>
+        protected static int resistanceState(UnitDataSet.CellsRow cell, UnitDataSet.BanksRow bank, int places)
+        {
+            if (cell.IsResistanceNull())
+            {
+                return 0;
+            }
+            double fail = bank.IsOverImpedNull() ? 0 : bank.OverImped;
+            double warning = bank.IsWarnningImpedNull() ? 0 : bank.WarnningImped;
+            double resistance = Math.Round(cell.Resistance, places);
+            return resistance >= fail ? 2 : (resistance >= warning ? 1 : 0);
         }
 
         /// <summary> 2 at or past the limit, else 0; a missing value is never past a limit. </summary>

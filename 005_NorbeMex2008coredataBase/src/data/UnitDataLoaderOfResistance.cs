@@ -18,21 +18,14 @@ namespace NorbeMex._2008.core.data
             get { return DataCategory.RESISTANCE; }
         }
 
-        protected override void setCellStates(UnitDataSet.CellsRow cell, UnitDataSet.BanksRow bank, DataRow source)
+        protected override void setCellStates(UnitDataSet.CellsRow cell, UnitDataSet.BanksRow bank)
         {
             double top = bank.IsOverVoltageNull() ? 0 : bank.OverVoltage;
             double bottom = bank.IsUnderVoltageNull() ? 0 : bank.UnderVoltage;
-            double fail = bank.IsOverImpedNull() ? 0 : bank.OverImped;
-            double warning = bank.IsWarnningImpedNull() ? 0 : bank.WarnningImped;
             double temperature = bank.IsOverTempNull() ? 0 : bank.OverTemp;
 
             cell.VoltageState = !cell.IsVoltageNull() && (cell.Voltage >= top || cell.Voltage <= bottom) ? 2 : 0;
-            cell.ResistanceState = 0;
-            if (!cell.IsResistanceNull())
-            {
-                double resistance = Math.Round(cell.Resistance, 3);
-                cell.ResistanceState = resistance >= fail ? 2 : (resistance >= warning ? 1 : 0);
-            }
+            cell.ResistanceState = resistanceState(cell, bank, 3);
             cell.TemperatureState = atOrAbove(cell, "Temperature", temperature);
 
             cell.SGState = 0;

@@ -132,15 +132,6 @@ namespace NorbeMex._2008.core.data {
                 return ((SitesRow)(this.NewRow()));
             }
 
-            public SitesRow FindBySiteID(int SiteID) {
-                return ((SitesRow)(this.Rows.Find(new object[] {
-                            SiteID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new SitesDataTable();
-            }
-
             private void InitClass() {
                 this.columnSiteID = new DataColumn("SiteID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnSiteID);
@@ -321,15 +312,6 @@ namespace NorbeMex._2008.core.data {
                 return ((BanksRow)(this.NewRow()));
             }
 
-            public BanksRow FindByBankID(int BankID) {
-                return ((BanksRow)(this.Rows.Find(new object[] {
-                            BankID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new BanksDataTable();
-            }
-
             private void InitClass() {
                 this.columnBankID = new DataColumn("BankID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnBankID);
@@ -505,10 +487,6 @@ namespace NorbeMex._2008.core.data {
                             DateID})));
             }
 
-            protected override DataTable CreateInstance() {
-                return new DatesDataTable();
-            }
-
             private void InitClass() {
                 this.columnDateID = new DataColumn("DateID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnDateID);
@@ -626,12 +604,6 @@ namespace NorbeMex._2008.core.data {
                 }
             }
 
-            public DataColumn SgUnitColumn {
-                get {
-                    return this.columnSgUnit;
-                }
-            }
-
             public DataColumn SgTempColumn {
                 get {
                     return this.columnSgTemp;
@@ -674,19 +646,6 @@ namespace NorbeMex._2008.core.data {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public CellsRow this[int index] {
-                get {
-                    return ((CellsRow)(this.Rows[index]));
-                }
-            }
-
             public void AddCellsRow(CellsRow row) {
                 this.Rows.Add(row);
             }
@@ -698,10 +657,6 @@ namespace NorbeMex._2008.core.data {
             public CellsRow FindByCellID(int CellID) {
                 return ((CellsRow)(this.Rows.Find(new object[] {
                             CellID})));
-            }
-
-            protected override DataTable CreateInstance() {
-                return new CellsDataTable();
             }
 
             private void InitClass() {
@@ -789,19 +744,6 @@ namespace NorbeMex._2008.core.data {
 
             public bool IsNameNull() {
                 return this.IsNull(this.tableSites.NameColumn);
-            }
-
-            public void SetNameNull() {
-                this[this.tableSites.NameColumn] = Convert.DBNull;
-            }
-
-            public BanksRow[] GetBanksRows() {
-                if ((this.Table.ChildRelations["Sites_Banks"] == null)) {
-                    return new BanksRow[0];
-                }
-                else {
-                    return ((BanksRow[])(base.GetChildRows(this.Table.ChildRelations["Sites_Banks"])));
-                }
             }
         }
 
@@ -1073,149 +1015,64 @@ namespace NorbeMex._2008.core.data {
                 }
             }
 
-            public bool IsSiteIDNull() {
-                return this.IsNull(this.tableBanks.SiteIDColumn);
-            }
-
-            public void SetSiteIDNull() {
-                this[this.tableBanks.SiteIDColumn] = Convert.DBNull;
-            }
-
             public bool IsNameNull() {
                 return this.IsNull(this.tableBanks.NameColumn);
-            }
-
-            public void SetNameNull() {
-                this[this.tableBanks.NameColumn] = Convert.DBNull;
             }
 
             public bool IsMakerNull() {
                 return this.IsNull(this.tableBanks.MakerColumn);
             }
 
-            public void SetMakerNull() {
-                this[this.tableBanks.MakerColumn] = Convert.DBNull;
-            }
-
             public bool IsModelNull() {
                 return this.IsNull(this.tableBanks.ModelColumn);
-            }
-
-            public void SetModelNull() {
-                this[this.tableBanks.ModelColumn] = Convert.DBNull;
             }
 
             public bool IsQuantityNull() {
                 return this.IsNull(this.tableBanks.QuantityColumn);
             }
 
-            public void SetQuantityNull() {
-                this[this.tableBanks.QuantityColumn] = Convert.DBNull;
-            }
-
             public bool IsPlaceNull() {
                 return this.IsNull(this.tableBanks.PlaceColumn);
-            }
-
-            public void SetPlaceNull() {
-                this[this.tableBanks.PlaceColumn] = Convert.DBNull;
             }
 
             public bool IsMemosNull() {
                 return this.IsNull(this.tableBanks.MemosColumn);
             }
 
-            public void SetMemosNull() {
-                this[this.tableBanks.MemosColumn] = Convert.DBNull;
-            }
-
-            public bool IsStateNull() {
-                return this.IsNull(this.tableBanks.StateColumn);
-            }
-
-            public void SetStateNull() {
-                this[this.tableBanks.StateColumn] = Convert.DBNull;
-            }
-
             public bool IsOriginalImedNull() {
                 return this.IsNull(this.tableBanks.OriginalImedColumn);
-            }
-
-            public void SetOriginalImedNull() {
-                this[this.tableBanks.OriginalImedColumn] = Convert.DBNull;
             }
 
             public bool IsStandardImpedNull() {
                 return this.IsNull(this.tableBanks.StandardImpedColumn);
             }
 
-            public void SetStandardImpedNull() {
-                this[this.tableBanks.StandardImpedColumn] = Convert.DBNull;
-            }
-
             public bool IsWarnningImpedNull() {
                 return this.IsNull(this.tableBanks.WarnningImpedColumn);
-            }
-
-            public void SetWarnningImpedNull() {
-                this[this.tableBanks.WarnningImpedColumn] = Convert.DBNull;
             }
 
             public bool IsWarnningImpedPerNull() {
                 return this.IsNull(this.tableBanks.WarnningImpedPerColumn);
             }
 
-            public void SetWarnningImpedPerNull() {
-                this[this.tableBanks.WarnningImpedPerColumn] = Convert.DBNull;
-            }
-
             public bool IsOverImpedNull() {
                 return this.IsNull(this.tableBanks.OverImpedColumn);
-            }
-
-            public void SetOverImpedNull() {
-                this[this.tableBanks.OverImpedColumn] = Convert.DBNull;
             }
 
             public bool IsOverImpedPerNull() {
                 return this.IsNull(this.tableBanks.OverImpedPerColumn);
             }
 
-            public void SetOverImpedPerNull() {
-                this[this.tableBanks.OverImpedPerColumn] = Convert.DBNull;
-            }
-
             public bool IsOverVoltageNull() {
                 return this.IsNull(this.tableBanks.OverVoltageColumn);
-            }
-
-            public void SetOverVoltageNull() {
-                this[this.tableBanks.OverVoltageColumn] = Convert.DBNull;
             }
 
             public bool IsUnderVoltageNull() {
                 return this.IsNull(this.tableBanks.UnderVoltageColumn);
             }
 
-            public void SetUnderVoltageNull() {
-                this[this.tableBanks.UnderVoltageColumn] = Convert.DBNull;
-            }
-
             public bool IsOverTempNull() {
                 return this.IsNull(this.tableBanks.OverTempColumn);
-            }
-
-            public void SetOverTempNull() {
-                this[this.tableBanks.OverTempColumn] = Convert.DBNull;
-            }
-
-            public DatesRow[] GetDatesRows() {
-                if ((this.Table.ChildRelations["Banks_Dates"] == null)) {
-                    return new DatesRow[0];
-                }
-                else {
-                    return ((DatesRow[])(base.GetChildRows(this.Table.ChildRelations["Banks_Dates"])));
-                }
             }
         }
 
@@ -1403,92 +1260,44 @@ namespace NorbeMex._2008.core.data {
                 }
             }
 
-            public bool IsBankIDNull() {
-                return this.IsNull(this.tableDates.BankIDColumn);
-            }
-
-            public void SetBankIDNull() {
-                this[this.tableDates.BankIDColumn] = Convert.DBNull;
-            }
-
             public bool IsMesurementDateNull() {
                 return this.IsNull(this.tableDates.MesurementDateColumn);
-            }
-
-            public void SetMesurementDateNull() {
-                this[this.tableDates.MesurementDateColumn] = Convert.DBNull;
             }
 
             public bool IsTesterNull() {
                 return this.IsNull(this.tableDates.TesterColumn);
             }
 
-            public void SetTesterNull() {
-                this[this.tableDates.TesterColumn] = Convert.DBNull;
-            }
-
             public bool IsMaxResistanceNull() {
                 return this.IsNull(this.tableDates.MaxResistanceColumn);
-            }
-
-            public void SetMaxResistanceNull() {
-                this[this.tableDates.MaxResistanceColumn] = Convert.DBNull;
             }
 
             public bool IsMaxResistancePerNull() {
                 return this.IsNull(this.tableDates.MaxResistancePerColumn);
             }
 
-            public void SetMaxResistancePerNull() {
-                this[this.tableDates.MaxResistancePerColumn] = Convert.DBNull;
-            }
-
             public bool IsMaxVoltageNull() {
                 return this.IsNull(this.tableDates.MaxVoltageColumn);
-            }
-
-            public void SetMaxVoltageNull() {
-                this[this.tableDates.MaxVoltageColumn] = Convert.DBNull;
             }
 
             public bool IsMaxTempNull() {
                 return this.IsNull(this.tableDates.MaxTempColumn);
             }
 
-            public void SetMaxTempNull() {
-                this[this.tableDates.MaxTempColumn] = Convert.DBNull;
-            }
-
             public bool IsMinTempNull() {
                 return this.IsNull(this.tableDates.MinTempColumn);
-            }
-
-            public void SetMinTempNull() {
-                this[this.tableDates.MinTempColumn] = Convert.DBNull;
             }
 
             public bool IsAvgVoltageNull() {
                 return this.IsNull(this.tableDates.AvgVoltageColumn);
             }
 
-            public void SetAvgVoltageNull() {
-                this[this.tableDates.AvgVoltageColumn] = Convert.DBNull;
-            }
-
             public bool IsAvgResistanceNull() {
                 return this.IsNull(this.tableDates.AvgResistanceColumn);
             }
 
-            public void SetAvgResistanceNull() {
-                this[this.tableDates.AvgResistanceColumn] = Convert.DBNull;
-            }
-
             public bool IsAvgTempNull() {
                 return this.IsNull(this.tableDates.AvgTempColumn);
-            }
-
-            public void SetAvgTempNull() {
-                this[this.tableDates.AvgTempColumn] = Convert.DBNull;
             }
 
             public CellsRow[] GetCellsRows() {
@@ -1620,20 +1429,6 @@ namespace NorbeMex._2008.core.data {
                 }
             }
 
-            public string SgUnit {
-                get {
-                    try {
-                        return ((string)(this[this.tableCells.SgUnitColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'SgUnit\' in table \'Cells\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCells.SgUnitColumn] = value;
-                }
-            }
-
             public double SgTemp {
                 get {
                     try {
@@ -1732,133 +1527,40 @@ namespace NorbeMex._2008.core.data {
                 }
             }
 
-            public DatesRow DatesRow {
-                get {
-                    return ((DatesRow)(this.GetParentRow(this.Table.ParentRelations["Dates_Cells"])));
-                }
-                set {
-                    this.SetParentRow(value, this.Table.ParentRelations["Dates_Cells"]);
-                }
-            }
-
-            public bool IsDateIDNull() {
-                return this.IsNull(this.tableCells.DateIDColumn);
-            }
-
-            public void SetDateIDNull() {
-                this[this.tableCells.DateIDColumn] = Convert.DBNull;
-            }
-
-            public bool IsCellNoNull() {
-                return this.IsNull(this.tableCells.CellNoColumn);
-            }
-
-            public void SetCellNoNull() {
-                this[this.tableCells.CellNoColumn] = Convert.DBNull;
-            }
-
             public bool IsVoltageNull() {
                 return this.IsNull(this.tableCells.VoltageColumn);
-            }
-
-            public void SetVoltageNull() {
-                this[this.tableCells.VoltageColumn] = Convert.DBNull;
             }
 
             public bool IsResistanceNull() {
                 return this.IsNull(this.tableCells.ResistanceColumn);
             }
 
-            public void SetResistanceNull() {
-                this[this.tableCells.ResistanceColumn] = Convert.DBNull;
-            }
-
             public bool IsResistPerNull() {
                 return this.IsNull(this.tableCells.ResistPerColumn);
-            }
-
-            public void SetResistPerNull() {
-                this[this.tableCells.ResistPerColumn] = Convert.DBNull;
             }
 
             public bool IsTemperatureNull() {
                 return this.IsNull(this.tableCells.TemperatureColumn);
             }
 
-            public void SetTemperatureNull() {
-                this[this.tableCells.TemperatureColumn] = Convert.DBNull;
-            }
-
             public bool IsSgValueNull() {
                 return this.IsNull(this.tableCells.SgValueColumn);
-            }
-
-            public void SetSgValueNull() {
-                this[this.tableCells.SgValueColumn] = Convert.DBNull;
-            }
-
-            public bool IsSgUnitNull() {
-                return this.IsNull(this.tableCells.SgUnitColumn);
-            }
-
-            public void SetSgUnitNull() {
-                this[this.tableCells.SgUnitColumn] = Convert.DBNull;
             }
 
             public bool IsSgTempNull() {
                 return this.IsNull(this.tableCells.SgTempColumn);
             }
 
-            public void SetSgTempNull() {
-                this[this.tableCells.SgTempColumn] = Convert.DBNull;
-            }
-
             public bool IsSgTempUnitNull() {
                 return this.IsNull(this.tableCells.SgTempUnitColumn);
-            }
-
-            public void SetSgTempUnitNull() {
-                this[this.tableCells.SgTempUnitColumn] = Convert.DBNull;
-            }
-
-            public bool IsResistanceStateNull() {
-                return this.IsNull(this.tableCells.ResistanceStateColumn);
-            }
-
-            public void SetResistanceStateNull() {
-                this[this.tableCells.ResistanceStateColumn] = Convert.DBNull;
-            }
-
-            public bool IsVoltageStateNull() {
-                return this.IsNull(this.tableCells.VoltageStateColumn);
-            }
-
-            public void SetVoltageStateNull() {
-                this[this.tableCells.VoltageStateColumn] = Convert.DBNull;
-            }
-
-            public bool IsTemperatureStateNull() {
-                return this.IsNull(this.tableCells.TemperatureStateColumn);
-            }
-
-            public void SetTemperatureStateNull() {
-                this[this.tableCells.TemperatureStateColumn] = Convert.DBNull;
             }
 
             public bool IsSGStateNull() {
                 return this.IsNull(this.tableCells.SGStateColumn);
             }
 
-            public void SetSGStateNull() {
-                this[this.tableCells.SGStateColumn] = Convert.DBNull;
-            }
-
             public bool IsStatusNull() {
                 return this.IsNull(this.tableCells.StatusColumn);
-            }
-
-            public void SetStatusNull() {
-                this[this.tableCells.StatusColumn] = Convert.DBNull;
             }
         }
     }

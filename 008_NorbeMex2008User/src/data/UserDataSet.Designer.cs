@@ -1,6 +1,6 @@
 //------------------------------------------------------------------------------
 // Typed DataSet of the user database (data\User.mdb), in the shape of Visual Studio's generated
-// code, with the tables, rows, relations and table adapters the program uses.
+// code, with the tables, rows and table adapters the program uses.
 //------------------------------------------------------------------------------
 using System;
 using System.ComponentModel;
@@ -20,9 +20,6 @@ namespace NorbeMex._2008.User.data {
         private tblUserGroupDataTable tabletblUserGroup;
         private tblGroupAuthRelationDataTable tabletblGroupAuthRelation;
         private tblUserDataTable tabletblUser;
-        private DataRelation relationtblUserGroup_tblGroupAuthRelation;
-        private DataRelation relationtblAuthority_tblGroupAuthRelation;
-        private DataRelation relationtblUserGroup_tblUser;
 
         public UserDataSet() {
             this.BeginInit();
@@ -58,34 +55,6 @@ namespace NorbeMex._2008.User.data {
             }
         }
 
-        public override DataSet Clone() {
-            UserDataSet cln = ((UserDataSet)(base.Clone()));
-            cln.InitVars();
-            return cln;
-        }
-
-        internal void InitVars() {
-            this.tabletblAuthority = ((tblAuthorityDataTable)(base.Tables["tblAuthority"]));
-            if ((this.tabletblAuthority != null)) {
-                this.tabletblAuthority.InitVars();
-            }
-            this.tabletblUserGroup = ((tblUserGroupDataTable)(base.Tables["tblUserGroup"]));
-            if ((this.tabletblUserGroup != null)) {
-                this.tabletblUserGroup.InitVars();
-            }
-            this.tabletblGroupAuthRelation = ((tblGroupAuthRelationDataTable)(base.Tables["tblGroupAuthRelation"]));
-            if ((this.tabletblGroupAuthRelation != null)) {
-                this.tabletblGroupAuthRelation.InitVars();
-            }
-            this.tabletblUser = ((tblUserDataTable)(base.Tables["tblUser"]));
-            if ((this.tabletblUser != null)) {
-                this.tabletblUser.InitVars();
-            }
-            this.relationtblUserGroup_tblGroupAuthRelation = this.Relations["tblUserGroup_tblGroupAuthRelation"];
-            this.relationtblAuthority_tblGroupAuthRelation = this.Relations["tblAuthority_tblGroupAuthRelation"];
-            this.relationtblUserGroup_tblUser = this.Relations["tblUserGroup_tblUser"];
-        }
-
         private void InitClass() {
             this.DataSetName = "UserDataSet";
             this.Prefix = "";
@@ -99,18 +68,6 @@ namespace NorbeMex._2008.User.data {
             base.Tables.Add(this.tabletblGroupAuthRelation);
             this.tabletblUser = new tblUserDataTable();
             base.Tables.Add(this.tabletblUser);
-            this.relationtblUserGroup_tblGroupAuthRelation = new DataRelation("tblUserGroup_tblGroupAuthRelation", new DataColumn[] {
-                        this.tabletblUserGroup.GroupIDColumn}, new DataColumn[] {
-                        this.tabletblGroupAuthRelation.GroupIDColumn}, false);
-            this.Relations.Add(this.relationtblUserGroup_tblGroupAuthRelation);
-            this.relationtblAuthority_tblGroupAuthRelation = new DataRelation("tblAuthority_tblGroupAuthRelation", new DataColumn[] {
-                        this.tabletblAuthority.AuthIDColumn}, new DataColumn[] {
-                        this.tabletblGroupAuthRelation.AuthIDColumn}, false);
-            this.Relations.Add(this.relationtblAuthority_tblGroupAuthRelation);
-            this.relationtblUserGroup_tblUser = new DataRelation("tblUserGroup_tblUser", new DataColumn[] {
-                        this.tabletblUserGroup.GroupIDColumn}, new DataColumn[] {
-                        this.tabletblUser.GroupIDColumn}, false);
-            this.Relations.Add(this.relationtblUserGroup_tblUser);
         }
 
         /// <summary>
@@ -129,21 +86,9 @@ namespace NorbeMex._2008.User.data {
                 this.EndInit();
             }
 
-            public DataColumn AuthIDColumn {
-                get {
-                    return this.columnAuthID;
-                }
-            }
-
             public DataColumn AuthNameColumn {
                 get {
                     return this.columnAuthName;
-                }
-            }
-
-            public DataColumn AuthDescColumn {
-                get {
-                    return this.columnAuthDesc;
                 }
             }
 
@@ -154,39 +99,9 @@ namespace NorbeMex._2008.User.data {
                 }
             }
 
-            public tblAuthorityRow this[int index] {
-                get {
-                    return ((tblAuthorityRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddtblAuthorityRow(tblAuthorityRow row) {
-                this.Rows.Add(row);
-            }
-
-            public tblAuthorityRow NewtblAuthorityRow() {
-                return ((tblAuthorityRow)(this.NewRow()));
-            }
-
             public tblAuthorityRow FindByAuthID(int AuthID) {
                 return ((tblAuthorityRow)(this.Rows.Find(new object[] {
                             AuthID})));
-            }
-
-            public override DataTable Clone() {
-                tblAuthorityDataTable cln = ((tblAuthorityDataTable)(base.Clone()));
-                cln.InitVars();
-                return cln;
-            }
-
-            protected override DataTable CreateInstance() {
-                return new tblAuthorityDataTable();
-            }
-
-            internal void InitVars() {
-                this.columnAuthID = base.Columns["AuthID"];
-                this.columnAuthName = base.Columns["AuthName"];
-                this.columnAuthDesc = base.Columns["AuthDesc"];
             }
 
             private void InitClass() {
@@ -230,64 +145,15 @@ namespace NorbeMex._2008.User.data {
                 this.EndInit();
             }
 
-            public DataColumn GroupIDColumn {
-                get {
-                    return this.columnGroupID;
-                }
-            }
-
             public DataColumn GroupNameColumn {
                 get {
                     return this.columnGroupName;
                 }
             }
 
-            public DataColumn GroupDescColumn {
-                get {
-                    return this.columnGroupDesc;
-                }
-            }
-
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public tblUserGroupRow this[int index] {
-                get {
-                    return ((tblUserGroupRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddtblUserGroupRow(tblUserGroupRow row) {
-                this.Rows.Add(row);
-            }
-
-            public tblUserGroupRow NewtblUserGroupRow() {
-                return ((tblUserGroupRow)(this.NewRow()));
-            }
-
             public tblUserGroupRow FindByGroupID(int GroupID) {
                 return ((tblUserGroupRow)(this.Rows.Find(new object[] {
                             GroupID})));
-            }
-
-            public override DataTable Clone() {
-                tblUserGroupDataTable cln = ((tblUserGroupDataTable)(base.Clone()));
-                cln.InitVars();
-                return cln;
-            }
-
-            protected override DataTable CreateInstance() {
-                return new tblUserGroupDataTable();
-            }
-
-            internal void InitVars() {
-                this.columnGroupID = base.Columns["GroupID"];
-                this.columnGroupName = base.Columns["GroupName"];
-                this.columnGroupDesc = base.Columns["GroupDesc"];
             }
 
             private void InitClass() {
@@ -343,47 +209,6 @@ namespace NorbeMex._2008.User.data {
                 get {
                     return this.columnAuthID;
                 }
-            }
-
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public tblGroupAuthRelationRow this[int index] {
-                get {
-                    return ((tblGroupAuthRelationRow)(this.Rows[index]));
-                }
-            }
-
-            public void AddtblGroupAuthRelationRow(tblGroupAuthRelationRow row) {
-                this.Rows.Add(row);
-            }
-
-            public tblGroupAuthRelationRow NewtblGroupAuthRelationRow() {
-                return ((tblGroupAuthRelationRow)(this.NewRow()));
-            }
-
-            public tblGroupAuthRelationRow FindByGroupIDAuthID(int GroupID, int AuthID) {
-                return ((tblGroupAuthRelationRow)(this.Rows.Find(new object[] {
-                            GroupID, AuthID})));
-            }
-
-            public override DataTable Clone() {
-                tblGroupAuthRelationDataTable cln = ((tblGroupAuthRelationDataTable)(base.Clone()));
-                cln.InitVars();
-                return cln;
-            }
-
-            protected override DataTable CreateInstance() {
-                return new tblGroupAuthRelationDataTable();
-            }
-
-            internal void InitVars() {
-                this.columnGroupID = base.Columns["GroupID"];
-                this.columnAuthID = base.Columns["AuthID"];
             }
 
             private void InitClass() {
@@ -469,19 +294,6 @@ namespace NorbeMex._2008.User.data {
                 }
             }
 
-            [Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            public tblUserRow this[int index] {
-                get {
-                    return ((tblUserRow)(this.Rows[index]));
-                }
-            }
-
             public void AddtblUserRow(tblUserRow row) {
                 this.Rows.Add(row);
             }
@@ -493,26 +305,6 @@ namespace NorbeMex._2008.User.data {
             public tblUserRow FindByUserNo(int UserNo) {
                 return ((tblUserRow)(this.Rows.Find(new object[] {
                             UserNo})));
-            }
-
-            public override DataTable Clone() {
-                tblUserDataTable cln = ((tblUserDataTable)(base.Clone()));
-                cln.InitVars();
-                return cln;
-            }
-
-            protected override DataTable CreateInstance() {
-                return new tblUserDataTable();
-            }
-
-            internal void InitVars() {
-                this.columnUserNo = base.Columns["UserNo"];
-                this.columnUserID = base.Columns["UserID"];
-                this.columnUserPassword = base.Columns["UserPassword"];
-                this.columnUserName = base.Columns["UserName"];
-                this.columnGroupID = base.Columns["GroupID"];
-                this.columnPhone = base.Columns["Phone"];
-                this.columnDescription = base.Columns["Description"];
             }
 
             private void InitClass() {
@@ -567,52 +359,12 @@ namespace NorbeMex._2008.User.data {
                 this.tabletblAuthority = ((tblAuthorityDataTable)(this.Table));
             }
 
-            public int AuthID {
-                get {
-                    return ((int)(this[this.tabletblAuthority.AuthIDColumn]));
-                }
-                set {
-                    this[this.tabletblAuthority.AuthIDColumn] = value;
-                }
-            }
-
             public string AuthName {
                 get {
                     return ((string)(this[this.tabletblAuthority.AuthNameColumn]));
                 }
                 set {
                     this[this.tabletblAuthority.AuthNameColumn] = value;
-                }
-            }
-
-            public string AuthDesc {
-                get {
-                    try {
-                        return ((string)(this[this.tabletblAuthority.AuthDescColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'AuthDesc\' in table \'tblAuthority\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tabletblAuthority.AuthDescColumn] = value;
-                }
-            }
-
-            public bool IsAuthDescNull() {
-                return this.IsNull(this.tabletblAuthority.AuthDescColumn);
-            }
-
-            public void SetAuthDescNull() {
-                this[this.tabletblAuthority.AuthDescColumn] = Convert.DBNull;
-            }
-
-            public tblGroupAuthRelationRow[] GettblGroupAuthRelationRows() {
-                if ((this.Table.ChildRelations["tblAuthority_tblGroupAuthRelation"] == null)) {
-                    return new tblGroupAuthRelationRow[0];
-                }
-                else {
-                    return ((tblGroupAuthRelationRow[])(base.GetChildRows(this.Table.ChildRelations["tblAuthority_tblGroupAuthRelation"])));
                 }
             }
         }
@@ -629,61 +381,12 @@ namespace NorbeMex._2008.User.data {
                 this.tabletblUserGroup = ((tblUserGroupDataTable)(this.Table));
             }
 
-            public int GroupID {
-                get {
-                    return ((int)(this[this.tabletblUserGroup.GroupIDColumn]));
-                }
-                set {
-                    this[this.tabletblUserGroup.GroupIDColumn] = value;
-                }
-            }
-
             public string GroupName {
                 get {
                     return ((string)(this[this.tabletblUserGroup.GroupNameColumn]));
                 }
                 set {
                     this[this.tabletblUserGroup.GroupNameColumn] = value;
-                }
-            }
-
-            public string GroupDesc {
-                get {
-                    try {
-                        return ((string)(this[this.tabletblUserGroup.GroupDescColumn]));
-                    }
-                    catch (InvalidCastException e) {
-                        throw new StrongTypingException("The value for column \'GroupDesc\' in table \'tblUserGroup\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tabletblUserGroup.GroupDescColumn] = value;
-                }
-            }
-
-            public bool IsGroupDescNull() {
-                return this.IsNull(this.tabletblUserGroup.GroupDescColumn);
-            }
-
-            public void SetGroupDescNull() {
-                this[this.tabletblUserGroup.GroupDescColumn] = Convert.DBNull;
-            }
-
-            public tblGroupAuthRelationRow[] GettblGroupAuthRelationRows() {
-                if ((this.Table.ChildRelations["tblUserGroup_tblGroupAuthRelation"] == null)) {
-                    return new tblGroupAuthRelationRow[0];
-                }
-                else {
-                    return ((tblGroupAuthRelationRow[])(base.GetChildRows(this.Table.ChildRelations["tblUserGroup_tblGroupAuthRelation"])));
-                }
-            }
-
-            public tblUserRow[] GettblUserRows() {
-                if ((this.Table.ChildRelations["tblUserGroup_tblUser"] == null)) {
-                    return new tblUserRow[0];
-                }
-                else {
-                    return ((tblUserRow[])(base.GetChildRows(this.Table.ChildRelations["tblUserGroup_tblUser"])));
                 }
             }
         }
@@ -715,24 +418,6 @@ namespace NorbeMex._2008.User.data {
                 }
                 set {
                     this[this.tabletblGroupAuthRelation.AuthIDColumn] = value;
-                }
-            }
-
-            public tblUserGroupRow tblUserGroupRow {
-                get {
-                    return ((tblUserGroupRow)(this.GetParentRow(this.Table.ParentRelations["tblUserGroup_tblGroupAuthRelation"])));
-                }
-                set {
-                    this.SetParentRow(value, this.Table.ParentRelations["tblUserGroup_tblGroupAuthRelation"]);
-                }
-            }
-
-            public tblAuthorityRow tblAuthorityRow {
-                get {
-                    return ((tblAuthorityRow)(this.GetParentRow(this.Table.ParentRelations["tblAuthority_tblGroupAuthRelation"])));
-                }
-                set {
-                    this.SetParentRow(value, this.Table.ParentRelations["tblAuthority_tblGroupAuthRelation"]);
                 }
             }
         }
@@ -832,45 +517,20 @@ namespace NorbeMex._2008.User.data {
                 }
             }
 
-            public tblUserGroupRow tblUserGroupRow {
-                get {
-                    return ((tblUserGroupRow)(this.GetParentRow(this.Table.ParentRelations["tblUserGroup_tblUser"])));
-                }
-                set {
-                    this.SetParentRow(value, this.Table.ParentRelations["tblUserGroup_tblUser"]);
-                }
-            }
-
             public bool IsUserPasswordNull() {
                 return this.IsNull(this.tabletblUser.UserPasswordColumn);
-            }
-
-            public void SetUserPasswordNull() {
-                this[this.tabletblUser.UserPasswordColumn] = Convert.DBNull;
             }
 
             public bool IsUserNameNull() {
                 return this.IsNull(this.tabletblUser.UserNameColumn);
             }
 
-            public void SetUserNameNull() {
-                this[this.tabletblUser.UserNameColumn] = Convert.DBNull;
-            }
-
             public bool IsPhoneNull() {
                 return this.IsNull(this.tabletblUser.PhoneColumn);
             }
 
-            public void SetPhoneNull() {
-                this[this.tabletblUser.PhoneColumn] = Convert.DBNull;
-            }
-
             public bool IsDescriptionNull() {
                 return this.IsNull(this.tabletblUser.DescriptionColumn);
-            }
-
-            public void SetDescriptionNull() {
-                this[this.tabletblUser.DescriptionColumn] = Convert.DBNull;
             }
         }
     }

@@ -1,4 +1,3 @@
-using NorbeMex._2008.core;
 
 using Ibex.core.data;
 using Ibex.core.serial;
@@ -14,8 +13,6 @@ namespace IBEX3000.data
     /// </summary>
     public class Ibex3000Data : IbexData
     {
-        private static readonly TraceHelper trace = new TraceHelper("Ibex3000Data");
-
         private CommonData commonData = new CommonData();
 
         private BankData[] bankDatas = new BankData[0];

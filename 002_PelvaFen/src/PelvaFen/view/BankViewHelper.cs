@@ -18,10 +18,6 @@ namespace PelvaFen.view
 
         public event ViewStateHandler ChangedView;
 
-        public BankViewHelper()
-        {
-        }
-
         public void resistView(DataCategory category, IBankView view)
         {
             _views[category] = view;

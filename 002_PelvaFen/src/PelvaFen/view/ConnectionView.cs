@@ -56,11 +56,6 @@ namespace PelvaFen.view
             get { return this.dateComboBox.SelectedIndex < 0 ? null : _unitDataSet.Dates[this.dateComboBox.SelectedIndex]; }
         }
 
-        public UnitDataSet UnitDataSet
-        {
-            get { return _unitDataSet; }
-        }
-
         public void visibleOn()
         {
             this.Visible = true;

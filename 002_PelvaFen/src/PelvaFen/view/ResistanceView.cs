@@ -67,11 +67,6 @@ namespace PelvaFen.view
             get { return this.dateComboBox.SelectedIndex < 0 ? null : _unitDataSet.Dates[this.dateComboBox.SelectedIndex]; }
         }
 
-        public UnitDataSet UnitDataSet
-        {
-            get { return _unitDataSet; }
-        }
-
         public void visibleOn()
         {
             this.Visible = true;
@@ -187,7 +182,6 @@ namespace PelvaFen.view
             {
                 return;
             }
-            int selected = Math.Max(0, this.dateComboBox.SelectedIndex);
             UnitDataSet.DatesRow date = this.SelectedDate;
             DataInfo info = _currentBankInfo;
             if (date != null)
