@@ -37,22 +37,13 @@ namespace PelvaFen.Tests
             return folder.PathOf("views.mdb");
         }
 
-        /// <summary> Opens a bank as a double-click on its tree node does. </summary>
-        internal static void Open(UiDriver ui, int tree, string name)
-        {
-            TreeNode node = UiDriver.Nodes(ui.RepositoryTree.IRepositoryTrees[tree].TreeNodeCollection).First(n => n.Text.StartsWith(name));
-            typeof(MainForm).GetMethod("OnRepositoryTreeForm_AfterNodeDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(ui.Form, new object[] { ui.RepositoryTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
-            UiDriver.Pump(() => true);
-        }
-
         [Fact]
         public void ResistanceViewShowsLatestDateWithStatesAndConnectionViewReplacesIt()
         {
             using (var folder = new RepositoryFile())
             using (var ui = new UiDriver(Repository(folder))) {
                 var view = ui.Field<ResistanceView>("resistanceView1");
-                Open(ui, 0, "Bank");
+                ui.ShowBank(0, "Bank");
                 Assert.True(view.Visible);
                 UnitDataSet.CellsRow[] cells = view.SelectedDate.GetCellsRows().OrderBy(c => c.CellNo).ToArray();
                 Assert.Equal(DateTime.Today, view.SelectedDate.MesurementDate);
@@ -63,7 +54,7 @@ namespace PelvaFen.Tests
                 var chart = UiDriver.Controls(view).OfType<AxChartfxLib.AxChartFX>().Single();
                 Assert.Equal(1.6, chart.get_ValueEx(0, 2));
 
-                Open(ui, 1, "Con bank");
+                ui.ShowBank(1, "Con bank");
                 Assert.False(view.Visible);
                 var conView = ui.Field<ConnectionView>("connectionView1");
                 Assert.True(conView.Visible);
@@ -77,7 +68,7 @@ namespace PelvaFen.Tests
         {
             using (var folder = new RepositoryFile())
             using (var ui = new UiDriver(Repository(folder))) {
-                Open(ui, 0, "Bank");
+                ui.ShowBank(0, "Bank");
                 var view = ui.Field<ResistanceView>("resistanceView1");
                 int edited = 0;
                 ui.Then(f => {
@@ -88,7 +79,7 @@ namespace PelvaFen.Tests
                     typeof(EditListForm).GetMethod("dataGridView1_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(5, 0) });
                     return UiDriver.Click(f, "OK");
-                }).Click((ToolStripItem)typeof(ResistanceView).GetField("editTempButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view));
+                }).Click(UiDriver.Field<ToolStripItem>(view, "editTempButton"));
 
                 // over the bank's 40 degrees the cell fails; the view shows it reloaded from the file
                 UnitDataSet.CellsRow cell = view.SelectedDate.GetCellsRows().Single(c => c.CellID == edited);
@@ -105,7 +96,7 @@ namespace PelvaFen.Tests
         {
             using (var folder = new RepositoryFile())
             using (var ui = new UiDriver(Repository(folder))) {
-                Open(ui, 0, "Bank");
+                ui.ShowBank(0, "Bank");
                 int dates = 0, resistanceSeries = 0, latestSeries = 0;
                 ui.Then(f => {
                     var history = (BankHistoryChart)f;
@@ -129,15 +120,15 @@ namespace PelvaFen.Tests
         }
 
         [Fact]
-        public void ReportSetCShowsTheWarningReportFromTheMainWindowAndKeepsItsMemo()
+        public void ReportSetCShowsTheWarningReportOfFailingCellsFromTheMainWindowAndKeepsItsMemo()
         {
             using (var folder = new RepositoryFile())
             using (var ui = new UiDriver(Repository(folder), profile => profile.ReportType = CommonOption.REPORT_TYPE.USE_REPORT_SET_C)) {
-                Open(ui, 0, "Bank");
+                ui.ShowBank(0, "Bank");
                 int pages = 0;
                 ui.Then(f => {
                     if (!(f is ReportForm)) return false;
-                    var shown = (Report)typeof(ReportForm).GetField("_report", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    var shown = UiDriver.Field<Report>(f, "_report");
                     UiDriver.Pump(() => shown.PageCount > 0);
                     pages = shown.PageCount;
                     UiDriver.Controls(f).OfType<TextBox>().Single().Text = "replace cell 3";
@@ -150,15 +141,17 @@ namespace PelvaFen.Tests
                 Assert.IsType<ResistanceWarnReport>(report);
                 Assert.True(pages >= 1);
                 Assert.Equal("replace cell 3", report.Memo);
+                // the warning report lists only the failing cells
+                Assert.Equal(new[] { 2, 3 }, UiDriver.Field<UnitDataSet.CellsRow[]>(report, "_cells").Select(c => c.CellNo));
             }
         }
 
         [Fact]
-        public void ReportsCountPagesKeepTheMemoAndTheWarningReportListsOnlyFailingCells()
+        public void ReportsCountPagesKeepTheMemoAndPrint()
         {
             using (var folder = new RepositoryFile())
             using (var ui = new UiDriver(Repository(folder))) {
-                Open(ui, 0, "Bank");
+                ui.ShowBank(0, "Bank");
                 // the default printer is the cups-pdf printer, writing into ~/PDF
                 string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
                 DateTime before = DateTime.Now.AddSeconds(-1);
@@ -166,7 +159,7 @@ namespace PelvaFen.Tests
                 ui.Then(f => {
                     var form = f as ReportForm;
                     if (form == null) return false;
-                    shown = (Report)typeof(ReportForm).GetField("_report", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    shown = UiDriver.Field<Report>(form, "_report");
                     UiDriver.Pump(() => shown.PageCount > 0);
                     UiDriver.Controls(f).OfType<TextBox>().Single().Text = "checked by Kim";
                     UiDriver.Click(f, "Apply memo");
@@ -182,16 +175,7 @@ namespace PelvaFen.Tests
                 UiDriver.Pump(() => printed().Contains("%%EOF"));
                 Assert.Contains("/Count " + shown.PageCount, printed());
 
-                var view = ui.Field<ResistanceView>("resistanceView1");
-                using (Report warning = view.GetReport(REPORT_TYPE.FAIL)) {
-                    var document = new System.Drawing.Printing.PrintDocument { PrintController = new System.Drawing.Printing.PreviewPrintController() };
-                    warning.BindDocument(document);
-                    document.Print();
-                    var listed = (UnitDataSet.CellsRow[])typeof(ResistanceWarnReport).GetField("_cells", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(warning);
-                    Assert.Equal(new[] { 2, 3 }, listed.Select(c => c.CellNo));
-                }
-
-                Open(ui, 1, "Con bank");
+                ui.ShowBank(1, "Con bank");
                 using (Report connection = ui.Field<ConnectionView>("connectionView1").GetReport(REPORT_TYPE.NOMARL)) {
                     var document = new System.Drawing.Printing.PrintDocument { PrintController = new System.Drawing.Printing.PreviewPrintController() };
                     connection.BindDocument(document);

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Resources;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 using System.Threading;
 using System.Windows.Forms;
@@ -171,8 +171,8 @@ namespace PelvaFen.Tests
 
         static string MessageOf(Form f)
         {
-            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return text == null ? null : f.Text + ": " + text.GetValue(f);
+            string text = UiDriver.MessageText(f);
+            return text == null ? null : f.Text + ": " + text;
         }
 
         /// <summary>
@@ -231,9 +231,10 @@ namespace PelvaFen.Tests
         }
 
         /// <summary>
-        /// A device stand-in of stubs/devices on a pseudo-terminal linked at port; killed on Dispose.
+        /// A device stand-in of stubs/devices on a pseudo-terminal linked at port (null: the
+        /// stand-in's own /dev/ttyUSBn, which SerialPort.GetPortNames lists); stopped on Dispose.
         /// </summary>
-        sealed class StandIn : IDisposable
+        internal sealed class StandIn : IDisposable
         {
             readonly Process _process;
             readonly List<string> _output = new List<string>();
@@ -251,7 +252,7 @@ namespace PelvaFen.Tests
                 Assert.True(File.ReadAllText("/proc/self/maps").Contains("ptyshim"),
                     "the pty shim is not loaded (LD_PRELOAD='" + Environment.GetEnvironmentVariable("LD_PRELOAD") + "'): run the tests with " +
                     "LD_PRELOAD=<repository>/stubs/devices/build/ptyshim.so (gcc -shared -fPIC -O2 -o stubs/devices/build/ptyshim.so stubs/devices/ptyshim.c -ldl)");
-                args = args.Concat(new[] { "--port", port }).ToArray();
+                if (port != null) args = args.Concat(new[] { "--port", port }).ToArray();
                 if (script == "ibex.py") {
                     // the stand-in keeps its upload record beside its data file: a copy beside the port
                     _data = Path.Combine(Path.GetDirectoryName(port), args[0] + ".json");
@@ -299,11 +300,14 @@ namespace PelvaFen.Tests
                 throw new TimeoutException("no upload of " + blocks + " blocks recorded: " + Output);
             }
 
+            [DllImport("libc")]
+            static extern int kill(int pid, int signal);
+
             public void Dispose()
             {
-                if (!_process.HasExited) _process.Kill();
-                _process.WaitForExit(5000);
-                _process.Dispose();
+                if (_process.HasExited) return;
+                kill(_process.Id, 15);   // SIGTERM: the stand-in removes its port link
+                if (!_process.WaitForExit(5000)) _process.Kill();
             }
         }
     }

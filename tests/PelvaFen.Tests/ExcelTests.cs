@@ -33,7 +33,7 @@ namespace PelvaFen.Tests
         /// <summary> Shows the bank and exports its shown date through the Excel button. </summary>
         static string Export(UiDriver ui, RepositoryFile folder, List<string> messages, int tree = 0, string bank = "Bank")
         {
-            BankViewTests.Open(ui, tree, bank);
+            ui.ShowBank(tree, bank);
             string path = Path.Combine(folder.Folder, bank + ".xls");
             ui.ThenFile(path, "Save").Then(UiDriver.Message(messages, "OK")).Click(ui.Field<ToolStripButton>("ExcelExportButton"));
             return path;
@@ -98,7 +98,7 @@ namespace PelvaFen.Tests
                 Assert.StartsWith("Worksheet 'Data'", messages.Last());
 
                 // the view shows the bank imported into, which has no date yet
-                BankViewTests.Open(ui, 0, "Empty bank");
+                ui.ShowBank(0, "Empty bank");
                 var view = ui.Field<PelvaFen.view.ResistanceView>("resistanceView1");
                 Assert.Null(view.SelectedDate);
                 ui.ThenFile(exported, "Open").Then(f => {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using NorbeMex._2008.core.constants;
 using NorbeMex._2008.core.dataBase;
@@ -29,16 +28,6 @@ namespace PelvaFen.Tests
             Add.Cells(mdb, R, site.KeyID, Add.Date(mdb, R, DateTime.Today, bank.KeyID).KeyID, new[] { 2.2, 1.1 }, new[] { 2.2, 1.7 });
             Add.Site(mdb, DataCategory.CONNECTION, "Con site", Add.Project(mdb, DataCategory.CONNECTION, "Connections", 0).KeyID);
             return folder.PathOf(file);
-        }
-
-        /// <summary>
-        /// The main window's repository file as stored, read through RepositoryFile.Open. Its load
-        /// reports back through the current synchronisation context; with the window's context it
-        /// would wait for messages nobody pumps, so it reads without one.
-        /// </summary>
-        static T Item<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary> Opens the browser's folders down to the file and double-clicks it. </summary>
@@ -91,15 +80,15 @@ namespace PelvaFen.Tests
             using (var ui = new UiDriver(Repository(folder, "groups.mdb"))) {
                 RepositoryTreeForm form = ui.RepositoryTree;
                 var messages = new List<string>();
-                ui.Then(Fill("NameTextBox=Root B")).Click(Item<ToolStripButton>(form, "createRootButton"));
+                ui.Then(Fill("NameTextBox=Root B")).Click(UiDriver.Field<ToolStripButton>(form, "createRootButton"));
                 Select(form, "Root B");
-                ui.Then(Fill("NameTextBox=Child")).Click(Item<ToolStripButton>(form, "createChildProjectButton"));
+                ui.Then(Fill("NameTextBox=Child")).Click(UiDriver.Field<ToolStripButton>(form, "createChildProjectButton"));
                 // the same name again under the same parent: the message, then the name is asked again
                 ui.Then(Fill("NameTextBox=Child")).Then(UiDriver.Message(messages, "OK")).Then(Fill("NameTextBox=Child 2"))
-                  .Click(Item<ToolStripButton>(form, "createChildProjectButton"));
+                  .Click(UiDriver.Field<ToolStripButton>(form, "createChildProjectButton"));
                 Select(form, "Child 2");
                 ui.Then(Fill("NameTextBox=Child")).Then(UiDriver.Message(messages, "OK")).Then(Fill("NameTextBox=Renamed"))
-                  .Click(Item<ToolStripButton>(form, "modifyProjectButton"));
+                  .Click(UiDriver.Field<ToolStripButton>(form, "modifyProjectButton"));
 
                 string same = Environment.NewLine + Environment.NewLine + "A group with the same name already exists here.";
                 Assert.Equal(new[] { "The group cannot be created." + same, "The group cannot be changed." + same }, messages);
@@ -118,9 +107,9 @@ namespace PelvaFen.Tests
                 RepositoryTreeForm form = ui.RepositoryTree;
                 Select(form, "Group A");
                 ui.Then(Fill("NameTextBox=Site B", "PersonTextBox=Lee", "TelephoneTextBox=02-123"))
-                  .Click(Item<ToolStripButton>(form, "CreateSitetButton"));
+                  .Click(UiDriver.Field<ToolStripButton>(form, "CreateSitetButton"));
                 Select(form, "Site B");
-                ui.Then(Fill("NameTextBox=Site C", "AddressTextBox=Street 1")).Click(Item<ToolStripButton>(form, "ModifySiteButton"));
+                ui.Then(Fill("NameTextBox=Site C", "AddressTextBox=Street 1")).Click(UiDriver.Field<ToolStripButton>(form, "ModifySiteButton"));
 
                 var file = ui.Stored().RepositoryDataSet;
                 var site = file.Sites.Single(s => s.Name == "Site C");
@@ -139,13 +128,13 @@ namespace PelvaFen.Tests
                 ui.Then(Fill("NameTextBox=Bank B", "CellTextBox=4", "StandardTextBox=1.5"))
                   .Then(Fill("Std", "ImpedWarnningTextBox=120", "ImpedFailTextBox=150", "VoltUnderTextBox=2.0", "VoltOverTextBox=2.4",
                              "TempOverTextBox=40", "txbxSGOver=1.3", "txbxSGUnder=1.1"))
-                  .Click(Item<ToolStripButton>(form, "createBankButton"));
+                  .Click(UiDriver.Field<ToolStripButton>(form, "createBankButton"));
 
                 // Avg: the average of the latest date (cells under 1.2 x the plain average: 1.1, not 1.7);
                 // with the fail level raised the failing bank is only a warning, up to its group
                 // (Bank A has no SG limits yet; OK needs them)
                 TreeNode bankA = Select(form, "Bank A");
-                ui.Then(Fill("Avg", "ImpedFailTextBox=160", "txbxSGOver=1.3", "txbxSGUnder=1.1")).Click(Item<ToolStripButton>(form, "ModifyAlramButton"));
+                ui.Then(Fill("Avg", "ImpedFailTextBox=160", "txbxSGOver=1.3", "txbxSGUnder=1.1")).Click(UiDriver.Field<ToolStripButton>(form, "ModifyAlramButton"));
 
                 var banks = ui.Stored().RepositoryDataSet.Banks;
                 var b = banks.Single(r => r.Name == "Bank B");
@@ -169,7 +158,7 @@ namespace PelvaFen.Tests
                 Select(form, "Con site");
                 ui.Then(Fill("NameTextBox=Con bank", "CellTextBox=10", "StandardTextBox=0.2"))
                   .Then(Fill("Std", "ImpedWarnningTextBox=120", "ImpedFailTextBox=150"))
-                  .Click(Item<ToolStripButton>(form, "createBankButton"));
+                  .Click(UiDriver.Field<ToolStripButton>(form, "createBankButton"));
 
                 Assert.Equal("Connection alarm limits", ui.Dialogs[1]);
                 var bank = ui.Stored().RepositoryDataSet.ConBanks.Single();
@@ -187,11 +176,11 @@ namespace PelvaFen.Tests
                 RepositoryTreeForm form = ui.RepositoryTree;
                 int site = ui.Stored().RepositoryDataSet.Sites.Single(s => s.Name == "Site A").SiteID;
                 Select(form, "Group A");
-                ui.ThenClick("No").Click(Item<ToolStripMenuItem>(form, "groupDeleteToolStripMenuItem"));
+                ui.ThenClick("No").Click(UiDriver.Field<ToolStripMenuItem>(form, "groupDeleteToolStripMenuItem"));
                 Assert.Single(ui.Stored().RepositoryDataSet.Projects.Where(p => p.Name == "Group A"));
 
                 var messages = new List<string>();
-                ui.Then(UiDriver.Message(messages, "Yes")).Click(Item<ToolStripMenuItem>(form, "groupDeleteToolStripMenuItem"));
+                ui.Then(UiDriver.Message(messages, "Yes")).Click(UiDriver.Field<ToolStripMenuItem>(form, "groupDeleteToolStripMenuItem"));
                 Assert.Equal("Delete \"Group A\" and everything below it?", messages.Single());
                 MDBManager file = ui.Stored();
                 Assert.Empty(file.RepositoryDataSet.Projects.Where(p => p.Name == "Group A"));
@@ -213,8 +202,10 @@ namespace PelvaFen.Tests
                         "CREATE TABLE IBEX_Info (SiteName TEXT, Bank TEXT, Place TEXT, Maker TEXT, Model TEXT, Quantity TEXT, memo TEXT, Cell INTEGER, imped_unit FLOAT, imped_alarm1 FLOAT, imped_alarm2 FLOAT, bottom_volt_alarm FLOAT, top_volt_alarm FLOAT, temper_alarm FLOAT, Imped_Standard FLOAT)",
                         "CREATE TABLE IBEX_Data (SiteName TEXT, Bank TEXT, Date TEXT, Cell TEXT, Voltage TEXT, InternalResist TEXT, Temperature TEXT)",
                         "INSERT INTO IBEX_SiteInfomation (SiteName) VALUES ('Seoul')",
-                        "INSERT INTO IBEX_Info VALUES ('Seoul', 'B1', '', '', '', '', '', 1, 1.5, 130, 160, 1.9, 2.5, 45, 1.4)",
-                        "INSERT INTO IBEX_Data VALUES ('Seoul', 'B1', '2005-03-01', '1', '2.1', '1.2', '25')" })
+                        "INSERT INTO IBEX_Info VALUES ('Seoul', 'B1', '', '', '', '', '', 2, 1.5, 130, 160, 1.9, 2.5, 45, 1.4)",
+                        "INSERT INTO IBEX_Data VALUES ('Seoul', 'B1', '2005-03-01', '1', '2.1', '1.2', '25')",
+                        "INSERT INTO IBEX_Data VALUES ('Seoul', 'B1', '2005-03-01', '2', '2.2', '1.3', '-')",
+                        "INSERT INTO IBEX_Data VALUES ('Seoul', 'B1', '2005-04-01', '1', '2.0', '1.4', '26')" })
                         using (var command = new SqliteCommand(sql, connection)) command.ExecuteNonQuery();
                 }
                 File.WriteAllText(folder.PathOf("text.mdb"), "no database at all, just some text to fill the header page");
@@ -234,7 +225,16 @@ namespace PelvaFen.Tests
                     Func<int, string> root = i => ((RepositoryTreeForm)tabs.TabPages[i].Controls[0]).IRepositoryTrees[0].TreeNodeCollection[0].Text;
                     Assert.StartsWith("Seoul", root(0));
                     Assert.StartsWith("Group M", root(1));
-                    Assert.True(File.Exists(Path.Combine(folder.Folder, "temp", "old001.mdb")));
+                    // the 2005 file is upgraded into temp/: a site named group, its bank, a date per
+                    // measuring day, a cell per reading ("-" is no temperature)
+                    MDBManager upgraded = ui.Stored(Path.Combine(folder.Folder, "temp", "old001.mdb"));
+                    RepositoryDataSet.BanksRow bank = upgraded.RepositoryDataSet.Banks.Single();
+                    Assert.Equal(new object[] { "B1", 1.5, "Seoul" }, new object[] { bank.Name, bank.Imped_unit, bank.SitesRow.Name });
+                    Assert.Equal(2, bank.GetDatesRows().Length);
+                    System.Data.DataTable cells = upgraded.getCellTable(R, bank.SiteID);
+                    Assert.Equal(3, cells.Rows.Count);
+                    Assert.Single(cells.Select("Temperature IS NULL"));
+                    Assert.Empty(upgraded.RepositoryDataSet.ConBanks);
                 }
             }
         }
@@ -253,11 +253,11 @@ namespace PelvaFen.Tests
                     var temporary = (RepositoryTreeForm)ui.Field<TabControl>("tempTabControl").TabPages[0].Controls[0];
                     ui.Then(f => {
                         if (!(f is RepositoryCommander)) return false;   // the copy progress closes itself
-                        Select(Item<RepositoryExplorer>(f, "sourceExplorer").RepositoryTreeForm, "Group M");
-                        Item<CheckBox>(f, "topLevelCheckBox").Checked = true;
+                        Select(UiDriver.Field<RepositoryExplorer>(f, "sourceExplorer").RepositoryTreeForm, "Group M");
+                        UiDriver.Field<CheckBox>(f, "topLevelCheckBox").Checked = true;
                         UiDriver.Click(f, "Add →");
                         return UiDriver.Click(f, "Close");
-                    }).Click(Item<ToolStripButton>(temporary, "addToRepositoryButton"));
+                    }).Click(UiDriver.Field<ToolStripButton>(temporary, "addToRepositoryButton"));
                     UiDriver.Pump(() => !RuntimeContext.Default.CheckAllStateWorker.IsBusy && !ui.Field<ToolStripProgressBar>("statusPrograssBar").Visible);
 
                     TreeNode bank = UiDriver.Nodes(ui.RepositoryTree.IRepositoryTrees[0].TreeNodeCollection).Single(n => n.Text.StartsWith("Bank M"));

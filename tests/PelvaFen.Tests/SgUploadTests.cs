@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using GalveRel.OBEX;
@@ -42,10 +39,7 @@ namespace PelvaFen.Tests
             _dateID = Add.Date(mdb, R, DateTime.Today, bank.KeyID).KeyID;
             Add.Cells(mdb, R, _siteID, _dateID, new[] { 2.2, 1.0 }, new[] { 2.2, 1.1 }, new[] { 2.2, 1.2 });
             var ui = new UiDriver(folder.PathOf("sg.mdb"));
-            TreeNode node = UiDriver.Nodes(ui.RepositoryTree.IRepositoryTrees[0].TreeNodeCollection).Single(n => n.Text.StartsWith("Bank A"));
-            typeof(MainForm).GetMethod("OnRepositoryTreeForm_AfterNodeDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(ui.Form, new object[] { ui.RepositoryTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
-            UiDriver.Pump(() => ui.Field<ResistanceView>("resistanceView1").SelectedDate != null);
+            ui.ShowBank(0, "Bank A");
             return ui;
         }
 
@@ -122,7 +116,7 @@ namespace PelvaFen.Tests
         public void SgUltraReadingsGoIntoTheShownDateThenTheReadingsReadAreReusedAndADeadPortIsReported()
         {
             using (var folder = new RepositoryFile())
-            using (var device = new Device("sgultra.py", "--delay 0.2"))
+            using (var device = new DeviceTests.StandIn(null, "sgultra.py", "--delay", "0.2"))
             using (var ui = Start(folder)) {
                 Transfer(ui, "rbtnInfo1TransSgultra", device.Port);
                 SaveAndFinish(ui);
@@ -170,7 +164,7 @@ namespace PelvaFen.Tests
         public void SgUltraMaxReadingsComeOverIrdaObex()
         {
             using (var folder = new RepositoryFile())
-            using (var device = new Device("sgultramax.py"))
+            using (var device = new DeviceTests.StandIn(null, "sgultramax.py"))
             using (var ui = Start(folder)) {
                 Transfer(ui, "rbtnInfo1TransSgultraMax", device.Port);
                 SaveAndFinish(ui);
@@ -209,7 +203,6 @@ namespace PelvaFen.Tests
             // SG-Ultra record: 76 bytes STX … EOT; the temperature letter gets the degree sign
             string text = "B;0012;  2024/03/05 09:30;1.21530;SG(60/60) ; 77.0;F" + new string(' ', 20) + "\r\n";
             byte[] record = new[] { (byte)2 }.Concat(Encoding.ASCII.GetBytes(text)).Concat(new[] { (byte)4 }).ToArray();
-            Assert.Equal(76, record.Length);
             MethodInfo desirialize = typeof(SGData).GetMethod("Desirialize", BindingFlags.NonPublic | BindingFlags.Instance);
             var data = new SGData();
             desirialize.Invoke(data, new object[] { new MemoryStream(record) });
@@ -286,34 +279,6 @@ namespace PelvaFen.Tests
             string path = folder.PathOf(sheetName + Guid.NewGuid().ToString("N") + ".xls");
             using (var file = File.Create(path)) book.Write(file);
             return path;
-        }
-
-        /// <summary> A device stand-in of stubs/devices on a pseudo-terminal. </summary>
-        sealed class Device : IDisposable
-        {
-            readonly Process _process;
-            public readonly string Port;
-
-            [DllImport("libc")]
-            static extern int kill(int pid, int signal);
-
-            public Device(string script, string options = "", [CallerFilePath] string source = "")
-            {
-                string path = Path.Combine(Path.GetDirectoryName(source), "..", "..", "stubs", "devices", script);
-                _process = Process.Start(new ProcessStartInfo("python3", "\"" + path + "\" " + options) {
-                    UseShellExecute = false, RedirectStandardOutput = true });
-                string line;
-                while ((line = _process.StandardOutput.ReadLine()) != null && !line.StartsWith("PORT ")) { }
-                Port = line == null ? null : line.Substring(5);
-                _process.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
-            }
-
-            public void Dispose()
-            {
-                if (_process.HasExited) return;
-                kill(_process.Id, 15);   // SIGTERM: the stand-in removes its port link
-                _process.WaitForExit(5000);
-            }
         }
     }
 }

@@ -68,20 +68,35 @@ namespace PelvaFen.Tests
         }
 
         /// <summary>
-        /// The program's repository file as stored now; read without the window's synchronization
-        /// context, which the loader's completion would otherwise wait on.
+        /// The program's repository file (or another file it wrote) as stored now; read without the
+        /// window's synchronization context, which the loader's completion would otherwise wait on.
         /// </summary>
-        public MDBManager Stored()
+        public MDBManager Stored(string path = null)
         {
             var context = System.Threading.SynchronizationContext.Current;
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            try { return RepositoryFile.Open(_repository); }
+            try { return RepositoryFile.Open(path ?? _repository); }
             finally { System.Threading.SynchronizationContext.SetSynchronizationContext(context); }
         }
 
         public T Field<T>(string name)
         {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return Field<T>(Form, name);
+        }
+
+        /// <summary> A private field of a form, control or report. </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary> Opens a bank as a double-click on its tree node does. </summary>
+        public void ShowBank(int tree, string name)
+        {
+            TreeNode node = Nodes(RepositoryTree.IRepositoryTrees[tree].TreeNodeCollection).First(n => n.Text.StartsWith(name));
+            typeof(MainForm).GetMethod("OnRepositoryTreeForm_AfterNodeDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Form, new object[] { RepositoryTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+            Pump(() => true);
         }
 
         public RepositoryTreeForm RepositoryTree
@@ -116,9 +131,16 @@ namespace PelvaFen.Tests
         public static Func<Form, bool> Message(List<string> into, string button)
         {
             return f => {
-                into.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                into.Add(MessageText(f));
                 return Click(f, button);
             };
+        }
+
+        /// <summary> The text of Mono's message box; null for another form. </summary>
+        public static string MessageText(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? null : (string)text.GetValue(f);
         }
 
         public static IEnumerable<Control> Controls(Control root)

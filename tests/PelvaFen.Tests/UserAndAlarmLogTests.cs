@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NorbeMex._2008.core.constants;
 using NorbeMex._2008.core.dataBase;
@@ -35,8 +34,7 @@ namespace PelvaFen.Tests
         /// </summary>
         static Action<CommonOption> WithLogOn(Action<CommonOption> more, params Func<Form, bool>[] answers)
         {
-            Queue<Func<Form, bool>> pending;
-            return WithLogOn(more, out pending, answers);
+            return WithLogOn(more, out _, answers);
         }
 
         static Action<CommonOption> WithLogOn(Action<CommonOption> more, out Queue<Func<Form, bool>> pending, params Func<Form, bool>[] answers)
@@ -70,14 +68,9 @@ namespace PelvaFen.Tests
             };
         }
 
-        static T Member<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         static void Text(Form f, string box, string text)
         {
-            Member<TextBox>(f, box).Text = text;
+            UiDriver.Field<TextBox>(f, box).Text = text;
         }
 
         static UserDataSet Stored(out UserManager manager)
@@ -135,13 +128,13 @@ namespace PelvaFen.Tests
                     Assert.False(ui.Field<ToolStripMenuItem>("settingUserToolStripMenuItem").Available);
                     TreeView tree = (TreeView)ui.RepositoryTree.IRepositoryTrees[0];
                     tree.SelectedNode = UiDriver.Nodes(tree.Nodes).First(n => n.Text.StartsWith("Bank A"));
-                    Assert.False(Member<ToolStripButton>(ui.RepositoryTree, "ModifyAlramButton").Available);
+                    Assert.False(UiDriver.Field<ToolStripButton>(ui.RepositoryTree, "ModifyAlramButton").Available);
 
                     string[] shown = null;
                     ui.Then(f => {
                         if (!(f is UserInfoForm)) return false;
-                        shown = new[] { "textBoxUserId", "textBoxUserName", "textBoxGroup" }.Select(b => Member<TextBox>(f, b).Text)
-                            .Concat(Member<ListBox>(f, "listBoxAuth").Items.Cast<string>()).ToArray();
+                        shown = new[] { "textBoxUserId", "textBoxUserName", "textBoxGroup" }.Select(b => UiDriver.Field<TextBox>(f, b).Text)
+                            .Concat(UiDriver.Field<ListBox>(f, "listBoxAuth").Items.Cast<string>()).ToArray();
                         return UiDriver.Click(f, "Close");
                     }).Click(ui.Field<ToolStripMenuItem>("userInformationToolStripMenuItem"));
                     Assert.Equal(new[] { "user", "General user", "General users" }, shown);
@@ -156,14 +149,14 @@ namespace PelvaFen.Tests
                 using (var ui = new UiDriver(Repository(folder), WithLogOn(null, LogOn("admin", "")))) {
                     ui.Then(f => {
                         if (!(f is UserSettingForm)) return false;
-                        ListView list = Member<ListView>(f, "listViewUsers");
+                        ListView list = UiDriver.Field<ListView>(f, "listViewUsers");
                         Func<string, ListViewItem> item = id => list.Items.Cast<ListViewItem>().Single(i => i.Text == id);
                         UiDriver.Click(f, "New");
                         Text(f, "textBoxUserId", "tester");
                         Text(f, "textBoxUserName", "Tester");
                         Text(f, "textBoxPassword", "pw");
                         Text(f, "textBoxConfirm", "pw");
-                        Member<ComboBox>(f, "comboBoxGroup").SelectedValue = (int)UserGroupType.Operator;
+                        UiDriver.Field<ComboBox>(f, "comboBoxGroup").SelectedValue = (int)UserGroupType.Operator;
                         UiDriver.Click(f, "Apply");
                         item("operator").Selected = true;
                         Text(f, "textBoxUserName", "Shift lead");
@@ -194,7 +187,7 @@ namespace PelvaFen.Tests
                 using (var ui = new UiDriver(Repository(folder), profile)) {
                     TreeView tree = (TreeView)ui.RepositoryTree.IRepositoryTrees[0];
                     tree.SelectedNode = UiDriver.Nodes(tree.Nodes).First(n => n.Text.StartsWith("Bank A"));
-                    ToolStripButton alarm = Member<ToolStripButton>(ui.RepositoryTree, "ModifyAlramButton");
+                    ToolStripButton alarm = UiDriver.Field<ToolStripButton>(ui.RepositoryTree, "ModifyAlramButton");
                     Assert.True(alarm.Available);
                     ui.Then(f => {
                         if (!(f is frmAlramProperty)) return false;
@@ -208,10 +201,10 @@ namespace PelvaFen.Tests
                     var listed = new Dictionary<string, string[][]>();
                     ui.Then(f => {
                         if (!(f is frmAlarmLogView)) return false;
-                        TreeView logTree = Member<TreeView>(f, "resistanceTree");
+                        TreeView logTree = UiDriver.Field<TreeView>(f, "resistanceTree");
                         foreach (string bank in new[] { "Bank A", "Bank B" }) {
                             logTree.SelectedNode = UiDriver.Nodes(logTree.Nodes).First(n => n.Text.StartsWith(bank));
-                            listed[bank] = Member<ListView>(f, "logListView").Items.Cast<ListViewItem>()
+                            listed[bank] = UiDriver.Field<ListView>(f, "logListView").Items.Cast<ListViewItem>()
                                 .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
                         }
                         return UiDriver.Click(f, "Close");
