@@ -45,26 +45,31 @@ namespace PelvaFen.Tests
         {
             // the program's folder is shared by every test process on this machine
             _lock = Lock();
-            string data = Path.GetDirectoryName(_repository);
-            _createdData = !Directory.Exists(data);
-            Directory.CreateDirectory(data);
-            _shipped = _repository + ".before-test";
-            if (File.Exists(_repository) && !File.Exists(_shipped)) File.Copy(_repository, _shipped);
-            File.Copy(repository, _repository, true);
-            AppDomain.CurrentDomain.SetData("DataDirectory", Application.StartupPath);
+            try {
+                string data = Path.GetDirectoryName(_repository);
+                _createdData = !Directory.Exists(data);
+                Directory.CreateDirectory(data);
+                _shipped = _repository + ".before-test";
+                if (File.Exists(_repository) && !File.Exists(_shipped)) File.Copy(_repository, _shipped);
+                File.Copy(repository, _repository, true);
+                AppDomain.CurrentDomain.SetData("DataDirectory", Application.StartupPath);
 
-            typeof(MainForm).Assembly.GetType("PelvaFen.Program")
-                .GetMethod("BuildMIVETO", BindingFlags.NonPublic | BindingFlags.Static)
-                .Invoke(null, new object[] { true, CommonOption.TEMPTYPE.CELSIUS });
-            if (profile != null) profile(CommonOption.Instance);
+                typeof(MainForm).Assembly.GetType("PelvaFen.Program")
+                    .GetMethod("BuildMIVETO", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { true, CommonOption.TEMPTYPE.CELSIUS });
+                if (profile != null) profile(CommonOption.Instance);
 
-            _timer.Tick += (s, e) => Answer();
-            _timer.Start();
-            Form = new MainForm();
-            bool shown = false;
-            Form.Shown += (s, e) => shown = true;   // after the program's own Shown handler
-            Form.Show();
-            Pump(() => Form.IsDisposed || (shown && !RuntimeContext.Default.CheckAllStateWorker.IsBusy && !Field<ToolStripProgressBar>("statusPrograssBar").Visible));
+                _timer.Tick += (s, e) => Answer();
+                _timer.Start();
+                Form = new MainForm();
+                bool shown = false;
+                Form.Shown += (s, e) => shown = true;   // after the program's own Shown handler
+                Form.Show();
+                Pump(() => Form.IsDisposed || (shown && !RuntimeContext.Default.CheckAllStateWorker.IsBusy && !Field<ToolStripProgressBar>("statusPrograssBar").Visible));
+            } catch {
+                Dispose();   // a failed start releases the lock at once
+                throw;
+            }
         }
 
         /// <summary>
@@ -205,7 +210,7 @@ namespace PelvaFen.Tests
         public void Dispose()
         {
             _timer.Stop();
-            if (!Form.IsDisposed) Form.Dispose();
+            if (Form != null && !Form.IsDisposed) Form.Dispose();
             string data = Path.GetDirectoryName(_repository);
             if (_createdData) {
                 Directory.Delete(data, true);
