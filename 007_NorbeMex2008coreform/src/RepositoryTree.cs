@@ -358,11 +358,12 @@ namespace NorbeMex._2008.core.form
         }
 
         /// <summary>
-        /// This rebuilds all states from the banks up, starting at root projects (ParentID = 0).
-        /// Exceptions are swallowed.
+        /// This rebuilds all states from the resistance banks up, starting at root projects
+        /// (ParentID = 0); a connection tree keeps its icons. Exceptions are swallowed.
         /// </summary>
         public void RefreshState()
         {
+            if (DataCategory != DataCategory.RESISTANCE) return;
             try
             {
                 MDBManager mdbManager = IMdbManager as MDBManager;

@@ -148,6 +148,7 @@ namespace NorbeMex._2008.core.form
             this.normalRepositoryTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.OnNodeMouseClick);
             this.normalRepositoryTree.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.OnNodeMouseDoubleClick);
             this.normalRepositoryTree.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp);
+            this.normalRepositoryTree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseDown);
             // 
             // defaultImageList
             // 
@@ -187,6 +188,7 @@ namespace NorbeMex._2008.core.form
             this.connectionRepositoryTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.OnNodeMouseClick);
             this.connectionRepositoryTree.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.OnNodeMouseDoubleClick);
             this.connectionRepositoryTree.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp);
+            this.connectionRepositoryTree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseDown);
             // 
             // TabImageList
             // 

@@ -1157,6 +1157,15 @@ namespace NorbeMex._2008.core.form
             }
         }
 
+        /// <summary>
+        /// Mono shows a tree's menu when the right button goes up, before it raises NodeMouseClick
+        /// (Windows after), so the node's menu is chosen already when the button goes down.
+        /// </summary>
+        private void OnTreeMouseDown(object sender, MouseEventArgs e)
+        {
+            OnNodeMouseClick(sender, new TreeNodeMouseClickEventArgs(null, e.Button, e.Clicks, e.X, e.Y));
+        }
+
         private ContextMenuStrip getContextMenu(DataType dataType)
         {
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -190,6 +191,62 @@ namespace PelvaFen.Tests
             }
         }
 
+        /// <summary> A right click as the mouse sends it to the tree; the context menu it shows. </summary>
+        static ContextMenuStrip RightClick(RepositoryTreeForm form, TreeView tree, Point at)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int message in new[] { 0x0204, 0x0205 })   // WM_RBUTTONDOWN, WM_RBUTTONUP
+                wndProc.Invoke(tree, new object[] { Message.Create(tree.Handle, message, (IntPtr)(message == 0x0204 ? 2 : 0), (IntPtr)(at.Y << 16 | at.X)) });
+            ContextMenuStrip shown = new[] { "rootMenuStrip", "groupContextMenuStrip", "siteContextMenuStrip", "bankMenuStrip" }
+                .Select(name => UiDriver.Field<ContextMenuStrip>(form, name)).SingleOrDefault(menu => menu.Visible);
+            if (shown != null) shown.Close();
+            UiDriver.Pump(() => true);
+            return shown;
+        }
+
+        [Fact]
+        public void RightClickShowsTheNodesMenuAndTheRootMenuOnEmptySpace()
+        {
+            using (var folder = new RepositoryFile())
+            using (var ui = new UiDriver(Repository(folder, "menu.mdb"))) {
+                RepositoryTreeForm form = ui.RepositoryTree;
+                TreeView tree = form.SelectedTreeView;
+                tree.ExpandAll();
+                UiDriver.Pump(() => true);
+                Rectangle bank = UiDriver.Nodes(tree.Nodes).First(n => n.Text.StartsWith("Bank A")).Bounds;
+                ContextMenuStrip menu = RightClick(form, tree, new Point(bank.X + bank.Width / 2, bank.Y + bank.Height / 2));
+
+                Assert.Same(UiDriver.Field<ContextMenuStrip>(form, "bankMenuStrip"), menu);
+                ui.ThenClick("Yes").Click(UiDriver.Field<ToolStripMenuItem>(form, "bankDeleteToolStripMenuItem"));
+                Assert.Empty(ui.Stored().RepositoryDataSet.Banks);
+                Assert.Same(UiDriver.Field<ContextMenuStrip>(form, "rootMenuStrip"), RightClick(form, tree, new Point(tree.Width / 2, tree.Height - 20)));
+            }
+        }
+
+        [Fact]
+        public void DeletingAConnectionBankLeavesTheOtherConnectionNodesIcons()
+        {
+            using (var folder = new RepositoryFile()) {
+                string path = Repository(folder, "condelete.mdb");
+                MDBManager mdb = RepositoryFile.Open(path);
+                int site = mdb.RepositoryDataSet.ConSites.Single().SiteID;
+                Add.Bank(mdb, DataCategory.CONNECTION, "Con bank 1", site);
+                Add.Bank(mdb, DataCategory.CONNECTION, "Con bank 2", site);
+                using (var ui = new UiDriver(path)) {
+                    RepositoryTreeForm form = ui.RepositoryTree;
+                    form.SelectedTabIndex = 1;
+                    Func<string[]> icons = () => UiDriver.Nodes(form.SelectedTreeView.Nodes)
+                        .Where(n => !n.Text.StartsWith("Con bank 1")).Select(n => n.Text.Split('(')[0] + "=" + n.ImageIndex).ToArray();
+                    string[] before = icons();
+                    Select(form, "Con bank 1");
+                    ui.ThenClick("Yes").Click(UiDriver.Field<ToolStripMenuItem>(form, "bankDeleteToolStripMenuItem"));
+
+                    Assert.Equal(new[] { "Con bank 2" }, ui.Stored().RepositoryDataSet.ConBanks.Select(b => b.Name));
+                    Assert.Equal(before, icons());
+                }
+            }
+        }
+
         [Fact]
         public void FileBrowserOpensRepositoryAnd2005FilesInTemporaryTabsAndRefusesOthers()
         {
@@ -225,6 +282,7 @@ namespace PelvaFen.Tests
                     Func<int, string> root = i => ((RepositoryTreeForm)tabs.TabPages[i].Controls[0]).IRepositoryTrees[0].TreeNodeCollection[0].Text;
                     Assert.StartsWith("Seoul", root(0));
                     Assert.StartsWith("Group M", root(1));
+                    Assert.Equal(new[] { true, false }, tabs.TabPages.Cast<TabPage>().Take(2).Select(t => t.Visible));
                     // the 2005 file is upgraded into temp/: a site named group, its bank, a date per
                     // measuring day, a cell per reading ("-" is no temperature)
                     MDBManager upgraded = ui.Stored(Path.Combine(folder.Folder, "temp", "old001.mdb"));

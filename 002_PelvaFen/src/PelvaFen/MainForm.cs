@@ -655,6 +655,8 @@ namespace PelvaFen
                 this.tempTabControl.TabPages.Insert(0, new TabPage());
                 this.tempTabControl.TabPages[0].Controls.Add(tempTreeForm);
                 this.tempTabControl.TabPages[0].Text = tabName;
+                // Mono keeps index 0 on the page it showed, now at 1: it is selected first so that 0 switches.
+                this.tempTabControl.SelectedIndex = Math.Min(1, this.tempTabControl.TabCount - 1);
                 this.tempTabControl.SelectedIndex = 0;
             }
             catch (Exception ex)
