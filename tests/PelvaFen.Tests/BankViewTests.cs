@@ -54,8 +54,11 @@ namespace PelvaFen.Tests
                 var chart = UiDriver.Controls(view).OfType<AxChartfxLib.AxChartFX>().Single();
                 Assert.Equal(1.6, chart.get_ValueEx(0, 2));
 
+                ToolStripItem sg = ui.Field<ToolStrip>("toolStrip").Items["sgUploadButton"];
+                Assert.True(sg.Available);
                 ui.ShowBank(1, "Con bank");
                 Assert.False(view.Visible);
+                Assert.False(sg.Available);   // the S.G. upload saves into the resistance view only
                 var conView = ui.Field<ConnectionView>("connectionView1");
                 Assert.True(conView.Visible);
                 Assert.Equal(new[] { 0, 2 }, conView.SelectedDate.GetCellsRows().OrderBy(c => c.CellNo).Select(c => c.ResistanceState));
@@ -116,6 +119,27 @@ namespace PelvaFen.Tests
                 // one column series per date in the resistance area
                 Assert.Equal(2, resistanceSeries);
                 Assert.Equal(1, latestSeries);
+            }
+        }
+
+        [Fact]
+        public void ConnectionBankHistoryListsItsDatesAndResistances()
+        {
+            using (var folder = new RepositoryFile())
+            using (var ui = new UiDriver(Repository(folder))) {
+                ui.ShowBank(1, "Con bank");
+                int dates = 0;
+                double[] resistances = null;
+                ui.Then(f => {
+                    var history = (BankHistoryChart)f;
+                    dates = history.UnitDataSet.Dates.Count;
+                    var chart = UiDriver.Controls(history).OfType<System.Windows.Forms.DataVisualization.Charting.Chart>().Single();
+                    resistances = chart.Series.Single(s => s.ChartArea == chart.ChartAreas[0].Name).Points.Select(p => UiDriver.Field<double>(p, "YValue")).ToArray();
+                    f.Close();
+                    return true;
+                }).Click(ui.Field<ToolStripButton>("HistoryButton"));
+                Assert.Equal(1, dates);
+                Assert.Equal(new[] { 1.0, 1.7 }, resistances);
             }
         }
 

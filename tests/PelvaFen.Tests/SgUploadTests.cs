@@ -157,6 +157,15 @@ namespace PelvaFen.Tests
                 AssertCell(cells, "6", 1.2150, "SG(25/25)", 25.1, "°C");
                 Assert.Equal(2.2, view.SelectedDate.GetCellsRows().Single(c => c.CellNo == 2).Voltage);
                 Assert.Equal(1.2210, view.SelectedDate.GetCellsRows().Single(c => c.CellNo == 2).SgValue);
+                // the S.G. chart's axis reaches above the highest reading
+                UiDriver.Field<ToolStripComboBox>(view, "chartTypeComboBox").SelectedItem = ChartView.CHART_TYPE.SgValue;
+                UiDriver.Pump(() => true);
+                object chart = UiDriver.Controls(view).OfType<AxChartfxLib.AxChartFX>().Single();
+                Assembly program = typeof(ChartView).Assembly;   // the chart's interop types are the program's own
+                object axis = program.GetType("ChartfxLib.ICfxAxisEnum").GetProperty("Item").GetValue(
+                    chart.GetType().GetProperty("Axis").GetValue(chart), new[] { Enum.Parse(program.GetType("ChartfxLib.CfxAxisIndex"), "AXIS_Y") });
+                double top = (double)program.GetType("ChartfxLib.ICfxAxis").GetProperty("Max").GetValue(axis);
+                Assert.InRange(top, 1.2215, 1.25);
             }
         }
 

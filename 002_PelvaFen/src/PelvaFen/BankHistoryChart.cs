@@ -96,6 +96,7 @@ namespace PelvaFen {
 		protected void initDatas() {
 			// The loader needs its data set and database manager before loadAll, and the combo
 			// boxes need the loaded dates.
+			if (DataInfo.DataCategory == NorbeMex._2008.core.constants.DataCategory.CONNECTION) _unitDataLoader = new NorbeMex._2008.core.data.UnitDataLoaderOfConnection();
 			_unitDataLoader.UnitDataSet = unitDataSet1;
 			_unitDataLoader.MdbManager = DataInfo.IMdbManager as NorbeMex._2008.core.dataBase.MDBManager;
 			_unitDataLoader.loadAll(DataInfo);

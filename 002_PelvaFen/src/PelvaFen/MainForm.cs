@@ -98,6 +98,7 @@ namespace PelvaFen
 				foreach (ToolStripButton sgButton in resistanceView1.GetToolStripButtons())
 				{
 					this.toolStrip.Items.Add((ToolStripItem)sgButton);
+					sgButton.Available = false;
 				}
 			}
 
@@ -168,6 +169,11 @@ namespace PelvaFen
 		/// </summary>
 		private void BankViewHelper_ChangedView(VIEWSTATE viewState, bool haveData)
 		{
+			// The SG buttons save into the resistance view's shown date.
+			foreach (ToolStripButton sgButton in resistanceView1.GetToolStripButtons())
+			{
+				sgButton.Available = viewState == VIEWSTATE.RESISTANCE && haveData;
+			}
 			if (viewState == VIEWSTATE.RESISTANCE)
 			{
 				if (haveData)

@@ -147,11 +147,13 @@ namespace PelvaFen.view
             helper.exportExcel(filePath, this.SelectedDate);
         }
 
-        /// <summary>
-        /// The history charts cover resistance banks only.
-        /// </summary>
         public void showHistoryChart()
         {
+            using (BankHistoryChart history = new BankHistoryChart())
+            {
+                history.DataInfo = _currentBankInfo;
+                history.ShowDialog(this.FindForm());
+            }
         }
 
         public void showReport(REPORT_TYPE type)

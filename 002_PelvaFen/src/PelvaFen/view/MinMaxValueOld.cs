@@ -296,13 +296,13 @@ namespace PelvaFen.view
         }
 
         /// <summary>
-        /// The axis top is 1.2 when maxValue is above 1 and 1 otherwise, so readings above 1.2 are
-        /// drawn beyond it.
+        /// The axis top is 1 when maxValue is at most 1; above that it is the 0.05 band that covers
+        /// maxValue, for example 1.241 gives 1.25.
         /// </summary>
         internal static MinMaxValueOld GetSGMinMax(double minValue, double maxValue)
         {
             MinMaxValueOld v = new MinMaxValueOld();
-            v.Max = maxValue > 1 ? 1.2 : 1;
+            v.Max = maxValue > 1 ? Math.Ceiling(maxValue * 20 - 1e-9) / 20 : 1;
 
             // Min at or above 1 falls back to a zero floor. Otherwise the floor is one 0.05 band
             // below Min, for example 0.87 gives 0.8.
