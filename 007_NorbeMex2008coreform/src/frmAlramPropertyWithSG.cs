@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
+using NorbeMex._2008.AlarmLog;
 using NorbeMex._2008.core.constants;
 using NorbeMex._2008.core.dataBase;
 using NorbeMex._2008.core.option;
@@ -13,6 +14,7 @@ namespace NorbeMex._2008.core.form
         private DataRow _bank;
         private double _avgValue;
         private bool _isRepository = false;
+        private AlarmLogData _oldAlarmLog;
 
         public frmAlramPropertyWithSG()
         {
@@ -31,6 +33,8 @@ namespace NorbeMex._2008.core.form
                     _bank[13] = Math.Round(TempMath.ToCentigrade(value), 1, MidpointRounding.AwayFromZero);
                 }
             }
+            if (IsRepository && CommonOption.Instance.IsSupportalarmLog && _oldAlarmLog != null)
+                frmConnectionAlramProperty.InsertIfChanged(_oldAlarmLog, _bank);
             DialogResult = DialogResult.OK;
         }
 
@@ -69,6 +73,8 @@ namespace NorbeMex._2008.core.form
                 // Binding happens after the conversion, so the text boxes show the converted
                 // temperature.
                 repositoryDataSet_BanksRowBindingSource.DataSource = _bank;
+                if (CommonOption.Instance.IsSupportalarmLog)
+                    _oldAlarmLog = frmConnectionAlramProperty.MakeAlarmLogData(_bank);
             }
         }
         private double GetDouble(object obj)

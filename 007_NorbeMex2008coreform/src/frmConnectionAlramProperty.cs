@@ -63,7 +63,7 @@ namespace NorbeMex._2008.core.form
             }
         }
 
-        public AlarmLogData MakeAlarmLogData(DataRow bankRow)
+        public static AlarmLogData MakeAlarmLogData(DataRow bankRow)
         {
             AlarmLogType type = bankRow is RepositoryDataSet.BanksRow ? AlarmLogType.Bank : AlarmLogType.ConBank;
             AlarmLogData data = new AlarmLogData(type, DateTime.Now, (int)bankRow[0], Convert.ToString(bankRow[1]), 0, "", "");
@@ -142,19 +142,23 @@ namespace NorbeMex._2008.core.form
 
             // only repository banks are logged, and only when a limit really changed
             if (IsRepository && CommonOption.Instance.IsSupportalarmLog && _oldAlarmLog != null)
-            {
-                AlarmLogData newData = MakeAlarmLogData(_bank);
-                if (!newData.EqualValue(_oldAlarmLog))
-                {
-                    using (AlarmLogManager manager = new AlarmLogManager())
-                    {
-                        manager.InitAdapters();
-                        manager.Insert(newData);
-                    }
-                }
-            }
+                InsertIfChanged(_oldAlarmLog, _bank);
 
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary> Writes the bank's limits to the alarm log when they differ from the snapshot taken at open. </summary>
+        internal static void InsertIfChanged(AlarmLogData oldData, DataRow bankRow)
+        {
+            AlarmLogData newData = MakeAlarmLogData(bankRow);
+            if (!newData.EqualValue(oldData))
+            {
+                using (AlarmLogManager manager = new AlarmLogManager())
+                {
+                    manager.InitAdapters();
+                    manager.Insert(newData);
+                }
+            }
         }
     }
 }

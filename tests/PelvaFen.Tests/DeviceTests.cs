@@ -50,7 +50,7 @@ namespace PelvaFen.Tests
                 // SPARE holds no readings, STRAP-1A only connection readings
                 Assert.Equal(new[] { "UPS-1A", "UPS-1B", "DC-48V" }, data.Banks.Select(b => b.Name));
                 var dc = data.Banks.Single(b => b.Name == "DC-48V");
-                Assert.Equal(new object[] { "Busan R1", "Daon", "SMF-12", "100Ah", "12V blocks", 3.8, 25.0, 60.0, 14.1, 12.0, 45.0 },
+                Assert.Equal(new object[] { "Busan R1", "Daon", "SMF-12", "100Ah", "12V blocks", 3.8, 125.0, 160.0, 14.1, 12.0, 45.0 },
                              new object[] { dc.Place, dc.Maker, dc.Model, dc.Quantity, dc.Memos, dc.Imped_unit, dc.Imped_alarm1, dc.imped_alarm2, dc.top_volt_alarm, dc.bottom_volt_alarm, dc.temper_alarm });
                 Assert.All(data.Dates, d => Assert.Equal(new object[] { "Kim", DateTime.Today }, new object[] { d.Tester, d.MeasureDate }));
                 var cells = mdb.getCellTable(DataCategory.RESISTANCE, site).Select("DateID=" + data.Dates.Single(d => d.BankID == dc.BankID).DateID, "CellName");
@@ -60,7 +60,7 @@ namespace PelvaFen.Tests
 
                 Assert.Equal("Connection", data.ConProjects.Single().Name);
                 var strap = data.ConBanks.Single();
-                Assert.Equal(new object[] { "STRAP-1A", 0.025, 30.0, 80.0 }, new object[] { strap.Name, strap.Imped_unit, strap.Imped_alarm1, strap.Imped_alarm2 });
+                Assert.Equal(new object[] { "STRAP-1A", 0.025, 130.0, 180.0 }, new object[] { strap.Name, strap.Imped_unit, strap.Imped_alarm1, strap.Imped_alarm2 });
                 Assert.Equal("Kim", data.ConDates.Single().Tester);
                 var straps = mdb.getCellTable(DataCategory.CONNECTION, data.ConSites.Single().SiteID).Select("", "CellName");
                 Assert.Equal(23, straps.Length);
@@ -89,7 +89,7 @@ namespace PelvaFen.Tests
                 Assert.Equal(new[] { "C4 C6", "C8 CA" }, upload.Element("blocks").Elements().Select(b => b.Element("end").Value));
                 XElement[] banks = upload.Element("banks").Elements().ToArray();
                 Assert.Equal(new[] { "UPS-9Z", "UPS-1B", "DC-48V" }, banks.Take(3).Select(b => b.Element("name").Value));
-                Assert.Equal(new[] { "4.2", "25", "60" }, new[] { "standard", "warning", "fail" }.Select(a => banks[2].Element("alarm").Element(a).Value));
+                Assert.Equal(new[] { "4.2", "125", "160" }, new[] { "standard", "warning", "fail" }.Select(a => banks[2].Element("alarm").Element(a).Value));
                 Assert.Equal("Seoul B2", banks[0].Element("place").Value);
             }
         }

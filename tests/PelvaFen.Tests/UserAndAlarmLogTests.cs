@@ -180,39 +180,52 @@ namespace PelvaFen.Tests
         }
 
         [Fact]
-        public void AlarmLimitChangeIsLoggedWithUserAndListedForItsBank()
+        public void AlarmLimitChangesAreLoggedWithUserAndListedForTheirBank()
         {
             using (var folder = new RepositoryFile()) {
-                var profile = WithLogOn(o => { o.IsSupportalarmLog = true; o.IsSupportSG = false; }, LogOn("operator", ""));
-                using (var ui = new UiDriver(Repository(folder), profile)) {
-                    TreeView tree = (TreeView)ui.RepositoryTree.IRepositoryTrees[0];
-                    tree.SelectedNode = UiDriver.Nodes(tree.Nodes).First(n => n.Text.StartsWith("Bank A"));
-                    ToolStripButton alarm = UiDriver.Field<ToolStripButton>(ui.RepositoryTree, "ModifyAlramButton");
-                    Assert.True(alarm.Available);
-                    ui.Then(f => {
-                        if (!(f is frmAlramProperty)) return false;
-                        Text(f, "VoltOverTextBox", "2.50");
-                        f.ValidateChildren();   // as focus leaving the box does
-                        return UiDriver.Click(f, "OK");
-                    }).Click(alarm);
-                    // OK without a change writes nothing
-                    ui.Then(f => f is frmAlramProperty && UiDriver.Click(f, "OK")).Click(alarm);
+                string path = Repository(folder);
+                MDBManager mdb = RepositoryFile.Open(path);
+                Add.Bank(mdb, DataCategory.CONNECTION, "Con bank", Add.Site(mdb, DataCategory.CONNECTION, "Con site", mdb.RepositoryDataSet.ConProjects.Single().ProjectID).KeyID);
+                var profile = WithLogOn(o => o.IsSupportalarmLog = true, LogOn("operator", ""));
+                using (var ui = new UiDriver(path, profile)) {
+                    RepositoryTreeForm form = ui.RepositoryTree;
+                    ToolStripButton alarm = UiDriver.Field<ToolStripButton>(form, "ModifyAlramButton");
+                    Action<int, string, string, string> change = (tab, bank, box, text) => {
+                        form.SelectedTabIndex = tab;
+                        form.SelectedTreeView.SelectedNode = UiDriver.Nodes(form.SelectedTreeView.Nodes).First(n => n.Text.StartsWith(bank));
+                        Assert.True(alarm.Available);
+                        ui.Then(f => {
+                            // the program's profile has S.G. on: resistance banks get the S.G. dialog
+                            if (f.GetType() != (tab == 0 ? typeof(frmAlramPropertyWithSG) : typeof(frmConnectionAlramProperty))) return false;
+                            if (tab == 0) { Text(f, "txbxSGOver", "1.300"); Text(f, "txbxSGUnder", "1.150"); }   // OK needs S.G. limits too
+                            if (text != null) Text(f, box, text);
+                            f.ValidateChildren();   // as focus leaving the box does
+                            return UiDriver.Click(f, "OK");
+                        }).Click(alarm);
+                    };
+                    change(0, "Bank A", "VoltOverTextBox", "2.50");
+                    change(0, "Bank A", null, null);   // OK without a change writes nothing
+                    change(0, "Bank A", "ImpedFailTextBox", "160");
+                    change(1, "Con bank", "ImpedWarnningTextBox", "130");
 
                     var listed = new Dictionary<string, string[][]>();
                     ui.Then(f => {
                         if (!(f is frmAlarmLogView)) return false;
-                        TreeView logTree = UiDriver.Field<TreeView>(f, "resistanceTree");
-                        foreach (string bank in new[] { "Bank A", "Bank B" }) {
+                        foreach (string bank in new[] { "Bank A", "Bank B", "Con bank" }) {
+                            UiDriver.Field<TabControl>(f, "tabControl").SelectedIndex = bank == "Con bank" ? 1 : 0;
+                            TreeView logTree = UiDriver.Field<TreeView>(f, bank == "Con bank" ? "connectionTree" : "resistanceTree");
                             logTree.SelectedNode = UiDriver.Nodes(logTree.Nodes).First(n => n.Text.StartsWith(bank));
                             listed[bank] = UiDriver.Field<ListView>(f, "logListView").Items.Cast<ListViewItem>()
-                                .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
+                                .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text).ToArray()).ToArray();
                         }
                         return UiDriver.Click(f, "Close");
                     }).Click(ui.Field<ToolStripButton>("alarmSetLogToolStripButton"));
 
                     Assert.Empty(listed["Bank B"]);
-                    string[] entry = listed["Bank A"].Single();
-                    Assert.Equal(new[] { "Bank A", "operator", "Operator", "1", "120", "150", "2.00", "2.50", "40.0" }, entry.Skip(1));
+                    Assert.Equal(new[] {
+                        new[] { "Bank A", "operator", "Operator", "1", "120", "150", "2.00", "2.50", "40.0" },
+                        new[] { "Bank A", "operator", "Operator", "1", "120", "160", "2.00", "2.50", "40.0" } }, listed["Bank A"].OrderBy(e => e[5]));
+                    Assert.Equal(new[] { "Con bank", "operator", "Operator", "1", "130" }, listed["Con bank"].Single().Take(5));
                 }
             }
         }

@@ -62,14 +62,14 @@ namespace Ibex.core.data
             set { _impedanceStandard = toRaw(value * DivideConst.IMPEDANCE, 0xFFFFFF); }
         }
 
-        /// <summary> Warning limit, percent over the standard. </summary>
+        /// <summary> Warning limit, percent of the standard (120 = 20 % over it). </summary>
         public double ImpedanceWarning
         {
             get { return _impedanceWarning; }
             set { _impedanceWarning = (byte)toRaw(value, 0xFF); }
         }
 
-        /// <summary> Fail limit, percent over the standard. </summary>
+        /// <summary> Fail limit, percent of the standard (150 = 50 % over it). </summary>
         public double ImpedanceFail
         {
             get { return _impedanceFail; }
