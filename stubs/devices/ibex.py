@@ -107,8 +107,8 @@ def date_of(b):
 
 
 def alarm_bytes(a):
-    """AlramData: standard 3 bytes (0.1 uOhm), warning % , fail %, over/under voltage 2 bytes (mV),
-    temperature 1 byte (half degrees from -20)."""
+    """AlramData: standard 3 bytes (1/10000 mOhm; a connection bank's uOhm, the unit of its readings),
+    warning %, fail %, over/under voltage 2 bytes (mV), temperature 1 byte (half degrees from -20)."""
     a = a or {}
     return (raw(a.get('standard'), 10000, 0, 3, 'alarm standard') + raw(a.get('warning'), 1, 0, 1, 'alarm warning')
             + raw(a.get('fail'), 1, 0, 1, 'alarm fail') + raw(a.get('over_voltage'), 1000, 0, 2, 'alarm over voltage')
@@ -244,12 +244,19 @@ def decode_bank(rec):
     return d
 
 
-def fmt_alarm(a):
+def is_connection(layout, image, bank):
+    """AbsIBex.isConnectionBank: the bank's cells hold resistances and no voltage."""
+    at = layout.cells_at + bank * layout.cells * CELL_SIZE
+    cells = [image[at + i * CELL_SIZE:at + (i + 1) * CELL_SIZE] for i in range(layout.cells)]
+    return any(c[0:3] != b'\xff' * 3 for c in cells) and all(c[3:5] == b'\xff\xff' for c in cells)
+
+
+def fmt_alarm(a, unit=' mOhm'):
     if a is None:
         return 'none (erased)'
     f = lambda v, u, p: '-' if v is None else ('%.*f%s' % (p, v, u))
     return 'standard %s, warning %s, fail %s, over %s, under %s, temperature %s' % (
-        f(a['standard'], ' mOhm', 4), f(a['warning'], ' %', 0), f(a['fail'], ' %', 0),
+        f(a['standard'], unit, 4), f(a['warning'], ' %', 0), f(a['fail'], ' %', 0),
         f(a['over_voltage'], ' V', 3), f(a['under_voltage'], ' V', 3), f(a['temperature'], ' C', 1))
 
 
@@ -367,16 +374,18 @@ class Device:
             if new is None and old is None:
                 continue
             new_d, old_d = new or {}, old or {}
+            unit = ' uOhm' if is_connection(lay, self.image, i) else ' mOhm'
+            fmt = lambda a: fmt_alarm(a, unit)
             if new == old:
                 print('  bank %d: %s; alarm %s (unchanged)' % (i + 1, ', '.join(
                     '%s %s' % (f, json.dumps(new_d[f], ensure_ascii=False)) for f in TEXT_FIELDS if new_d[f]),
-                    fmt_alarm(new_d['alarm'])))
+                    fmt(new_d['alarm'])))
                 continue
             print('  bank %d:%s' % (i + 1, '' if new else ' erased'))
             for f in TEXT_FIELDS + ('date',):
                 if new_d.get(f) or old_d.get(f):
                     print('    %-9s %s%s' % (f, json.dumps(new_d.get(f), ensure_ascii=False), changed(new_d.get(f), old_d.get(f))))
-            print('    %-9s %s%s' % ('alarm', fmt_alarm(new_d.get('alarm')), changed(new_d.get('alarm'), old_d.get('alarm'), fmt_alarm)))
+            print('    %-9s %s%s' % ('alarm', fmt(new_d.get('alarm')), changed(new_d.get('alarm'), old_d.get('alarm'), fmt)))
         sys.stdout.flush()
         self.session['banks'] = banks
 

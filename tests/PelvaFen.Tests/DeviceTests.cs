@@ -60,7 +60,7 @@ namespace PelvaFen.Tests
 
                 Assert.Equal("Connection", data.ConProjects.Single().Name);
                 var strap = data.ConBanks.Single();
-                Assert.Equal(new object[] { "STRAP-1A", 0.025, 130.0, 180.0 }, new object[] { strap.Name, strap.Imped_unit, strap.Imped_alarm1, strap.Imped_alarm2 });
+                Assert.Equal(new object[] { "STRAP-1A", 25.0, 130.0, 180.0 }, new object[] { strap.Name, strap.Imped_unit, strap.Imped_alarm1, strap.Imped_alarm2 });
                 Assert.Equal("Kim", data.ConDates.Single().Tester);
                 var straps = mdb.getCellTable(DataCategory.CONNECTION, data.ConSites.Single().SiteID).Select("", "CellName");
                 Assert.Equal(23, straps.Length);

@@ -8,7 +8,8 @@ namespace Ibex.core.data
     /// <summary>
     /// The alarm limits of a bank (and the device's current limits in the common record), 10 bytes,
     /// little-endian, scaled like the cell readings (004 ConstValue):
-    /// impedance standard 3 bytes / DivideConst.IMPEDANCE (mOhm), warning 1 byte (%), fail 1 byte
+    /// impedance standard 3 bytes / DivideConst.IMPEDANCE (mOhm; a connection bank's in uOhm, the
+    /// unit of its readings), warning 1 byte (%), fail 1 byte
     /// (%), over voltage 2 bytes / DivideConst.VOLT (V), under voltage 2 bytes / DivideConst.VOLT
     /// (V), temperature 1 byte / DivideConst.TEMP + DiffConst.TEMP (degrees C).
     /// </summary>
@@ -55,7 +56,7 @@ namespace Ibex.core.data
             }
         }
 
-        /// <summary> Reference impedance (mOhm). </summary>
+        /// <summary> Reference impedance (mOhm; a connection bank's in uOhm, the unit of its readings). </summary>
         public double ImpedanceStandard
         {
             get { return Math.Round(_impedanceStandard / DivideConst.IMPEDANCE, RoundPlace.IMPEDANCE); }
