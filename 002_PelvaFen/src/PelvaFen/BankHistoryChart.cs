@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Drawing;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using NorbeMex._2008.core;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -156,8 +157,8 @@ namespace PelvaFen {
 			var bSelect = string.Format(
 				"BankID={0} AND MesurementDate>=#{1} 00:00:00# And MesurementDate<=#{2} 23:59:59#"
 				,bBank.BankID
-				,((DateTime)startDateComboBox.SelectedItem).ToString("d")
-				,((DateTime)endDateComboBox.SelectedItem).ToString("d"));
+				,((DateTime)startDateComboBox.SelectedItem).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)
+				,((DateTime)endDateComboBox.SelectedItem).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
 			var bSort = "MesurementDate DESC";
 			var bDateTable = UnitDataSet.Dates.Select(bSelect, bSort) as NorbeMex._2008.core.data.UnitDataSet.DatesRow[];
 			return bDateTable;
@@ -413,16 +414,16 @@ namespace PelvaFen {
 					_voltMinMax.ApplyMax(bDateRow.MaxVoltage);
 				}
 				if (!bDateRow.IsMinTempNull()) {
-					// This is an assignment, not an apply; rows come newest first, so the oldest
-					// date with a non-null MinTemp sets the minimum.
-					_tempMinMax.Min = bDateRow.MinTemp;
+					// Every date's MinTemp is applied, so the lowest reading in the period sets the
+					// minimum.
+					_tempMinMax.apply(bDateRow.MinTemp);
 				}
 				if (!bDateRow.IsMaxTempNull()) {
 					_tempMinMax.ApplyMax(bDateRow.MaxTemp);
 				}
-				var bDateStr = bDateRow.MesurementDate.ToShortDateString();
-				// Series names must be unique within chart1.Series, so two date rows with the same
-				// short date string would clash when added.
+				var bDateStr = bDateRow.MesurementDate.ToShortDateString() + "_" + chart1.Series.Count;
+				// Series names must be unique within chart1.Series, so the current series count is
+				// appended to keep date rows with the same short date string apart.
 				var bResistAddSeries = Make3DSeries("r" + bDateStr);
 				var bVoltSerics = Make3DSeries("v" + bDateStr);
 				var bTempSeries = Make3DSeries("t" + bDateStr);
