@@ -1506,14 +1506,18 @@ namespace PelvaFen
 
 			// .\\foldername\\file.mdb
 			FileInfo fileInfo = new FileInfo(MDB_PATH);
-			// The old repository is deleted first because FileInfo.CopyTo without the overwrite
-			// flag throws when the target exists. After the copy, initResources reloads the tree
-			// from the new file.
-			fileInfo.Delete();
 
 			// copy from source file
 			FileInfo sourceFileInfo = new FileInfo(srcFileName);
-			sourceFileInfo.CopyTo(MDB_PATH);
+			string tempCopyPath = MDB_PATH + ".tmp";
+			sourceFileInfo.CopyTo(tempCopyPath, true);
+
+			// The source is first copied beside the repository, so the old repository stays
+			// in place if the copy fails. The old repository is then deleted because File.Move
+			// throws when the target exists. After the move, initResources reloads the tree
+			// from the new file.
+			fileInfo.Delete();
+			File.Move(tempCopyPath, MDB_PATH);
 
 			// reload table
 			this.initResources();
