@@ -224,7 +224,11 @@ namespace PelvaFen.view
                 // A failing voltage or resistance keeps the cell at Fail, so neither the cell
                 // status nor the bank state is lowered.
                 if (cell.VoltageState == 2 || cell.ResistanceState == 2)
+                {
+                  if (!EditCellList.Contains(cell.CellID))
+                    EditCellList.Add(cell.CellID);
                   return;
+                }
 
                 if (cell.VoltageState == 1 || cell.ResistanceState == 1)
                   cell.Status = AbsUnitDataLoader.WarnString;
@@ -237,13 +241,13 @@ namespace PelvaFen.view
                 if (DataIdPosition == 0 && CurrentBankRow.State != 0)
                 {
                   var rezult =
-                    (unitDataSet1.Cells.Select(String.Format("CellID <> {0} AND Status = '{1}'", cell.CellID,
-                                                             AbsUnitDataLoader.FailString))) as UnitDataSet.CellsRow[];
+                    (unitDataSet1.Cells.Select(String.Format("CellID <> {0} AND Status = '{1}' AND DateID = {2}", cell.CellID,
+                                                             AbsUnitDataLoader.FailString, cell.DateID))) as UnitDataSet.CellsRow[];
                   if (rezult == null || rezult.Length == 0)
                   {
                     var rez =
-                      (unitDataSet1.Cells.Select(String.Format("CellID <> {0} AND Status = '{1}'", cell.CellID,
-                                                               AbsUnitDataLoader.WarnString))) as
+                      (unitDataSet1.Cells.Select(String.Format("CellID <> {0} AND Status = '{1}' AND DateID = {2}", cell.CellID,
+                                                               AbsUnitDataLoader.WarnString, cell.DateID))) as
                       UnitDataSet.CellsRow[];
 
                     if (rez == null || rez.Length == 0)
