@@ -237,9 +237,13 @@ namespace NorbeMex._2008.core.dataBase
             if (!bankRow.Isimped_alarm2Null() && !bankRow.IsImped_unitNull()) Imped_alarm2 = bankRow.Imped_unit * bankRow.imped_alarm2 / 100;
             if (!bankRow.Istemper_alarmNull()) temper_alarm = bankRow.temper_alarm;
 
-            // A cell is counted once if any one limit is hit. Resistance is rounded to 3 places
+            // A cell is counted once if any one set limit is hit. Resistance is rounded to 3 places
             // before it is compared.
-            string sql = @"SELECT COUNT(CellID) FROM ConCells_S{0} WHERE {1} AND (Voltage >= {2} OR Voltage <= {3} OR Round(InternalResist,3) >= {4} OR Temperature >= {5}) ";
+            string sql = @"SELECT COUNT(CellID) FROM ConCells_S{0} WHERE {1} AND (Voltage <= {3}";
+            if (!bankRow.Istop_volt_alarmNull()) sql += " OR Voltage >= {2}";
+            if (!bankRow.Isimped_alarm2Null() && !bankRow.IsImped_unitNull()) sql += " OR Round(InternalResist,3) >= {4}";
+            if (!bankRow.Istemper_alarmNull()) sql += " OR Temperature >= {5}";
+            sql += ") ";
             sql = string.Format(sql, bankRow.SiteID, datesCondition.ToString(), top_volt_alarm, bottom_volt_alarm, Imped_alarm2, temper_alarm);
 
             object ret = runScalarQuery(sql);
