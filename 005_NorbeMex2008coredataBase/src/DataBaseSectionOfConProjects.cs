@@ -90,20 +90,20 @@ namespace NorbeMex._2008.core.dataBase
                 throw new NotSupportedException("Invalid dataRow type:" + dataRow.ToString());
             }
             MDBManager manager = IMDBManager as MDBManager;
-            // The row joins the in-memory table before the adapter writes it, so Update sees it as
-            // added.
-            manager.RepositoryDataSet.ConProjects.Rows.Add(cProjRow);
-
             ConProjectsTableAdapter tableAdapter = manager.AdapterManager.ConProjectsTableAdapter;
+            DataRow[] rows;
             lock (manager.dbAccessLock)
             {
+                // The row joins the in-memory table before the adapter writes it, so Update sees it as
+                // added.
+                manager.RepositoryDataSet.ConProjects.Rows.Add(cProjRow);
                 tableAdapter.Update(manager.RepositoryDataSet.ConProjects);
                 // Refilling after the write pulls in the key the database assigned to the new row.
                 tableAdapter.Fill(manager.RepositoryDataSet.ConProjects);
+                // Takes the largest ProjectID as the new row, which holds only while keys grow and no
+                // other insert lands between the refill and this select.
+                rows = manager.RepositoryDataSet.ConProjects.Select("ProjectID = Max(ProjectID)");
             }
-            // Takes the largest ProjectID as the new row, which holds only while keys grow and no
-            // other insert lands between the refill and this select.
-            DataRow[] rows = manager.RepositoryDataSet.ConProjects.Select("ProjectID = Max(ProjectID)");
             RepositoryDataSet.ConProjectsRow newRow = rows[0] as RepositoryDataSet.ConProjectsRow;
             DataInfo info = new DataInfo();
             info.DataCategory = DataCategory.CONNECTION;
