@@ -263,6 +263,7 @@ namespace NorbeMex._2008.core.dataBase
                 }
                 catch (System.Exception)
                 {
+                    throw;
                 }
             }
         }
