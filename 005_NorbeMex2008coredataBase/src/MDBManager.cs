@@ -1537,9 +1537,10 @@ namespace NorbeMex._2008.core.dataBase
                     foreach (DataRow tableRow in tableSchema.Rows) {
                         string tableName = tableRow["TABLE_NAME"].ToString();
                         // Matches any table whose name contains Cells_S, so ConCells_S tables are
-                        // also checked, but against dates rather than condates.
+                        // also checked, against condates rather than dates.
                         if (tableName.IndexOf("Cells_S") >= 0) {
-                            string query = String.Format("delete from {0} where dateid not in (select dateid from dates)", tableName);
+                            string query = String.Format("delete from {0} where dateid not in (select dateid from {1})", tableName,
+                                tableName.StartsWith("ConCells_S", StringComparison.OrdinalIgnoreCase) ? "condates" : "dates");
                             using (var cmd = new OleDbCommand(query, this._dbConnection)) {
                                 Console.WriteLine(query);
                                 var count = cmd.ExecuteNonQuery();
