@@ -93,6 +93,7 @@ namespace NorbeMex._2008.core.dataBase
             // Runs on the worker thread, so PrograssMessage handlers are raised off the thread
             // that called run.
             copyAndAddData(SourceDataInfos, ParentInfo);
+            if (_copyWorker.CancellationPending) e.Cancel = true;
         }
 
         private void copyAndAddData(List<DataInfo> dataInfos, DataInfo parentInfo)
@@ -100,6 +101,7 @@ namespace NorbeMex._2008.core.dataBase
             string parentPath = getParentFullPath();
             foreach (var target in dataInfos)
             {
+                if (_copyWorker.CancellationPending) return;
                 var dataBaseSection = TargetMdbManager.getDataBsaseSectioin(target.DataCategory, target.DataType);
                 var newRow = dataBaseSection.copyDataRow(target.DataRow);
                 // The copied row is re-parented to the key of the parent in the target database,
@@ -154,6 +156,7 @@ namespace NorbeMex._2008.core.dataBase
 
             foreach (var target in dataInfos)
             {
+                if (_copyWorker.CancellationPending) break;
                 if (siteID == 0) throw new Exception("cannot find site id while copy cell");
 
                 tempRow = dataBaseSection.copyDataRow(target.DataRow, siteID);
