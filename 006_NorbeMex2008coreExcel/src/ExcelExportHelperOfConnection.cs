@@ -51,6 +51,8 @@ namespace NorbeMex._2008.core.Excel
         {
             Microsoft.Office.Interop.Excel.Application ExcelApp = new ApplicationClass();
             if (ExcelApp == null) return;
+            try
+            {
             Workbooks workbooks = ExcelApp.Workbooks;
             _Workbook workbook = workbooks.Add(XlWBATemplate.xlWBATWorksheet);
             Sheets sheets = workbook.Worksheets;
@@ -61,8 +63,7 @@ namespace NorbeMex._2008.core.Excel
             // info sheet second.
             _Worksheet infosheet2nd = (_Worksheet)sheets.Add(Type.Missing, datasheet1st, Type.Missing, Type.Missing);
 
-            // Returning here leaves the Excel process running, because Quit is only reached at the
-            // end.
+            // Returning here still ends the Excel process, because Quit runs in the finally block.
             if ((datasheet1st == null) || (infosheet2nd == null)) return;
 
             UnitDataSet.BanksRow banksRow = dateRow.BanksRow;
@@ -153,8 +154,13 @@ namespace NorbeMex._2008.core.Excel
             workbook.SaveAs(FilePath, XlFileFormat.xlExcel8, null, null, null, null, XlSaveAsAccessMode.xlNoChange, null, null, null, null, null);
 
             workbook.Close(false, null, null);
-
-            ExcelApp.Quit();
+            }
+            finally
+            {
+                ExcelApp.DisplayAlerts = false;
+                ExcelApp.Quit();
+                if (System.Runtime.InteropServices.Marshal.IsComObject(ExcelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ExcelApp);
+            }
 
 
             

@@ -11,6 +11,7 @@ namespace Microsoft.Office.Interop.Excel
     public interface Application
     {
         Workbooks Workbooks { get; }
+        bool DisplayAlerts { get; set; }
         void Quit();
     }
 
@@ -22,6 +23,9 @@ namespace Microsoft.Office.Interop.Excel
         {
             get { return _workbooks; }
         }
+
+        // No dialog is ever shown here, so the flag is only kept.
+        public bool DisplayAlerts { get; set; }
 
         public void Quit()
         {
