@@ -475,6 +475,11 @@ namespace NorbeMex._2008.core.form
                                 draggedRow.Delete();
                                 draggedNode.Remove();
                             }
+                            else
+                            {
+                                // Re-parents the bank row; PtnDataTree_DragDrop moves its node.
+                                draggedRow["SiteID"] = (int)((DataRow)targetNode.Tag)["SiteID"];
+                            }
                         }
 
                         break;
@@ -570,6 +575,10 @@ namespace NorbeMex._2008.core.form
                 {
                    TreeNode subNode = draggedNode.Nodes[0];
                     subNode.Remove();
+                    if (draggedNode.Level == 0 && this.Equals(draggedNode.TreeView))
+                    {
+                        targetNode.Nodes.Add(subNode);
+                    }
                 }
             }
             else if (draggedNode.Level - 1 == targetNode.Level)
@@ -578,7 +587,12 @@ namespace NorbeMex._2008.core.form
                 // the effect to Move.
                 if (e.Effect == DragDropEffects.Move)
                 {
+                    bool sameTree = this.Equals(draggedNode.TreeView);
                     draggedNode.Remove();
+                    if (sameTree)
+                    {
+                        targetNode.Nodes.Add(draggedNode);
+                    }
                 }
                 else if (e.Effect == DragDropEffects.Copy)
                 {
