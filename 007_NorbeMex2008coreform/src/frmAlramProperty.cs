@@ -396,6 +396,8 @@ namespace NorbeMex._2008.core.form
                     // Snapshot of the limits at open. OK compares against it so that a log entry
                     // is written only when something changed.
                     _oldAlarmLog = MakeAlarmLogData(_bank);
+                    if (CommonOption.Instance.IsFahrenheitTemp && DBNull.Value != _bank[13])
+                        _oldAlarmLog.TempOver = Math.Round(TempMath.ToCentigrade((double)_bank[13]), 1, MidpointRounding.AwayFromZero);
                 }
             }
         }
