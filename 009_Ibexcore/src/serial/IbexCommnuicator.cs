@@ -133,6 +133,7 @@ namespace Ibex.core.serial
                 _recevieWorker.Dispose();
             }
             _stopAnother = false;
+            _recvResult = RECV_RESULT.FAIL;
 
             _recevieWorker = new BackgroundWorker();
             _recevieWorker.WorkerReportsProgress = true;
