@@ -167,6 +167,26 @@ namespace IBEX3000
                 }
             }
 
+            // With connection data, the connection project step and each connection cell with an
+            // impedance reading are counted as well.
+            if (HasConnectionData)
+            {
+                totalCount++;
+                foreach (BankData bank in Ibex.ConnectionBankDataList)
+                {
+                    if (bank.hasDatas())
+                    {
+                        foreach (CellData cells in bank.CellDatas)
+                        {
+                            if (cells.hasImped())
+                            {
+                                totalCount++;
+                            }
+                        }
+                    }
+                }
+            }
+
             int step = 1;
 
             RepositoryDataSet dbDataSet = _mdbManager.RepositoryDataSet;
