@@ -202,10 +202,12 @@ namespace VelvoLix
                         int value = this.Value;
                         text = value.ToString(_ci);
                         break;
-                    // The number is Value as it stands, not scaled by Maximum. With Maximum 200
-                    // and Value 50 it shows "50 %".
+                    // The number is Value scaled to the range from Minimum to Maximum. With Minimum 0,
+                    // Maximum 200 and Value 50 it shows "25 %".
                     case ProgressTextMode.PERCENT:
-                        text = this.Value.ToString(_ci) + " %";
+                        int range = this.Maximum - this.Minimum;
+                        int percent = range > 0 ? (int)((long)(this.Value - this.Minimum) * 100 / range) : 0;
+                        text = percent.ToString(_ci) + " %";
                         break;
                     case ProgressTextMode.TEXT:
                         text = this.Text;
