@@ -88,6 +88,7 @@ namespace GalveRel {
                         _num = 0;
                     }
                     catch (System.Exception e) { 
+                        _num = 0;
                         _log.log(e.ToString());
                     }
                 }
@@ -441,6 +442,9 @@ namespace GalveRel {
             for (int i = start; i < end; i += 3) {
                 switch (frame[i]) {
                     case PI_BAUD:
+                        if (frame[i + 1] == 2) {
+                            ++i;
+                        }
                         _baud = frame[i + 2];
                         break;
                     case PI_MAXTURN:
