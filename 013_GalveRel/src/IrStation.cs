@@ -95,9 +95,10 @@ namespace GalveRel
 		// it does not check whether an lsap is still in use.
 		public byte getLsap()
 		{
-			byte ret = newLsap;
+			byte ret;
 			lock (_lsapLock) 
 			{
+				ret = newLsap;
 				if (newLsap > 125)
 				{
 					newLsap = 2;
