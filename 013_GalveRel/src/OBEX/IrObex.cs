@@ -249,6 +249,7 @@ namespace GalveRel.OBEX
                     callback.xmitResultCallback(true, "Succes with early disconnect");
                 }
             }
+            _isFirst = true;
             state = S_IDLE;
             if (e != null)
             {
@@ -516,12 +517,12 @@ namespace GalveRel.OBEX
 
         public void xmit(ObexObject obj)
         {
-            xmitObj = obj;
             if (state != S_IDLE)
             {
                 callback.xmitResultCallback(false, "OBEX busy");
                 return;
             }
+            xmitObj = obj;
             if (!station.discoveryRequest( this))
             {
                 callback.xmitResultCallback(false, "Media busy");
