@@ -48,6 +48,8 @@ namespace GalveRel.OBEX {
         public ObexObject(ObexObject prev, string name, int size) {
             if (prev.getName() != null)
                 this.name = prev.getName();
+            else
+                this.name = name;
             int plength = prev.getLength();
             if (plength != 0) {
                 if (plength > size)
@@ -57,6 +59,7 @@ namespace GalveRel.OBEX {
                     Array.Copy(prev.getData(), 0, data, 0, plength);
                 }
                 offset = prev.getOffset();
+                length = plength;
             }
             else {
                 if (size > 0)
