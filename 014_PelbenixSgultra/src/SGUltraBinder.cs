@@ -250,6 +250,11 @@ namespace Pelbenix.Sgultra
                 catch (Exception err)
                 {
                     Console.WriteLine(err.Message);
+                    _serialResult = SerialResult.Cancel;
+                    if (Error != null)
+                    {
+                        Error(this, new SGExceptionEventArgs(err));
+                    }
                 }
 
                 Console.WriteLine("Obex done");
