@@ -124,6 +124,9 @@ namespace Pelbenix.Sgultra.Wizard {
             }
         }
         private void lbxSGIDs_SelectedIndexChanged(object sender, EventArgs e) {
+            if (this.lbxSGIDs.SelectedItem == null) {
+                return;
+            }
             char id = (char)this.lbxSGIDs.SelectedItem;
             // An id missing from the map leaves the rows already shown in place.
             if (this._sgBinder.SGDataMap.ContainsKey(id)) {
