@@ -74,6 +74,8 @@ namespace NorbeMex._2008.core.Excel
                 };
             Excel.Application ExcelApp = new Excel.ApplicationClass();
             if (ExcelApp == null) return;
+            try
+            {
             Excel.Workbooks workbooks = ExcelApp.Workbooks;
             Excel._Workbook workbook = workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
             Excel.Sheets sheets = workbook.Worksheets;
@@ -83,7 +85,7 @@ namespace NorbeMex._2008.core.Excel
             // The info sheet is added after the data sheet, so the data sheet stays first.
             Excel._Worksheet infosheet2nd =(Excel._Worksheet) sheets.Add(System.Type.Missing, datasheet1st, System.Type.Missing, System.Type.Missing);
 
-            // Returning here skips Quit, so the Excel process is left running.
+            // Returning here still ends the Excel process, because Quit runs in the finally block.
             if ((datasheet1st == null) || (infosheet2nd == null)) return;
 
             UnitDataSet.BanksRow banksRow = dateRow.BanksRow;
@@ -239,8 +241,13 @@ namespace NorbeMex._2008.core.Excel
             workbook.SaveAs(FilePath, Excel.XlFileFormat.xlExcel8, null, null, null, null, Excel.XlSaveAsAccessMode.xlNoChange, null, null, null, null, null);
 
             workbook.Close(false, null, null);
-
-            ExcelApp.Quit();
+            }
+            finally
+            {
+                ExcelApp.DisplayAlerts = false;
+                ExcelApp.Quit();
+                if (System.Runtime.InteropServices.Marshal.IsComObject(ExcelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ExcelApp);
+            }
 
         }
 
