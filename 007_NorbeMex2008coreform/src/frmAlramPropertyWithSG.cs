@@ -74,7 +74,11 @@ namespace NorbeMex._2008.core.form
                 // temperature.
                 repositoryDataSet_BanksRowBindingSource.DataSource = _bank;
                 if (CommonOption.Instance.IsSupportalarmLog)
+                {
                     _oldAlarmLog = frmConnectionAlramProperty.MakeAlarmLogData(_bank);
+                    if (CommonOption.Instance.IsFahrenheitTemp && DBNull.Value != _bank[13])
+                        _oldAlarmLog.TempOver = Math.Round(TempMath.ToCentigrade(_oldAlarmLog.TempOver), 1, MidpointRounding.AwayFromZero);
+                }
             }
         }
         private double GetDouble(object obj)
