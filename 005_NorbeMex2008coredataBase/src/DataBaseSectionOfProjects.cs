@@ -107,16 +107,17 @@ namespace NorbeMex._2008.core.dataBase
             MDBManager manager = IMDBManager as MDBManager;
 
             ProjectsTableAdapter adapter = manager.AdapterManager.ProjectsTableAdapter;
+            DataRow[] newRows;
             lock (manager.dbAccessLock)
             {
                 // A null state is stored as -1.
                 adapter.Insert(row.Name, row.ParentID, row.IsStateNull() ? -1 : row.State);
                 adapter.FillBySafety(manager.RepositoryDataSet.Projects);
-            }
 
-            // The highest ProjectID is taken as the new row, which assumes keys grow and no other
-            // insert happens between this and the reload.
-            DataRow[] newRows = manager.RepositoryDataSet.Projects.Select("ProjectID = Max(ProjectID)");
+                // The highest ProjectID is taken as the new row, which assumes keys grow and no other
+                // insert happens between this and the reload.
+                newRows = manager.RepositoryDataSet.Projects.Select("ProjectID = Max(ProjectID)");
+            }
             RepositoryDataSet.ProjectsRow newRow = newRows[0] as RepositoryDataSet.ProjectsRow;
 
             DataInfo newInfo = new DataInfo();
