@@ -74,15 +74,17 @@ namespace PelvaFen.Tests
                 ui.ShowBank(0, "Bank");
                 var view = ui.Field<ResistanceView>("resistanceView1");
                 int edited = 0;
-                ui.Then(f => {
+                Action<Func<UnitDataSet.CellsRow, bool>, double> edit = (pick, temperature) => ui.Then(f => {
                     var grid = UiDriver.Controls(f).OfType<DataGridView>().Single();
-                    edited = ((UnitDataSet.CellsRow)((DataRowView)grid.Rows[0].DataBoundItem).Row).CellID;
-                    grid.CurrentCell = grid.Rows[0].Cells[5];
-                    grid.Rows[0].Cells[5].Value = 45.04;
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => pick((UnitDataSet.CellsRow)((DataRowView)r.DataBoundItem).Row));
+                    edited = ((UnitDataSet.CellsRow)((DataRowView)row.DataBoundItem).Row).CellID;
+                    grid.CurrentCell = row.Cells[5];
+                    row.Cells[5].Value = temperature;
                     typeof(EditListForm).GetMethod("dataGridView1_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(5, 0) });
+                        .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(5, row.Index) });
                     return UiDriver.Click(f, "OK");
                 }).Click(UiDriver.Field<ToolStripItem>(view, "editTempButton"));
+                edit(c => true, 45.04);
 
                 // over the bank's 40 degrees the cell fails; the view shows it reloaded from the file
                 UnitDataSet.CellsRow cell = view.SelectedDate.GetCellsRows().Single(c => c.CellID == edited);
@@ -91,6 +93,11 @@ namespace PelvaFen.Tests
                 MDBManager file = ui.Stored();
                 int site = file.RepositoryDataSet.Sites.Single(s => s.Name == "Site").SiteID;
                 Assert.Equal(45.0, (double)file.getCellTable(R, site).Select("CellID=" + edited).Single()["Temperature"]);
+
+                // a cell failing on its resistance: a temperature lowered under the limit is stored too
+                edit(c => c.ResistanceState == 2, 45.0);
+                edit(c => c.ResistanceState == 2, 30.0);
+                Assert.Equal(30.0, (double)ui.Stored().getCellTable(R, site).Select("CellID=" + edited).Single()["Temperature"]);
             }
         }
 

@@ -73,6 +73,11 @@ namespace PelvaFen.Tests
                     string[] groups = ui.RepositoryTree.IRepositoryTrees[0].TreeNodeCollection.Cast<TreeNode>().Select(n => n.Text).ToArray();
                     Assert.Contains(groups, g => g.StartsWith("New group"));
                     Assert.DoesNotContain(groups, g => g.StartsWith("Old group"));
+
+                    // importing the repository file itself, without a backup, keeps the repository
+                    ui.ThenClick("Yes").ThenClick("No").ThenFile(current, "Open").ThenClick("OK")
+                      .Click(ui.Field<ToolStripMenuItem>("importToolStripMenuItem"));
+                    Assert.Contains(ui.RepositoryTree.IRepositoryTrees[0].TreeNodeCollection.Cast<TreeNode>(), n => n.Text.StartsWith("New group"));
                 }
             }
         }

@@ -186,7 +186,8 @@ namespace PelvaFen.Tests
                 string path = Repository(folder);
                 MDBManager mdb = RepositoryFile.Open(path);
                 Add.Bank(mdb, DataCategory.CONNECTION, "Con bank", Add.Site(mdb, DataCategory.CONNECTION, "Con site", mdb.RepositoryDataSet.ConProjects.Single().ProjectID).KeyID);
-                var profile = WithLogOn(o => o.IsSupportalarmLog = true, LogOn("operator", ""));
+                // temperatures in Fahrenheit: the dialog shows 104.0 for the stored 40.0
+                var profile = WithLogOn(o => { o.IsSupportalarmLog = true; o.TempType = CommonOption.TEMPTYPE.FAHRENHEIT; }, LogOn("operator", ""));
                 using (var ui = new UiDriver(path, profile)) {
                     RepositoryTreeForm form = ui.RepositoryTree;
                     ToolStripButton alarm = UiDriver.Field<ToolStripButton>(form, "ModifyAlramButton");
@@ -223,8 +224,8 @@ namespace PelvaFen.Tests
 
                     Assert.Empty(listed["Bank B"]);
                     Assert.Equal(new[] {
-                        new[] { "Bank A", "operator", "Operator", "1", "120", "150", "2.00", "2.50", "40.0" },
-                        new[] { "Bank A", "operator", "Operator", "1", "120", "160", "2.00", "2.50", "40.0" } }, listed["Bank A"].OrderBy(e => e[5]));
+                        new[] { "Bank A", "operator", "Operator", "1", "120", "150", "2.00", "2.50", "104.0" },
+                        new[] { "Bank A", "operator", "Operator", "1", "120", "160", "2.00", "2.50", "104.0" } }, listed["Bank A"].OrderBy(e => e[5]));
                     Assert.Equal(new[] { "Con bank", "operator", "Operator", "1", "130" }, listed["Con bank"].Single().Take(5));
                 }
             }
