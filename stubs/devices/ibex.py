@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the IBEX3000 / IBEX2000 battery testers on a serial line (job 12 download, job 13 upload).
+"""Stand-in for the IBEX3000 / IBEX2000 battery testers on a serial line (download and upload).
 
 A simulated device on a pseudo-terminal, written from the program's reading and writing code
 (009_Ibexcore/src/data, 010_IBEX3000/src/data, Ibex3000.cs, Ibex2000.cs, IbexCommnuicator.cs), not

@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the SG-Ultra hydrometer (specific gravity meter) on a serial line (job 14, "From SG-Ultra").
+"""Stand-in for the SG-Ultra hydrometer (specific gravity meter) on a serial line (S.G. upload, "From SG-Ultra").
 
 A simulated device on a pseudo-terminal, written from the program's reading code
 (014_PelbenixSgultra/src/SGUltraBinder.cs SerialStartTransfer/SerialRead, SGData.Desirialize), not

@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the SG-Ultra Max hydrometer, which sends its readings over IrDA (job 14, "From SG-Ultra Max").
+"""Stand-in for the SG-Ultra Max hydrometer, which sends its readings over IrDA (S.G. upload, "From SG-Ultra Max").
 
 A simulated device on a pseudo-terminal that plays the infrared adapter's serial line, written from
 the program's receiving code (014_PelbenixSgultra/src/SGUltraBinder.cs SerialStartTransfer and

@@ -20,7 +20,7 @@ using Xunit;
 namespace PelvaFen.Tests
 {
     /// <summary>
-    /// SG upload (job 14): the resistance view's SG tool button opens the density upload wizard on
+    /// SG upload: the resistance view's SG tool button opens the density upload wizard on
     /// an SGUltraBinder; the readings chosen are written into the shown date's cells.
     /// </summary>
     public class SgUploadTests
