@@ -2,7 +2,7 @@
 """Stand-in for the IBEX3000 / IBEX2000 battery testers on a serial line (download and upload).
 
 A simulated device on a pseudo-terminal, written from the program's reading and writing code
-(009_Ibexcore/src/data, 010_IBEX3000/src/data, Ibex3000.cs, Ibex2000.cs, IbexCommnuicator.cs), not
+(Ibex.core/data, IBEX3000/data, Ibex3000.cs, Ibex2000.cs, IbexCommnuicator.cs), not
 from any vendor documentation. It keeps its own memory: settings, bank records and cell readings
 from ibex3000.json / ibex2000.json beside this file, and
   - answers the byte 0xC2 ("send memory") with the memory image built from them: "PQN" (IBEX3000,

@@ -2,7 +2,7 @@
 """Stand-in for the SG-Ultra hydrometer (specific gravity meter) on a serial line (S.G. upload, "From SG-Ultra").
 
 A simulated device on a pseudo-terminal, written from the program's reading code
-(014_PelbenixSgultra/src/SGUltraBinder.cs SerialStartTransfer/SerialRead, SGData.Desirialize), not
+(Pelbenix.Sgultra/SGUltraBinder.cs SerialStartTransfer/SerialRead, SGData.Desirialize), not
 from any vendor documentation. The program only listens (9600 8N1): it collects 76-byte records
 framed by STX (0x02) ... EOT (0x04) and takes 3 s of silence as the end of the transfer. Each time
 the program opens the port, this stand-in sends its readings (sgultra.csv beside this file, or

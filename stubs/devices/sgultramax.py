@@ -2,8 +2,8 @@
 """Stand-in for the SG-Ultra Max hydrometer, which sends its readings over IrDA (S.G. upload, "From SG-Ultra Max").
 
 A simulated device on a pseudo-terminal that plays the infrared adapter's serial line, written from
-the program's receiving code (014_PelbenixSgultra/src/SGUltraBinder.cs SerialStartTransfer and
-objectReceivedCallback, SGData.DesirializeMax, and 013_GalveRel: IrSerial, Lap, LmpStation,
+the program's receiving code (Pelbenix.Sgultra/SGUltraBinder.cs SerialStartTransfer and
+objectReceivedCallback, SGData.DesirializeMax, and GalveRel: IrSerial, Lap, LmpStation,
 LmpConnection, IasServer, TtpConnection, IrObex), not from any vendor documentation. The program is
 the IrDA secondary and OBEX server: it waits in IrLAP's normal disconnected mode, answers discovery,
 accepts the connection and serves IAS and OBEX. This stand-in is the primary and OBEX client, as the
