@@ -1,6 +1,6 @@
-// Enumerations of the ChartFX type library that the first commit's 011 lacks while the signatures
+// Enumerations of the ChartFX type library that the other ChartfxLib files lack while the signatures
 // of IChartFX, ChartFXClass, ICfxPrinter name them (the axis, gallery, line-style and marker
-// enumerations are in 002/src/ChartfxLib). Only the members the program uses are declared, with
+// enumerations are in PelvaFen/ChartfxLib). Only the members the program uses are declared, with
 // the meaning the stand-in AxChartfxLib.AxChartFX (stubs/ChartFX) gives them; the ChartFX ActiveX
 // control itself cannot run here.
 namespace ChartfxLib

@@ -1,5 +1,5 @@
-// Interop declarations of the ChartFX type library that the first commit's 011 lacks while its
-// other files name them: the coclass interface ChartFX and the event interface
+// Interop declarations of the ChartFX type library that the other ChartfxLib files name but do not
+// declare: the coclass interface ChartFX and the event interface
 // _ChartFXEvents_Event. The ChartFX ActiveX control itself cannot run here; the program draws
 // through the stand-in AxChartfxLib.AxChartFX (stubs/ChartFX), which goes through none of these.
 namespace ChartfxLib

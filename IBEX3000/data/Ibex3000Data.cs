@@ -6,7 +6,7 @@ using System.IO;
 namespace IBEX3000.data
 {
     /// <summary>
-    /// The IBEX3000 memory image: the common record (009 CommonData), then the bank records, then
+    /// The IBEX3000 memory image: the common record (Ibex.core CommonData), then the bank records, then
     /// the cell records bank by bank, as in Ibex2000Data. The count code after the header selects
     /// the bank and cell counts from the same tables as the IBEX2000 (Ibex2000Data.BankInfo /
     /// CellInfo); the rest of the larger memory is unused.

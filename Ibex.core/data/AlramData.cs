@@ -7,7 +7,7 @@ namespace Ibex.core.data
 {
     /// <summary>
     /// The alarm limits of a bank (and the device's current limits in the common record), 10 bytes,
-    /// little-endian, scaled like the cell readings (004 ConstValue):
+    /// little-endian, scaled like the cell readings (NorbeMex._2008.core ConstValue):
     /// impedance standard 3 bytes / DivideConst.IMPEDANCE (mOhm; a connection bank's in uOhm, the
     /// unit of its readings), warning 1 byte (%), fail 1 byte
     /// (%), over voltage 2 bytes / DivideConst.VOLT (V), under voltage 2 bytes / DivideConst.VOLT

@@ -8,7 +8,7 @@ namespace Ibex.core.data
     /// <summary>
     /// One cell reading, 6 bytes, little-endian: impedance 3 bytes, voltage 2 bytes, temperature
     /// 1 byte. A field with all bits set (0xFFFFFF, 0xFFFF, 0xFF) holds no reading; it then decodes
-    /// to the EmptyValue of 004 ConstValue.
+    /// to the EmptyValue of NorbeMex._2008.core ConstValue.
     /// </summary>
     public class CellData : IIBEXData
     {

@@ -1,7 +1,7 @@
 // Stands in for the ChartFX ActiveX control, which cannot run here (no ActiveX host under Mono).
-// This file: the RaiseOnX methods through which 001's AxChartFXEventMulticaster (first commit)
+// This file: the RaiseOnX methods through which AxChartfxLib's AxChartFXEventMulticaster
 // relays the ChartFX events. Nothing in the program subscribes to a ChartFX event and the
-// stand-in creates no multicaster, so there is nothing to raise: they only let 001 compile.
+// stand-in creates no multicaster, so there is nothing to raise: they only let AxChartfxLib compile.
 using System;
 
 namespace AxChartfxLib

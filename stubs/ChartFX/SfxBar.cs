@@ -1,5 +1,5 @@
 // Stands in for the ChartFX ActiveX control, which cannot run here (no COM / ActiveX host under
-// Mono). This file: the SfxBar tool-bar types that 011's ICfxPalette names (the program uses
+// Mono). This file: the SfxBar tool-bar types that ChartfxLib's ICfxPalette names (the program uses
 // none of their members).
 namespace SfxBar
 {

@@ -1,6 +1,6 @@
 // Stands in for the ChartFX ActiveX control, which cannot run here (no COM / ActiveX host under
 // Mono). This file: the OLE automation types of stdole that the ChartFX interop declarations
-// (011, 002/src/ChartfxLib) name. An axis font of the stand-in AxChartFX is such an IFontDisp.
+// (ChartfxLib, PelvaFen/ChartfxLib) name. An axis font of the stand-in AxChartFX is such an IFontDisp.
 namespace stdole
 {
     using System.Runtime.InteropServices;

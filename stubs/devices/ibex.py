@@ -53,7 +53,7 @@ TEXT_FIELDS = ('name', 'place', 'maker', 'model', 'capacity', 'memo')
 SILENCE = 3.0              # seconds after which an unfinished upload block is dropped
 
 
-# ---- fields (009 LittleEndian, ByteString, ByteDateTime, AlramData, CellData; 004 ConstValue) ----
+# ---- fields (Ibex.core LittleEndian, ByteString, ByteDateTime, AlramData, CellData; NorbeMex._2008.core ConstValue) ----
 
 def le(value, size):
     return int(value).to_bytes(size, 'little')
@@ -154,7 +154,7 @@ class Layout:
 
 
 def common_bytes(layout, c):
-    """The common record (009 CommonData for the IBEX3000, 010 CommonDataOfIbex2000), header included."""
+    """The common record (Ibex.core CommonData for the IBEX3000, IBEX3000 CommonDataOfIbex2000), header included."""
     m = layout.model
     out = m['header'] + layout.code.encode()
     out += bytes(4)                                                         # reserved
