@@ -102,8 +102,27 @@ namespace NorbeMex._2008.core.form
 		{
 			MemoryStream ms = (MemoryStream)obj.GetData(GRAPHDATA);
             BinaryFormatter formater = new BinaryFormatter();
+            formater.Binder = new DataInfoBinder();
             DataInfos = (List<DataInfo>)formater.Deserialize(ms);
 		}
+
+        /// <summary>
+        /// Lets the formatter build only the types that ToDataObject writes: the list of infos and
+        /// the enums they hold. Any other type in dragged or pasted data is refused.
+        /// </summary>
+        private class DataInfoBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly Type[] allowed = { typeof(List<DataInfo>), typeof(DataInfo), typeof(DataInfo[]), typeof(DataCategory), typeof(DataType), typeof(NodeState) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in allowed)
+                {
+                    if (type.FullName == typeName) return type;
+                }
+                throw new InvalidDataObjectException(Properties.Resources.exceptionInvaildData);
+            }
+        }
 
 		/// <summary>
 		/// 检查是否可以粘贴到节点上
