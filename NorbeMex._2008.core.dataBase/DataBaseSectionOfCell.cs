@@ -113,14 +113,15 @@ namespace NorbeMex._2008.core.dataBase
             if (parentInfo.DataType != DataType.DATE)
             { throw new Exception("invalid type"); }
             MDBManager mdb = this.IMDBManager as MDBManager;
-            // Cell tables are named Cells_S plus the date's ParentKeyID. If that table is missing
-            // there is nothing to delete, so the method returns quietly.
-            if (!mdb.existTable("Cells_S" + parentInfo.ParentKeyID))
+            int siteID = mdb.RepositoryDataSet.Banks.FindByBankID(parentInfo.ParentKeyID).SiteID;
+            // Cell tables are named Cells_S plus the site of the date's bank (ParentKeyID). If that
+            // table is missing there is nothing to delete, so the method returns quietly.
+            if (!mdb.existTable("Cells_S" + siteID))
             { return; }
             // This runs straight against the database and does not touch the in-memory table. Call
             // refreshTable afterwards to keep the two in step.
             string sql_delete = "DELETE FROM Cells_S"
-                + parentInfo.ParentKeyID + " WHERE DateID="
+                + siteID + " WHERE DateID="
                 + parentInfo.KeyID;
             mdb.excuteQuery(sql_delete);
         }

@@ -98,18 +98,19 @@ namespace NorbeMex._2008.core.dataBase
         }
 
         /// <summary>
-        /// Only a date can own cells; its ParentKeyID chooses the per-site table, e.g. date 7 of
-        /// site 3 clears DateID=7 in ConCells_S3.
+        /// Only a date can own cells; the site of its bank (ParentKeyID) chooses the per-site table,
+        /// e.g. date 7 of a bank in site 3 clears DateID=7 in ConCells_S3.
         /// </summary>
         public override void deleteByParent(DataInfo parentInfo)
         {
             if (parentInfo.DataType != DataType.DATE) throw new Exception("invalid type");
             
             MDBManager manager = IMDBManager as MDBManager;
+            int siteID = manager.RepositoryDataSet.ConBanks.FindByBankID(parentInfo.ParentKeyID).SiteID;
             // A site with no cell table has nothing to delete.
-            if (manager.existTable("ConCells_S" + parentInfo.ParentKeyID) == false) return;
+            if (manager.existTable("ConCells_S" + siteID) == false) return;
 
-            string query = "DELETE FROM ConCells_S" + parentInfo.ParentKeyID + " WHERE DateID=" + parentInfo.KeyID;
+            string query = "DELETE FROM ConCells_S" + siteID + " WHERE DateID=" + parentInfo.KeyID;
             manager.excuteQuery(query);
         }
 
