@@ -103,8 +103,8 @@ namespace NorbeMex._2008.core.form
         public event EventHandler<TreeViewEventArgs> AfterSelect;
 
         /// <summary>
-        /// A path matching the selected tree reuses that tree's manager. Any other path needs a
-        /// FindIMdbManager subscriber.
+        /// A path matching the selected tree reuses that tree's manager. Any other path is asked of
+        /// the FindIMdbManager subscriber, and finds no manager when there is none.
         /// </summary>
         void repositoryListForm_FindIMdbManager(string filePath, out IMDBManager iMdbmanager)
         {
@@ -114,9 +114,13 @@ namespace NorbeMex._2008.core.form
             {
                 iMdbmanager = tree.IMdbManager;
             }
-            else
+            else if (FindIMdbManager != null)
             {
                 FindIMdbManager(filePath, out iMdbmanager);
+            }
+            else
+            {
+                iMdbmanager = null;
             }
         }
 
