@@ -708,7 +708,7 @@ namespace GalveRel
 				if(ipFrame.DestAddressInt == _NA)
 				{
 					_log.log("Got XIDr for us!");
-					Device device = new Device(ipFrame.DestAddressInt, ipFrame.Info);
+					Device device = new Device(ipFrame.OrigAddressInt, ipFrame.Info);
 					
 					_deviceLog.Add(device);
 				}
@@ -935,8 +935,10 @@ namespace GalveRel
 					return;
 				}
 				
-				// A valid final response stops the retry timer before state moves on.
+				// A valid final response stops the retry timer and clears the retry count before
+				// state moves on.
 				_fTime = System.DateTime.MinValue;
+				_retryCount = 0;
 
 				ProcessNr(((LapIFrame) _frame).Nr);
 				
@@ -969,6 +971,7 @@ namespace GalveRel
 			{
 				_log.log("Got receive ready");
 				_fTime = System.DateTime.MinValue;
+				_retryCount = 0;
 
 				ProcessNr(((LapSFrame) _frame).Nr);
 				
@@ -984,6 +987,7 @@ namespace GalveRel
 			{
 				_log.log("Got Receive Not Ready");
 				_fTime = System.DateTime.MinValue;
+				_retryCount = 0;
 
 				ProcessNr(((LapSFrame) _frame).Nr);
 				
@@ -998,6 +1002,7 @@ namespace GalveRel
 			{
 				_log.log("Got Reject");
 				_fTime = System.DateTime.MinValue;
+				_retryCount = 0;
 				
 				ProcessNr(((LapSFrame) _frame).Nr);
 
@@ -1214,11 +1219,13 @@ namespace GalveRel
 		private void ProcessNr(int nr)
 		{
 			// When the peer's Nr still equals the Ns of the outstanding frame, that frame was not
-			// received. It is put back at the head of the queue so the next send repeats it, and
-			// the unacked flag is cleared so it is requeued only once.
+			// received. It is put back at the head of the queue and Vs goes back to its Ns, so the
+			// next send repeats it under its old number, and the unacked flag is cleared so it is
+			// requeued only once.
 			if(nr == _As && _unackedFrame)
 			{
 				_outList.Insert(0, _data);
+				_Vs = _As;
 				_unackedFrame = false;
 			}
 		}
