@@ -293,14 +293,18 @@ namespace NorbeMex._2008.core.form
         void projectCreateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Picks the smallest free number among top-level names. With NewProject1 and
-            // NewProject2 present, the new name is NewProject3. The new node has no Tag row.
+            // NewProject2 present, the new name is NewProject3. The new node carries its new
+            // Projects row, as the loaded nodes do.
             int i=1;
             while ( FindNodeByStringFromChildNodes(this.Nodes, "NewProject" + i.ToString()) != null)
             {
                 ++i;
             }
             String projectName = "NewProject" + i.ToString();
-            this.Nodes.Add(projectName);
+            RepositoryDataSet.ProjectsRow projectRow = _dbManager.RepositoryDataSet.Projects.NewProjectsRow();
+            projectRow.Name = projectName;
+            _dbManager.RepositoryDataSet.Projects.Rows.Add(projectRow);
+            this.Nodes.Add(projectName).Tag = projectRow;
         }
 
         void DeleteToolStripMenuItem_Click_1(object sender, EventArgs e)
@@ -352,6 +356,11 @@ namespace NorbeMex._2008.core.form
             parentNode.Nodes.Add( node );
 
             DataRow parentProject = (DataRow)SelectedNode.Tag;
+            RepositoryDataSet.SitesRow siteRow = _dbManager.RepositoryDataSet.Sites.NewSitesRow();
+            siteRow.Name = siteName;
+            siteRow["ProjectID"] = parentProject["ProjectID"];
+            _dbManager.RepositoryDataSet.Sites.Rows.Add(siteRow);
+            node.Tag = siteRow;
         }
 #endregion
 
